@@ -1,0 +1,10 @@
+/*
+ * Lists the serializer kinds known internally; JSON is the only one.
+ */
+namespace LorbeZo.Security.Serialization
+{
+    internal enum SerializerType
+    {
+        Json
+    }
+}

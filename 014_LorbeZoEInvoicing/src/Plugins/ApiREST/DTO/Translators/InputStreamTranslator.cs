@@ -1,0 +1,55 @@
+namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO.Translators
+{
+    using System;
+    using System.Linq;
+    using System.Text;
+
+    using RestSharp;
+
+    using LorbeZo.EInvoicing.Sending;
+
+    /// <summary>
+    /// Builds downloaded files straight from a raw response. The body is taken as text and
+    /// re-encoded as UTF-8.
+    /// </summary>
+    internal static class InputStreamTranslator
+    {
+        internal static DownloadedInvoiceFile TranslateStreamInvoice(IRestResponse response, string hubId)
+        {
+            return new DownloadedInvoiceFile(hubId)
+            {
+                Name = ExtractFileName(response),
+                Content = Encoding.UTF8.GetBytes(response.Content)
+            };
+        }
+        internal static DownloadedSdiMessageFile TranslateStreamSdiMessage(IRestResponse response, string invoiceHubId, string messageId)
+        {
+            // The type and description are null because a raw stream carries no message metadata.
+            return new DownloadedSdiMessageFile(invoiceHubId, messageId, null, null)
+            {
+                Name = ExtractFileName(response),
+                Content = Encoding.UTF8.GetBytes(response.Content)
+            };
+        }
+
+        private static string ExtractFileName(IRestResponse response)
+        {
+            // The header name match is exact and case-sensitive.
+            Parameter contentDispositionHeader = response.Headers.Where(p => p.Name == "Content-Disposition").FirstOrDefault();
+            if (contentDispositionHeader != null)
+            {
+                var param = (string)contentDispositionHeader.Value;
+                var index = param.IndexOf("filename=");
+                // A match at index 0 is ignored. The value is cut at the first '=' after
+                // "filename". For example, "attachment; filename=a.xml" gives "a.xml", but
+                // surrounding quotes are kept.
+                if (index > 0)
+                {
+                    return param.Substring(index).Split('=')[1].Trim();
+                }
+            }
+
+            return null;
+        }
+    }
+}

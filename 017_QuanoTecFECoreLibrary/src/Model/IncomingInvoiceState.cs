@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuanoTec.FE.CoreLibrary.Model
+{
+    /// <summary>
+    /// State snapshot for one incoming invoice, returned over WCF; setters are internal so only
+    /// this assembly fills it in.
+    /// </summary>
+    [DataContract(IsReference = true)]
+    public class IncomingInvoiceState : IExtensibleDataObject
+    {
+        private ExtensionDataObject extensionData;
+
+        public IncomingInvoiceState()
+        {
+            // Starts as Undefined so an unfilled state never reads as a real processing state.
+            this.ProcessingState = Enumerations.IncomingInvoicePAProcessingState.Undefined;
+        }
+
+        [DataMember]
+        public String InvoiceId { get; internal set; }
+        [DataMember]
+        public Enumerations.IncomingInvoicePAProcessingState ProcessingState { get; internal set; }
+        [DataMember]
+        public IEnumerable<LogInfo> LogInfoSet { get; internal set; }
+
+        public ExtensionDataObject ExtensionData //This is just boilerplate code to get WCF working for extended classes
+        {
+            get { return extensionData; }
+            set { extensionData = value; }
+        }
+    }
+}
