@@ -4,7 +4,7 @@
  * except the existence check returns true, the void methods do nothing, and the temp-directory
  * helper returns null. The out-style parameters are declared ref and, apart from the operation
  * list, are never assigned, so callers get back exactly the strings they passed in, outMessage
- * included.
+ * included; the two out byte arrays come back null.
  */
 namespace TalmeTec
 {
@@ -90,6 +90,20 @@ namespace TalmeTec
             // Returns null rather than a path, so callers combining the result with a file name
             // must handle null themselves.
             return null;
+        }
+
+        /// <summary>
+        /// The attachment is not looked up; xmlAllegato is an out parameter and comes back null.
+        /// </summary>
+        public bool FattElet_DownLoadAttachFileName(string keyUnique, string attachFileName, string Utente, string Pwd, string PIva, ref string outMessage, out byte[] xmlAllegato)
+        {
+            xmlAllegato = null;
+            return true;
+        }
+
+        public void FattElet_RetrieveInvoicePA(string keyUnique, string attachFileName, out byte[] xmlAllegato, string PIva)
+        {
+            xmlAllegato = null;
         }
 
         public bool FattElet_IsInvoicePASigned(string keyUnique, ref string outMessage, string PIva)

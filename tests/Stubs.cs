@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts a stand-in from stubs/ as its own Mono process on a free port of 127.0.0.1, once per
+    /// test run and set of arguments, and ends it when the run ends.
+    /// </summary>
+    public static class Stubs
+    {
+        static readonly Dictionary<string, int> ports = new Dictionary<string, int>();
+        static readonly List<Process> processes = new List<Process>();
+
+        static Stubs()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                foreach (var p in processes)
+                    try { if (!p.HasExited) p.Kill(); } catch { }
+            };
+        }
+
+        /// <summary>The project's root: the folder above the test output that holds Enterprise.sln.</summary>
+        public static string Root
+        {
+            get
+            {
+                var dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "Enterprise.sln")))
+                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return dir;
+            }
+        }
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Runs stubs/name/bin/Debug/name.exe with the port first, then args; returns the port.</summary>
+        public static int Start(string name, params string[] args)
+        {
+            var key = name + " " + string.Join(" ", args);
+            lock (ports)
+            {
+                if (ports.TryGetValue(key, out var known))
+                    return known;
+                var port = FreePort();
+                var exe = Path.Combine(Root, "stubs", name, "bin", "Debug", name + ".exe");
+                var p = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " " + string.Join(" ", args))
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                });
+                p.OutputDataReceived += (s, e) => { };
+                p.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(name + ": " + e.Data); };
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                processes.Add(p);
+                for (var i = 0; ; i++)
+                {
+                    try { using (new TcpClient("127.0.0.1", port)) break; }
+                    catch (SocketException) when (i < 100 && !p.HasExited) { Thread.Sleep(100); }
+                }
+                ports[key] = port;
+                return port;
+            }
+        }
+    }
+}
