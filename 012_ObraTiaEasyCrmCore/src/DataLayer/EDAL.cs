@@ -23,6 +23,14 @@ namespace ObraTia.EasyCrm.Core.DataLayer
     public class EDAL
     {
         /// <summary>
+        /// Overload that runs outside any transaction.
+        /// </summary>
+        public static int ExecuteNonQuery(string sql, object[] pars, SqlConnection connection)
+        {
+            return ExecuteNonQuery(sql, pars, connection, null);
+        }
+
+        /// <summary>
         /// Returns the affected row count that ADO.NET reports. A null pars runs the statement with
         /// no parameters. The using block disposes the command even when execution throws.
         /// </summary>
@@ -164,6 +172,14 @@ namespace ObraTia.EasyCrm.Core.DataLayer
         }
 
         /// <summary>
+        /// Overload that runs outside any transaction.
+        /// </summary>
+        public static List<object[]> ArrayExecuteScalar(string sqlStatement, object[] pars, SqlConnection connection)
+        {
+            return ArrayExecuteScalar(sqlStatement, pars, connection, null);
+        }
+
+        /// <summary>
         /// Returns every row as an object array in column order. NULL cells stay as DBNull.Value
         /// rather than null, and an empty result gives an empty list.
         /// </summary>
@@ -185,6 +201,14 @@ namespace ObraTia.EasyCrm.Core.DataLayer
             }
 
             return _results;
+        }
+
+        /// <summary>
+        /// Overload that runs outside any transaction.
+        /// </summary>
+        public static List<TRow> ReadEntityRows<TRow>(string select, object[] pars, SqlConnection connection) where TRow : IDTO, new()
+        {
+            return ReadEntityRows<TRow>(select, pars, connection, null);
         }
 
         /// <summary>
