@@ -32,5 +32,77 @@ namespace EdmsDocumentArchive.Properties
                 return ((string)(this["AlrilixDocumentArchive_InstancesKeyUniqueId_instancesKeyUniqueId"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/edocauthorization.asmx")]
+        public string AlrilixDocumentArchive_localhost_EADocAuthorization
+        {
+            get
+            {
+                return ((string)(this["AlrilixDocumentArchive_localhost_EADocAuthorization"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/filtering/istances/InstancesFilter.asmx")]
+        public string EdmsDocumentArchive_e213azi_InstancesFilter
+        {
+            get
+            {
+                return ((string)(this["EdmsDocumentArchive_e213azi_InstancesFilter"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/edoctypes.asmx")]
+        public string EdmsDocumentArchive_edoctypes_EADocType
+        {
+            get
+            {
+                return ((string)(this["EdmsDocumentArchive_edoctypes_EADocType"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/GuidId/instancesGuid.asmx")]
+        public string AlrilixDocumentArchive_instancesGuid_instancesGuid
+        {
+            get
+            {
+                return ((string)(this["AlrilixDocumentArchive_instancesGuid_instancesGuid"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/edocistances.asmx")]
+        public string EdmsDocumentArchive_DocumentService_EADocIstances
+        {
+            get
+            {
+                return ((string)(this["EdmsDocumentArchive_DocumentService_EADocIstances"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/DocumentArchive/Companies/CompaniesServicesExt.asmx")]
+        public string EdmsDocumentArchive_CompaniesServicesExt_ICompaniesServicesExt
+        {
+            get
+            {
+                return ((string)(this["EdmsDocumentArchive_CompaniesServicesExt_ICompaniesServicesExt"]));
+            }
+        }
     }
 }
