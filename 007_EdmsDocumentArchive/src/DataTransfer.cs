@@ -1851,7 +1851,7 @@ namespace EdmsDocumentArchive
                 outMessage = exc.Source + ": " + exc.Message;
             }
 
-            return true;
+            return returnValue;
         }
 
         /// <summary>
@@ -1911,7 +1911,7 @@ namespace EdmsDocumentArchive
                 outMessage = exc.Source + ": " + exc.Message;
             }
 
-            return true;
+            return returnValue;
         }
 
         /// <summary>

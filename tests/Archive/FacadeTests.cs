@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests.Archive
 {
+    [Collection("CurrentDirectory")]
     public class FacadeTests
     {
         static readonly string Output = AppDomain.CurrentDomain.BaseDirectory;
