@@ -530,6 +530,8 @@ namespace EdmsDocumentArchive
                                 {
                                     message = message + " " + argError.Message;
                                 }
+
+                                outMessage = "ERROR CODE: " + errorMessage + "\r\nERROR MESSAGE: " + message;
                             }
                         }
                         else
@@ -1211,6 +1213,8 @@ namespace EdmsDocumentArchive
                                 {
                                     message = message + " " + argError.Message;
                                 }
+
+                                outMessage = "ERROR CODE: " + errorMessage + "\r\nERROR MESSAGE: " + message;
                             }
                         }
                         else

@@ -62,6 +62,9 @@ namespace Tests.Archive
             string ops = null;
             Assert.True(a.AvailableOperation(Doc("d3"), ref ops, ref msg, User, Pwd, Vat), msg);
             Assert.Equal("READ|MODIFY|ERASE", ops);
+            a.UpLoadDocumento("d3c", Doc("d3c"), ref msg, User, Pwd, Vat);
+            Assert.False(a.ChangeKeyUniqueDocument(Doc("d3"), Command("CHANGEKEYUNIQUE", "d3", "d3c"), ref msg, User, Pwd, Vat));
+            Assert.StartsWith("ERROR CODE: KEYUNIQUE_NOT_VALID", msg);
             Assert.True(a.ChangeKeyUniqueDocument(Doc("d3"), Command("CHANGEKEYUNIQUE", "d3", "d3b"), ref msg, User, Pwd, Vat), msg);
             Assert.False(a.EsisteDocumento("d3", ref msg, User, Pwd, Vat));
             Assert.True(a.DeleteDocumentDaXml(Doc("d3b"), Command("ERASE", "d3b"), ref msg, User, Pwd, Vat), msg);
