@@ -10,21 +10,11 @@ namespace Tests
 {
     /// <summary>
     /// Starts a stand-in from stubs/ as its own Mono process on a free port of 127.0.0.1, once per
-    /// test run and set of arguments, and ends it when the run ends.
+    /// test run and set of arguments; a watching shell ends it when the test process is gone.
     /// </summary>
     public static class Stubs
     {
         static readonly Dictionary<string, int> ports = new Dictionary<string, int>();
-        static readonly List<Process> processes = new List<Process>();
-
-        static Stubs()
-        {
-            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
-            {
-                foreach (var p in processes)
-                    try { if (!p.HasExited) p.Kill(); } catch { }
-            };
-        }
 
         /// <summary>The project's root: the folder above the test output that holds Enterprise.sln.</summary>
         public static string Root
@@ -57,7 +47,10 @@ namespace Tests
                     return known;
                 var port = FreePort();
                 var exe = Path.Combine(Root, "stubs", name, "bin", "Debug", name + ".exe");
-                var p = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " " + string.Join(" ", args))
+                // The shell ends the stand-in once this test process is gone, however it ends.
+                var command = "mono \"" + exe + "\" " + port + " " + string.Join(" ", args);
+                var watch = command + " & c=$!; while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null && kill -0 $c 2>/dev/null; do sleep 1; done; kill $c 2>/dev/null";
+                var p = Process.Start(new ProcessStartInfo("bash", "-c '" + watch + "'")
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -67,7 +60,6 @@ namespace Tests
                 p.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(name + ": " + e.Data); };
                 p.BeginOutputReadLine();
                 p.BeginErrorReadLine();
-                processes.Add(p);
                 for (var i = 0; ; i++)
                 {
                     try { using (new TcpClient("127.0.0.1", port)) break; }
