@@ -791,6 +791,11 @@ namespace DralaVia
                 {
                     msg.Cc = this.cc;
                 }
+                //Bcc
+                if (this.bcc != null && this.bcc != "")
+                {
+                    msg.Bcc = this.bcc;
+                }
                 //SaveACopy
                 if (this.saveacopy == 1)
                 {
@@ -871,11 +876,11 @@ namespace DralaVia
                 if (enableSSL)
                 {
                     // Written on every send, so CDO's SSL setting always follows EnableSSL.
-                    msg.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", "1");
+                    msg.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", "true");
                 }
                 else
                 {
-                    msg.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", "0");
+                    msg.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", "false");
                 }
                 // This is a static, so it changes the server for every System.Web.Mail send in the
                 // process, not just this object's.
