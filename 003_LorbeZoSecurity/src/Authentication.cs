@@ -47,7 +47,9 @@ namespace LorbeZo.Security
                 baseUrl = "https://b2b-auth-service.service.example/api";
             }
 
-            return baseUrl;
+            // The LORBEZO_AUTH_URL environment variable, when set, points the sign-in at another
+            // host (for example a local stand-in); the constants above stay the defaults.
+            return Environment.GetEnvironmentVariable("LORBEZO_AUTH_URL") ?? baseUrl;
         }
 
         /// <summary>

@@ -12,8 +12,20 @@ namespace LorbeZo.Security
             Token = token;
         }
 
+        /// <summary>
+        /// The sign-in reply carries no user id, so callers that know it pass it here; the REST
+        /// clients send it as the X-User-ID header.
+        /// </summary>
+        public UserIdentity(ApplicationIdentity applicationIdentity, string token, string userId)
+            : this(applicationIdentity, token)
+        {
+            UserId = userId;
+        }
+
         public ApplicationIdentity ApplicationIdentity { get; private set; }
 
         public string Token { get; private set; }
+
+        public string UserId { get; private set; }
     }
 }

@@ -56,7 +56,9 @@ namespace LorbeZo.EInvoicing.Converters
 
         private static string GetApifpr2htmlUrl()
         {
-            return "https://fpr2html-prod.render.example";
+            // The LORBEZO_HTML_URL environment variable, when set, points the conversion at another
+            // host (for example a local stand-in); the constant stays the default.
+            return Environment.GetEnvironmentVariable("LORBEZO_HTML_URL") ?? "https://fpr2html-prod.render.example";
         }
     }
 }

@@ -8,6 +8,7 @@ using LorbeZo.EInvoicing;
 using LorbeZo.EInvoicing.Converters;
 using LorbeZo.EInvoicing.Receiving;
 using LorbeZo.EInvoicing.Sending;
+using ApplicationIdentity = LorbeZo.Security.ApplicationIdentity;
 
 namespace LorbeZo.EInvoicing.Interop
 {

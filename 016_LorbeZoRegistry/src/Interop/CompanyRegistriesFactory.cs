@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using LorbeZo.Security;
+using ApplicationIdentity = LorbeZo.Security.ApplicationIdentity;
 
 namespace LorbeZo.Registry.Interop
 {

@@ -1,7 +1,8 @@
+using LorbeZo.Security;
+
 namespace LorbeZo.EInvoicing.Plugins.ApiREST.Sending
 {
     using LorbeZo.EInvoicing.Sending;
-    using LorbeZo.Security;
     /// <summary>
     /// Routes each interface call to one of two helpers: uploads go to the uploader, state queries
     /// go to the states reader. Both helpers share the same identity and item id.

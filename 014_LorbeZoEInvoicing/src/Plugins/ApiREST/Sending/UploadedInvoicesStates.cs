@@ -30,10 +30,9 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.Sending
 
         public UploadedInvoicesStates(UserIdentity userIdentity, string itemId, string baseEndpointRead)
         {
-            // The overview endpoint is guessed from the read URL: a URL containing "-test."
-            // selects Test, anything else Production.
-            var targetEndpointUrl = new BaseB2BEndpoints(baseEndpointRead.Contains("-test.") ? TargetEnvironmnetType.Test : TargetEnvironmnetType.Production);
-            Initialize(userIdentity, itemId, baseEndpointRead, targetEndpointUrl.BaseCompanyOverviewEndpoint);
+            // The company overview is served by the read API (BaseCompanyOverviewEndpoint equals
+            // BaseB2bReadEndpoint in every environment), so the given read URL serves both.
+            Initialize(userIdentity, itemId, baseEndpointRead, baseEndpointRead);
         }
 
         public UploadedInvoicesStates(UserIdentity userIdentity, string itemId, string baseEndpointRead, string baseEndpointCompanyOverview)
