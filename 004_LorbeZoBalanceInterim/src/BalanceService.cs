@@ -186,6 +186,18 @@ namespace LorbeZo.BalanceInterim
         // returns false when no new process was started.
         if (File.Exists(filename))
         {
+          // Mono on Linux shell-executes programs only (a document gives "Access denied"), so there
+          // the desktop's opener, xdg-open, is started with the file.
+          if (Environment.OSVersion.Platform == PlatformID.Unix)
+          {
+            return new Process()
+            {
+              StartInfo = new ProcessStartInfo("xdg-open", "\"" + filename + "\"")
+              {
+                UseShellExecute = false
+              }
+            }.Start();
+          }
           return new Process()
           {
             StartInfo = new ProcessStartInfo(filename)
