@@ -19,11 +19,14 @@ namespace Tests
 
         static Stubs()
         {
-            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            EventHandler end = (s, e) =>
             {
                 foreach (var p in processes)
                     try { if (!p.HasExited) p.Kill(); } catch { }
             };
+            // xunit runs the tests in an AppDomain of their own, which is unloaded before the process ends.
+            AppDomain.CurrentDomain.ProcessExit += end;
+            AppDomain.CurrentDomain.DomainUnload += end;
         }
 
         /// <summary>The project's root: the folder above the test output that holds Enterprise.sln.</summary>
