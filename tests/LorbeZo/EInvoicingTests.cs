@@ -117,8 +117,8 @@ namespace Tests.LorbeZoClients
             Assert.Equal("rx-download", all[0].InvoiceHubId);
 
             var one = global::LorbeZo.EInvoicing.SdiMessagesDownloaderFactory.Create(Hub.Identity, Hub.ItemId, Hub.Read).DownloadSdiMessageFile("rx-download", "m2");
-            Assert.Equal("A-3_MT_001.xml", one.Name);
-            Assert.Equal("<FileMetadati/>", Encoding.UTF8.GetString(one.Content));
+            Assert.Equal("A-3_MT_001.xml.p7m", one.Name);
+            Assert.Equal(Hub.Signed, one.Content);
         }
 
         [Fact]

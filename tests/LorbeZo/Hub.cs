@@ -14,6 +14,8 @@ namespace Tests.LorbeZoClients
     static class Hub
     {
         public const string Id = "Gestionale01", Secret = "Segreto-01", Recipient = "IT09876543210", ItemId = "item-1";
+        /// <summary>A signed (binary) SdI message.</summary>
+        public static readonly byte[] Signed = { 0x30, 0x82, 0x01, 0xFF, 0xC3, 0x28, 0x00, 0x80 };
         static int port;
         static string token;
 
@@ -48,7 +50,7 @@ namespace Tests.LorbeZoClients
                         "{'id':'C0042','taxId':'09876543210','name':'Beta Spa'}],'invoices':[" +
                         Received("rx-accept", "A-1", "") + "," + Received("rx-reject", "A-2", "") + "," +
                         Received("rx-download", "A-3", "{'id':'m1','name':'A-3_RC_001.xml','sdiType':'RC','description':'Ricevuta di consegna','content':'" + B64("<RicevutaConsegna/>") + "'}," +
-                            "{'id':'m2','name':'A-3_MT_001.xml','sdiType':'MT','description':'Metadati','content':'" + B64("<FileMetadati/>") + "'}") +
+                            "{'id':'m2','name':'A-3_MT_001.xml.p7m','sdiType':'MT','description':'Metadati','content':'" + Convert.ToBase64String(Signed) + "'}") +
                         "]}").Replace('\'', '"'));
                     var started = Stubs.Start("LorbeZoHub", folder);
                     Environment.SetEnvironmentVariable("LORBEZO_AUTH_URL", "http://127.0.0.1:" + started + "/auth/api");

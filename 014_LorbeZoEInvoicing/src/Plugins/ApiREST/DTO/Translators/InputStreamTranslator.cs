@@ -9,8 +9,8 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO.Translators
     using LorbeZo.EInvoicing.Sending;
 
     /// <summary>
-    /// Builds downloaded files straight from a raw response. The body is taken as text and
-    /// re-encoded as UTF-8.
+    /// Builds downloaded files straight from a raw response: the content is the body's bytes as
+    /// received, so signed (.p7m) and non-UTF-8 files stay intact.
     /// </summary>
     internal static class InputStreamTranslator
     {
@@ -19,7 +19,7 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO.Translators
             return new DownloadedInvoiceFile(hubId)
             {
                 Name = ExtractFileName(response),
-                Content = Encoding.UTF8.GetBytes(response.Content)
+                Content = response.RawBytes
             };
         }
         internal static DownloadedSdiMessageFile TranslateStreamSdiMessage(IRestResponse response, string invoiceHubId, string messageId)
@@ -28,7 +28,7 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO.Translators
             return new DownloadedSdiMessageFile(invoiceHubId, messageId, null, null)
             {
                 Name = ExtractFileName(response),
-                Content = Encoding.UTF8.GetBytes(response.Content)
+                Content = response.RawBytes
             };
         }
 
