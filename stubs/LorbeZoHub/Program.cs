@@ -4,8 +4,9 @@
  * APIs (014), the company registry (016), the balance services (risk, quadrature, PDF: 004) and the
  * HTML rendering of invoices (014 Converters). It answers from what it holds: the optional seed
  * file <data folder>/hub.json ({"credentials":{id:secret}, "companies":[...], "invoices":[...]})
- * and what clients upload. Every call that carries a bearer token has it checked against the
- * tokens it issued. Routes are matched on the end of the path, so any base path works.
+ * and what clients upload. The hub, registry and risk calls need a bearer token it issued (401
+ * otherwise); the HTML rendering and the quadrature/PDF calls are sent without one by their
+ * clients. Routes are matched on the end of the path, so any base path works.
  * Start: mono LorbeZoHub.exe <port> [data folder]
  */
 using System;

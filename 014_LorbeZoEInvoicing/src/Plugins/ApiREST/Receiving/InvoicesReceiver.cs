@@ -56,9 +56,10 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.Receiving
                 return new ReceivedInvoice[0];
             }
 
+            var pagination = new Pagination() { PageSize = 20 };
             var correlationId = UID.Generate();
             var request = new RestRequest("/invoices", Method.GET);
-            request.AddQueryParameter("size", new Pagination() { PageSize = 20 }.PageSize.ToString());
+            request.AddQueryParameter("size", pagination.PageSize.ToString());
             request.AddQueryParameter("ownerId", selectionCriteria.RecipientId);
             request.AddQueryParameter("lastTimestampFrom", from.ToUnixDateTime().ToString());
             request.AddQueryParameter("active", "false");
