@@ -42,7 +42,14 @@ namespace ObraTia.EasyCrm.Core.Config
 
             // FileName is virtual and defaults to cfg.data.
             this.CfgInfoPath = Path.Combine(appPath, FileName);
-            this.SetFullControlForUsers(this.CfgInfoPath);
+            try
+            {
+                this.SetFullControlForUsers(this.CfgInfoPath);
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // File ACLs exist on Windows only; under Mono the file keeps its Unix permissions.
+            }
         }
 
         public T GetParsInfo()
