@@ -91,7 +91,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // Posts the record to the controller root and returns the long id the server sends
             // back.
-            return await HttpUtils.ExecuteRequest<long>(GetServiceUri(Controller), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(), content: item);
+            return await HttpUtils.ExecuteRequest<long>(GetServiceUri(Controller), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(), payload: item);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // Same URI and body as Create; only the HTTP method differs, which is how the server
             // tells an update from a create.
-            return await HttpUtils.ExecuteRequest<long>(GetServiceUri(Controller), HttpMethod.Put, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(), content: item);
+            return await HttpUtils.ExecuteRequest<long>(GetServiceUri(Controller), HttpMethod.Put, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(), payload: item);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
             // anonymous object's property names become the body field names, so renaming one
             // changes the request.
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "GetIdsMappedByExternalReference"), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(),
-                content: new
+                payload: new
                 {
                     skip = skip,
                     top = top,
@@ -201,7 +201,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
             // Same body as GetMappedIds; only the action name differs, selecting records that have
             // no outside identifier.
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "GetIdsNotMappedByExternalReference"), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(),
-                content: new
+                payload: new
                 {
                     skip = skip,
                     top = top,
@@ -225,7 +225,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
             // passes an empty array when no fields are given, select is null only when the caller
             // passes null explicitly.
             return await HttpUtils.ExecuteRequest<JArray>(GetServiceUri(Controller, null, "GetItemsMappedByExternalReference"), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(),
-                content: new
+                payload: new
                 {
                     skip = skip,
                     top = top,
@@ -249,7 +249,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
             // Mirror of GetMappedItems with the action for records that have no outside
             // identifier.
             return await HttpUtils.ExecuteRequest<JArray>(GetServiceUri(Controller, null, "GetItemsNotMappedByExternalReference"), HttpMethod.Post, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer(),
-                content: new
+                payload: new
                 {
                     skip = skip,
                     top = top,
