@@ -6,6 +6,7 @@
  */
 using SolraDex.EasyCRM.EasyLink.Contracts;
 using System;
+using System.Configuration;
 
 namespace SolraDex.EasyCRM.EasyLink
 {
@@ -24,9 +25,10 @@ namespace SolraDex.EasyCRM.EasyLink
         }
 
         /// <summary>
-        /// Indirizzo del servizio.
+        /// Indirizzo del servizio: the appSettings key Crm.WebServiceAddress when set (ending
+        /// with /), else the fixed address.
         /// </summary>
-        public static Uri WebServiceAddress = new Uri("https://api.crm-service.example/");
+        public static Uri WebServiceAddress = new Uri(ConfigurationManager.AppSettings["Crm.WebServiceAddress"] ?? "https://api.crm-service.example/");
 
         /// <summary>
         /// Username del profilo di servizio.

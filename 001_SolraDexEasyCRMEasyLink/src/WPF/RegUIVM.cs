@@ -23,7 +23,7 @@ using NUnit.Framework.Constraints;
 using SolraDex.EasyCRM.EasyLink.Contracts;
 using SolraDex.EasyCRM.EasyLink.Contracts.BusinessObjects;
 using SolraDex.EasyCRM.EasyLink.Contracts.Proxies;
-using SolraDex.EasyCRM.EasyLink.Implementors.WebApi;
+using static SolraDex.EasyCRM.EasyLink.Implementors.WebApi;
 using SolraDex.EasyCRM.EasyLink.WPF.Implementors;
 using SolraDex.EasyCRM.EasyLink.WPF.UiFwk;
 using ObraTia.EasyCrm.Core;
@@ -231,7 +231,8 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
             set
             {
                 _checKItAll = value;
-                NotifyPropertyChanged("CheckItAll");
+                SelectAllItems(value);
+                NotifyPropertyChanged("ChecKItAll");
             }
         }
 

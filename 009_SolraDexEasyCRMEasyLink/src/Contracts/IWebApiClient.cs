@@ -74,4 +74,11 @@ namespace SolraDex.EasyCRM.EasyLink.Contracts
 
 namespace SolraDex.EasyCRM.EasyLink.Contracts.BusinessObjects
 {
+    /// <summary>
+    /// A business object endpoint, named by its controller (every business-object proxy is one).
+    /// </summary>
+    public interface IBusinessObjectController
+    {
+        string Controller { get; }
+    }
 }

@@ -6,6 +6,7 @@
 using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
+using SolraDex.EasyCRM.EasyLink.Contracts.BusinessObjects;
 using SolraDex.EasyCRM.EasyLink.DataModels;
 
 namespace SolraDex.EasyCRM.EasyLink.Contracts.Proxies
@@ -15,7 +16,7 @@ namespace SolraDex.EasyCRM.EasyLink.Contracts.Proxies
         IWebApiClientOptions Options { get; set; }
     }
 
-    public interface IWebApiClientBusinessObjectProxy : IWebApiClientAuthenticatedProxy
+    public interface IWebApiClientBusinessObjectProxy : IWebApiClientAuthenticatedProxy, IBusinessObjectController
     {
         Task<long[]> GetAllIdsModifiedSince(DateTime from, int skip = 0, int top = 100);
         Task<JArray> GetAllItemsModifiedSince(DateTime from, int skip = 0, int top = 100, params string[] fields);

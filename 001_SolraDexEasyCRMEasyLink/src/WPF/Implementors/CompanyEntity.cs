@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using ObraTia.EasyCrm.Core;
 using ObraTia.EasyCrm.Core.DataLayer.DAL;
 
 namespace SolraDex.EasyCRM.EasyLink.WPF.Implementors
