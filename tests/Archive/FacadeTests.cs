@@ -25,9 +25,11 @@ namespace Tests.Archive
         [Fact]
         public void FactoryAddressLoadsTheNamedTypeFromTheNamedFile()
         {
+            // Away from the output folder, so that only the full path can find the file.
             Environment.CurrentDirectory = Path.GetTempPath();
             var facade = new BradaNix.DataTransfer();
-            facade.InizializzaUrl("Factory|" + Path.Combine(Output, "TalmeTec.dll") + "|TalmeTec.DataTransfer");
+            try { facade.InizializzaUrl("Factory|" + Path.Combine(Output, "TalmeTec.dll") + "|TalmeTec.DataTransfer"); }
+            finally { Environment.CurrentDirectory = Output; }
             Assert.Null(facade.FattElet_CreaDirTemp());
             byte[] bytes = { 1 };
             facade.FattElet_RetrieveInvoicePA("k", "a.xml", out bytes, "01234567890");

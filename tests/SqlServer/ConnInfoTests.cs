@@ -9,29 +9,14 @@ using Xunit;
 
 namespace Tests.SqlServer
 {
+    [Collection("AppSettings")]
     public class ConnInfoTests
     {
-        static void SetAppSettings(params (string key, string value)[] pairs)
-        {
-            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            var doc = File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("configuration"));
-            var app = doc.Root.Element("appSettings") ?? new XElement("appSettings");
-            if (app.Parent == null) doc.Root.Add(app);
-            foreach (var (key, value) in pairs)
-            {
-                app.Elements("add").Where(e => (string)e.Attribute("key") == key).Remove();
-                app.Add(new XElement("add", new XAttribute("key", key), new XAttribute("value", value)));
-            }
-            doc.Save(file);
-            ConfigurationManager.RefreshSection("appSettings");
-        }
-
         [Fact]
         public void ConnectionInfoIsStoredEncryptedAndReadBack()
         {
-            // The program names its folders in appSettings: the test writes them into this process's config file.
-            string folder = "ObraTiaTests-" + Guid.NewGuid().ToString("N");
-            SetAppSettings(("Config.RootFolder", folder), ("Config.AppFolder", "EasyCrm"));
+            // The program names its folders in appSettings: tests/App.config.
+            string folder = "ObraTiaTests";
             var manager = new ConnInfoManager();
             string root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), folder);
             try
