@@ -171,10 +171,20 @@ namespace SqlServer
                 File.Delete(file);
                 return -1;
             }
-            if (f.Is("ALTER") && s1.Is("TABLE") && st.Count > 4 && (st[4].Is("CONSTRAINT", "CHECK", "NOCHECK") || st[3].Is("CHECK", "NOCHECK", "WITH")))
+            int afterName = 2;
+            while (afterName + 1 < st.Count && st[afterName + 1].Op(".")) afterName += 2;
+            afterName++;
+            if (f.Is("ALTER") && s1.Is("TABLE") && afterName + 1 < st.Count && (st[afterName].Is("CHECK", "NOCHECK", "WITH") || st[afterName + 1].Is("CONSTRAINT")))
                 return -1;   // foreign keys and checks added afterwards: SQLite cannot add them to a table
             if (f.Is("CREATE", "ALTER") && s1.Is("PROC", "PROCEDURE")) { Procedures.Create(this, st); return -1; }
             if (f.Is("EXEC", "EXECUTE")) { Procedures.ExecFromBatch(this, st, pars, w); return -1; }
+            if (f.Kind == 'w' && !f.Is("SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "WITH", "REPLACE", "TRUNCATE", "MERGE", "DECLARE", "GRANT"))
+            {
+                // A batch that starts with a procedure's name runs it, as EXEC would.
+                Procedures.ExecFromBatch(this, new[] { new Token("EXEC", 'w') }.Concat(st).ToList(), pars, w);
+                return -1;
+            }
+            if (f.Is("TRUNCATE")) st = new[] { new Token("DELETE", 'w'), new Token("FROM", 'w') }.Concat(st.Skip(2)).ToList();
             if (f.Is("DECLARE")) throw new SqlError(50000, "The stand-in does not support variables.");
 
             string identity = null;
@@ -255,7 +265,8 @@ namespace SqlServer
                 identityTrigger = "CREATE TRIGGER " + schema + "\"identity_" + name.Name + "\" AFTER INSERT ON " + tb + " FOR EACH ROW WHEN NEW." + col +
                                   " IS NULL BEGIN UPDATE " + tb + " SET " + col + " = NEW.rowid WHERE rowid = NEW.rowid; END";
             }
-            if (st[0].Is("ALTER") && table && st.Count > 4 && st[3].Is("ADD") && !st[4].Is("COLUMN", "CONSTRAINT")) t.Insert(4, new Token("COLUMN", 'w'));
+            int add = t.FindIndex(x => x.Is("ADD"));
+            if (st[0].Is("ALTER") && table && add > 0 && add + 1 < t.Count && !t[add + 1].Is("COLUMN", "CONSTRAINT")) t.Insert(add + 1, new Token("COLUMN", 'w'));
             return t;
         }
 

@@ -30,7 +30,9 @@ namespace SqlServer
                     byte[] payload; byte status;
                     byte type = io.Read(out payload, out status);
                     var w = new TdsWriter();
-                    // RESETCONNECTION (a pooled connection reused): back to the login database.
+                    // RESETCONNECTION (a pooled connection reused): a transaction left open is rolled
+                    // back (unless 0x10 keeps it), and the session returns to the login database.
+                    if ((status & 0x18) == 0x08 && engine.TranCount > 0) engine.End(new TdsWriter(), false);
                     if ((status & 0x08) != 0 && engine.TranCount == 0 && loginDb != null && !loginDb.Equals(engine.Database, StringComparison.OrdinalIgnoreCase))
                         engine.Use(loginDb);
                     switch (type)

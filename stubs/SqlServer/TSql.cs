@@ -189,10 +189,19 @@ namespace SqlServer
                 }
             }
 
+            t = JoinedDml(t);
             for (int i = 0; i < t.Count; i++)
             {
                 var tk = t[i];
                 bool call = i + 1 < t.Count && t[i + 1].Op("(");
+                // ODBC escapes { d '2024-01-31' }, { ts '...' }, { t '...' } -> the literal
+                if (tk.Op("{") && i + 3 < t.Count && t[i + 1].Is("d", "ts", "t") && t[i + 2].Kind == 's' && t[i + 3].Op("}"))
+                {
+                    var literal = t[i + 2];
+                    t.RemoveRange(i, 4);
+                    t.Insert(i, literal);
+                    tk = literal;
+                }
                 if (tk.Kind == 's' && tk.Text[0] != '\'') continue;
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
                 if (tk.Kind == 'v')
@@ -259,6 +268,61 @@ namespace SqlServer
                 else if (tk.Op("+")) ConcatAt(t, i, isString);
             }
             return Render(t);
+        }
+
+        /// <summary>
+        /// UPDATE t SET .. FROM t a JOIN .. WHERE .. and DELETE a FROM t a JOIN .. WHERE .. become
+        /// UPDATE t SET .. WHERE rowid IN (SELECT a.rowid FROM t a JOIN .. WHERE ..).
+        /// </summary>
+        static List<Token> JoinedDml(List<Token> t)
+        {
+            bool update = t[0].Is("UPDATE"), delete = t[0].Is("DELETE");
+            if (!update && !delete) return t;
+            int set = update ? NextTopLevel(t, 1, t.Count, "SET") : -1;
+            int targetStart = delete && t.Count > 1 && t[1].Is("FROM") ? 2 : 1;
+            int targetEnd = update ? set : NextTopLevel(t, targetStart, t.Count, "FROM");
+            int from = update ? NextTopLevel(t, set + 1, t.Count, "FROM") : delete && targetEnd < t.Count ? targetEnd : t.Count;
+            if (from >= t.Count || targetEnd <= targetStart) return t;
+            int where = NextTopLevel(t, from + 1, t.Count, "WHERE");
+            string target = t[targetEnd - 1].Name;
+            var fromClause = t.Skip(from + 1).Take(where - from - 1).ToList();
+            List<Token> table = null;
+            string alias = null;
+            string[] notAlias = { "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "JOIN", "ON", "WHERE", "AS", "FROM" };
+            for (int i = 0; i < fromClause.Count && table == null; i++)
+            {
+                if (fromClause[i].Kind != 'w' || !fromClause[i].Name.Equals(target, StringComparison.OrdinalIgnoreCase)) continue;
+                int n = i + 1 < fromClause.Count && fromClause[i + 1].Is("AS") ? i + 2 : i + 1;
+                bool prevIsTable = i > 0 && fromClause[i - 1].Kind == 'w' && !fromClause[i - 1].Is(notAlias);
+                if (prevIsTable || (i > 0 && fromClause[i - 1].Is("AS")))
+                {
+                    int ts = i - (fromClause[i - 1].Is("AS") ? 2 : 1);
+                    while (ts >= 2 && fromClause[ts - 1].Op(".")) ts -= 2;
+                    table = fromClause.Skip(ts).Take(i - ts - (fromClause[i - 1].Is("AS") ? 1 : 0)).ToList();
+                    alias = fromClause[i].Text;
+                }
+                else
+                {
+                    int ts = i;
+                    while (ts >= 2 && fromClause[ts - 1].Op(".")) ts -= 2;
+                    table = fromClause.Skip(ts).Take(i - ts + 1).ToList();
+                    alias = n < fromClause.Count && fromClause[n].Kind == 'w' && !fromClause[n].Is(notAlias) ? fromClause[n].Text : fromClause[i].Text;
+                }
+            }
+            if (table == null) return t;
+            var r = new List<Token> { t[0] };
+            if (delete) r.Add(new Token("FROM", 'w'));
+            r.AddRange(table);
+            if (update)
+                for (int i = set; i < from; i++)
+                {
+                    if (t[i].Kind == 'w' && i + 1 < from && t[i + 1].Op(".") && t[i].Name.Equals(alias.Trim('[', ']', '"'), StringComparison.OrdinalIgnoreCase)) { i++; continue; }
+                    r.Add(t[i]);
+                }
+            r.Add(new Token("WHERE rowid IN ( SELECT " + alias + " . rowid FROM", 'w'));
+            r.AddRange(t.Skip(from + 1));
+            r.Add(new Token(")", 'o'));
+            return r;
         }
 
         static int NextTopLevel(List<Token> t, int from, int end, string op)
