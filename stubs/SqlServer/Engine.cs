@@ -123,6 +123,7 @@ namespace SqlServer
         bool ExecuteBatch(string batch, IDictionary<string, object> pars, TdsWriter w, bool inProc)
         {
             Current = this;
+            currentPars = pars = pars ?? new Dictionary<string, object>();
             var statements = TSql.Split(TSql.Tokenize(batch));
             byte done = (byte)(inProc ? 0xFF : 0xFD);
             for (int k = 0; k < statements.Count; k++)
@@ -130,7 +131,7 @@ namespace SqlServer
                 int more = inProc || k < statements.Count - 1 ? 0x01 : 0;
                 try
                 {
-                    long count = ExecuteStatement(statements[k], pars ?? new Dictionary<string, object>(), w);
+                    long count = ExecuteStatement(statements[k], pars, w);
                     var f = statements[k][0];
                     int cmd = f.Is("INSERT", "REPLACE") ? 0xC3 : f.Is("DELETE") ? 0xC4 : f.Is("UPDATE", "MERGE") ? 0xC5 : 0xC1;
                     w.Done(done, more | (count >= 0 ? 0x10 : 0), Math.Max(count, 0), cmd);
@@ -155,11 +156,12 @@ namespace SqlServer
             if (f.Is("BEGIN") && s1.Is("TRAN", "TRANSACTION")) { Begin(w); return -1; }
             if (f.Is("COMMIT", "ROLLBACK")) { End(w, f.Is("COMMIT")); return -1; }
             if (f.Is("BEGIN", "END", "GO")) return -1;
-            if (f.Is("SET"))
+            if (f.Is("SET") && s1.Kind == 'p' && st.Count > 3 && st[2].Op("="))
             {
-                if (s1.Kind == 'p') throw new SqlError(50000, "The stand-in does not support variables.");
-                return -1;   // session options (NOCOUNT, ANSI_NULLS, XACT_ABORT, ...) have no effect here
+                pars[Key(s1)] = Scalar(st.Skip(3).ToList(), pars);
+                return -1;
             }
+            if (f.Is("SET")) return -1;   // session options (NOCOUNT, ANSI_NULLS, XACT_ABORT, ...) have no effect here
             if (f.Is("PRINT")) { w.Message(0xAB, 0, 0, s1.Text.Trim('\'')); return -1; }
             if (f.Is("CREATE") && s1.Is("DATABASE")) { CreateDatabase(st[2].Name); return -1; }
             if (f.Is("DROP") && s1.Is("DATABASE"))
@@ -185,7 +187,40 @@ namespace SqlServer
                 return -1;
             }
             if (f.Is("TRUNCATE")) st = new[] { new Token("DELETE", 'w'), new Token("FROM", 'w') }.Concat(st.Skip(2)).ToList();
-            if (f.Is("DECLARE")) throw new SqlError(50000, "The stand-in does not support variables.");
+            if (f.Is("DECLARE"))
+            {
+                // DECLARE @a int [= expr], @b nvarchar(10) ...
+                for (int i = 1; i < st.Count; i++)
+                {
+                    if (st[i].Kind != 'p') continue;
+                    if (i + 1 < st.Count && st[i + 1].Is("TABLE", "CURSOR")) throw new SqlError(50000, "The stand-in does not support table variables or cursors.");
+                    int end = i + 1, d = 0;
+                    for (; end < st.Count && !(d == 0 && st[end].Op(",")); end++) d += st[end].Op("(") ? 1 : st[end].Op(")") ? -1 : 0;
+                    int eq = st.FindIndex(i, end - i, x => x.Op("="));
+                    pars[Key(st[i])] = eq < 0 ? DBNull.Value : Scalar(st.Skip(eq + 1).Take(end - eq - 1).ToList(), pars);
+                    i = end;
+                }
+                return -1;
+            }
+            if (f.Is("SELECT") && s1.Kind == 'p' && st.Count > 2 && st[2].Op("="))
+            {
+                // SELECT @a = expr, @b = expr FROM ...: the last row's values go into the variables.
+                var names = new List<string>();
+                var query = new List<Token> { f };
+                int i = 1, d = 0;
+                for (; i < st.Count && !(d == 0 && st[i].Is("FROM", "WHERE", "ORDER", "GROUP", "UNION")); i++)
+                {
+                    d += st[i].Op("(") ? 1 : st[i].Op(")") ? -1 : 0;
+                    if (d == 0 && st[i].Kind == 'p' && i + 1 < st.Count && st[i + 1].Op("=") && (st[i - 1].Op(",") || i == 1)) { names.Add(Key(st[i])); i++; continue; }
+                    query.Add(st[i]);
+                }
+                query.AddRange(st.Skip(i));
+                using (var cmd = Prepare(query, pars))
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                        for (int k = 0; k < names.Count; k++) pars[names[k]] = r.GetValue(k);
+                return -1;
+            }
 
             string identity = null;
             if (f.Is("CREATE", "ALTER")) { st = Ddl(st, out identity); textColumns = null; }
@@ -194,22 +229,38 @@ namespace SqlServer
                 if (tk.Kind == 'w' && !attached.Contains(tk.Name) && st.IndexOf(tk) + 1 < st.Count && st[st.IndexOf(tk) + 1].Op(".") && FileOf(tk.Name) != null)
                     Attach(tk.Name);
 
-            string sql = TSql.Rewrite(st, Database, IsText, d => FileOf(d) != null);
-            if (sql.Contains("temp.sys_databases")) SysDatabases();
-            using (var cmd = new SqliteCommand(sql, conn))
+            using (var cmd = Prepare(st, pars))
             {
-                foreach (var tk in TSql.Tokenize(sql).Where(x => x.Kind == 'p').Select(x => x.Text).Distinct())
-                {
-                    object v;
-                    if (!pars.TryGetValue(tk.Substring(3), out v)) throw new SqlError(137, "Must declare the scalar variable \"@" + tk.Substring(3) + "\".", 15);
-                    cmd.Parameters.Add(new SqliteParameter(tk, Storage(v)));
-                }
                 using (var r = cmd.ExecuteReader())
                     if (r.FieldCount > 0) return WriteResult(r, st, w);
                 if (identity != null) Run(identity);
                 if (!f.Is("INSERT", "UPDATE", "DELETE", "MERGE", "REPLACE")) return -1;
                 using (var changes = new SqliteCommand("SELECT changes()", conn)) return Convert.ToInt64(changes.ExecuteScalar());
             }
+        }
+
+        static string Key(Token p) { return p.Text.TrimStart('@').ToLowerInvariant(); }
+
+        /// <summary>The statement rewritten for SQLite, with its parameters bound.</summary>
+        SqliteCommand Prepare(List<Token> st, IDictionary<string, object> pars)
+        {
+            string sql = TSql.Rewrite(st, Database, IsText, d => FileOf(d) != null);
+            if (sql.Contains("temp.sys_databases")) SysDatabases();
+            var cmd = new SqliteCommand(sql, conn);
+            foreach (var tk in TSql.Tokenize(sql).Where(x => x.Kind == 'p').Select(x => x.Text).Distinct())
+            {
+                object v;
+                if (!pars.TryGetValue(tk.Substring(3), out v)) throw new SqlError(137, "Must declare the scalar variable \"@" + tk.Substring(3) + "\".", 15);
+                cmd.Parameters.Add(new SqliteParameter(tk, Storage(v)));
+            }
+            return cmd;
+        }
+
+        /// <summary>The value of an expression (SET @a = expr).</summary>
+        object Scalar(List<Token> expr, IDictionary<string, object> pars)
+        {
+            using (var cmd = Prepare(new[] { new Token("SELECT", 'w') }.Concat(expr).ToList(), pars))
+                return cmd.ExecuteScalar() ?? DBNull.Value;
         }
 
         /// <summary>CREATE TABLE / INDEX in SQLite's dialect: IDENTITY becomes a trigger, text compares without case.</summary>

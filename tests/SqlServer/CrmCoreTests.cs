@@ -31,6 +31,11 @@ namespace Tests.SqlServer
         static readonly string Data = Path.Combine(Path.GetTempPath(), "sqlserver-tests-" + Guid.NewGuid().ToString("N"));
         static readonly int Port = Stubs.Start("SqlServer", Data, "crm", "Secret-1", Path.Combine(Stubs.Root, "tests", "SqlServer", "schema.sql"));
 
+        static CrmCoreTests()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(Data, true); } catch (IOException) { } };
+        }
+
         static ConnectionInfo Info(string db = "CRM_0001", string pwd = "Secret-1")
         {
             return new ConnectionInfo { DBServer = "127.0.0.1," + Port, Db = db, User = "crm", Pwd = pwd };
