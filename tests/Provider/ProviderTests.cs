@@ -16,16 +16,54 @@ namespace Tests.Provider
     /// itself is not called: its assembly is the WPF program, whose types Mono cannot load, and
     /// Serializer&lt;T&gt; scans the types of every loaded assembly.
     /// </summary>
-    [Collection("AppSettings")]
     public class ProviderTests
+    {
+        /// <summary>
+        /// The provider runs in an application domain of its own, whose config file names the
+        /// folder of Connection.info: in this process the archive's SOAP proxies replace the
+        /// configuration system (Mono's System.Web), which drops the test assembly's appSettings.
+        /// </summary>
+        static readonly Lazy<InDomain> domain = new Lazy<InDomain>(() =>
+        {
+            string config = Path.Combine(Path.GetTempPath(), "provider-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"Config.RootFolder\" value=\"ProviderTests\" />" +
+                "<add key=\"Config.AppFolder\" value=\"EasyCrm\" /></appSettings></configuration>");
+            var d = AppDomain.CreateDomain("provider", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            return (InDomain)d.CreateInstanceAndUnwrap(typeof(InDomain).Assembly.FullName, typeof(InDomain).FullName);
+        });
+
+        static void Run(string test) => Assert.Null(domain.Value.Run(test));
+
+        [Fact] public void ConnectsFromTheSessionAndChecksTheModuleLicence() => Run(nameof(ConnectsFromTheSessionAndChecksTheModuleLicence));
+        [Fact] public void ListsAgentsAndTheirChangedCustomersOnce() => Run(nameof(ListsAgentsAndTheirChangedCustomersOnce));
+        [Fact] public void ReadsTheContactsOfACompany() => Run(nameof(ReadsTheContactsOfACompany));
+        [Fact] public void StoresTheCredentialsWithTheirPasswordEncrypted() => Run(nameof(StoresTheCredentialsWithTheirPasswordEncrypted));
+        [Fact] public void WritesAndReadsTheRunLog() => Run(nameof(WritesAndReadsTheRunLog));
+    }
+
+    /// <summary>The provider tests' bodies, run by name in the provider's domain.</summary>
+    public class InDomain : MarshalByRefObject
     {
         const string Assembly = "ObraTia.EasyCrm.Alrilix", Factory = "ObraTia.EasyCrm.Alrilix.AlrilixEasyCrmDataProviderFactory";
         static readonly string data = Path.Combine(Path.GetTempPath(), "provider-" + Guid.NewGuid().ToString("N"));
         static int port;
 
-        public ProviderTests()
+        /// <summary>Runs one test body; null when it passes, else the failure.</summary>
+        public string Run(string test)
         {
-            // Connection.info (folder named in tests/App.config) holds the base connection, written anew for each test.
+            try
+            {
+                Setup();
+                GetType().GetMethod(test, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+                return null;
+            }
+            catch (System.Reflection.TargetInvocationException e) { return e.InnerException.ToString(); }
+            catch (Exception e) { return e.ToString(); }
+        }
+
+        static void Setup()
+        {
+            // Connection.info (folder named in the domain's config) holds the base connection, written anew for each test.
             if (port != 0)
             {
                 new ConnInfoManager().SetInfo(new ConnectionInfo { DBServer = "127.0.0.1," + port, Db = "eSYS", User = "crm", Pwd = "Secret-1" });
@@ -38,16 +76,16 @@ namespace Tests.Provider
                 + "\nCREATE DATABASE DB_SAMPLE\nGO\nUSE DB_SAMPLE\nGO\n" + File.ReadAllText(Path.Combine(sql, "Company.sql")));
             port = Stubs.Start("SqlServer", data, "crm", "Secret-1", setup);
             new ConnInfoManager().SetInfo(new ConnectionInfo { DBServer = "127.0.0.1," + port, Db = "eSYS", User = "crm", Pwd = "Secret-1" });
-            Run("eSYS", "insert into TS_LICENZIATARI (cod_licenziatario,nome_server,nome_dbsistema,nome_dbconnessioni) values (@P0,@P1,'eSYS','eSYS')", "LICENZIATARIO_BASE", "127.0.0.1," + port);
-            Run("eSYS", "insert into TS_ACCESSI (id_sessione,cod_utente,xml_connessione) values (@P0,'mario',@P1)", "S-1", "<ConnectionInfo><Db>DB_SAMPLE</Db></ConnectionInfo>");
-            Run("DB_SAMPLE", "insert into CA_ANAGRAFICHE (cod_anagra,des_ragsoc,des_cogn,des_nome,des_email1,sig_tel_res,ind_dom_diverso,dat_utente_mod) values ('AG1','Agente Uno','Rossi','Mario','mario@agent.test','0101','0',@P0)", DateTime.Now);
-            Run("DB_SAMPLE", "insert into CA_ANAGRAFICHE (cod_anagra,des_ragsoc,des_email1,des_email2,sig_tel_fis,ind_dom_diverso,dat_utente_mod) values ('C1','Cliente Srl','a@c1.test','b@c1.test','0202','1',@P0)", DateTime.Now);
-            Run("DB_SAMPLE", "insert into CO_AGENTI (cod_agente) values ('AG1')");
-            Run("DB_SAMPLE", "insert into CO_CLIFOR (cod_clifor,cod_agente,dat_utente_mod) values ('C1','AG1',@P0)", DateTime.Now);
-            Run("DB_SAMPLE", "insert into CA_CONTATTI (guid_contatto,cod_anagra,des_cogn,des_nome,sig_tel) values ('G-1','C1','Bianchi','Anna','0303')");
+            Exec("eSYS", "insert into TS_LICENZIATARI (cod_licenziatario,nome_server,nome_dbsistema,nome_dbconnessioni) values (@P0,@P1,'eSYS','eSYS')", "LICENZIATARIO_BASE", "127.0.0.1," + port);
+            Exec("eSYS", "insert into TS_ACCESSI (id_sessione,cod_utente,xml_connessione) values (@P0,'mario',@P1)", "S-1", "<ConnectionInfo><Db>DB_SAMPLE</Db></ConnectionInfo>");
+            Exec("DB_SAMPLE", "insert into CA_ANAGRAFICHE (cod_anagra,des_ragsoc,des_cogn,des_nome,des_email1,sig_tel_res,ind_dom_diverso,dat_utente_mod) values ('AG1','Agente Uno','Rossi','Mario','mario@agent.test','0101','0',@P0)", DateTime.Now);
+            Exec("DB_SAMPLE", "insert into CA_ANAGRAFICHE (cod_anagra,des_ragsoc,des_email1,des_email2,sig_tel_fis,ind_dom_diverso,dat_utente_mod) values ('C1','Cliente Srl','a@c1.test','b@c1.test','0202','1',@P0)", DateTime.Now);
+            Exec("DB_SAMPLE", "insert into CO_AGENTI (cod_agente) values ('AG1')");
+            Exec("DB_SAMPLE", "insert into CO_CLIFOR (cod_clifor,cod_agente,dat_utente_mod) values ('C1','AG1',@P0)", DateTime.Now);
+            Exec("DB_SAMPLE", "insert into CA_CONTATTI (guid_contatto,cod_anagra,des_cogn,des_nome,sig_tel) values ('G-1','C1','Bianchi','Anna','0303')");
         }
 
-        static void Run(string db, string statement, params object[] pars)
+        static void Exec(string db, string statement, params object[] pars)
         {
             using (var conn = SqlConnectionBuilder.BuildConnection(new ConnectionInfo { DBServer = "127.0.0.1," + port, Db = db, User = "crm", Pwd = "Secret-1" }))
                 EDAL.ExecuteNonQuery(statement, pars, conn);
@@ -60,18 +98,16 @@ namespace Tests.Provider
             return provider;
         }
 
-        [Fact]
-        public void ConnectsFromTheSessionAndChecksTheModuleLicence()
+        void ConnectsFromTheSessionAndChecksTheModuleLicence()
         {
             var provider = Provider();
             Assert.False(provider.IsEasyCrmEnabled());
-            Run("DB_SAMPLE", "insert into TS_MODULAZI (cod_azienda,cod_modulo) values ('SAMPLE','TSCRM')");
+            Exec("DB_SAMPLE", "insert into TS_MODULAZI (cod_azienda,cod_modulo) values ('SAMPLE','TSCRM')");
             Assert.True(provider.IsEasyCrmEnabled());
             Assert.ThrowsAny<Exception>(() => Provider("S-unknown"));
         }
 
-        [Fact]
-        public void ListsAgentsAndTheirChangedCustomersOnce()
+        void ListsAgentsAndTheirChangedCustomersOnce()
         {
             var provider = Provider();
             var agent = provider.AgentsList().Single();
@@ -93,16 +129,14 @@ namespace Tests.Provider
             Assert.True(provider.LastUpdate() > DateTime.Now.AddMinutes(-5));
         }
 
-        [Fact]
-        public void ReadsTheContactsOfACompany()
+        void ReadsTheContactsOfACompany()
         {
             var contact = Provider().GetContactsList(new Company { code = "C1" }).Single();
             Assert.Equal("Bianchi", contact.surname);
             Assert.Equal("0303", contact.phones.Single().Number);
         }
 
-        [Fact]
-        public void StoresTheCredentialsWithTheirPasswordEncrypted()
+        void StoresTheCredentialsWithTheirPasswordEncrypted()
         {
             var provider = Provider();
             Assert.Null(provider.LoadClientSettings());
@@ -115,8 +149,7 @@ namespace Tests.Provider
                 Assert.DoesNotContain("pw-2", EDAL.ExecuteScalar<string>("select crypt_pwd from TS_AZIENDE_CRM", null, "", conn));
         }
 
-        [Fact]
-        public void WritesAndReadsTheRunLog()
+        void WritesAndReadsTheRunLog()
         {
             var provider = Provider();
             provider.AddLog(3, DateTime.Now.AddMinutes(-1), DateTime.Now, "create successful", "AG1");
