@@ -242,9 +242,9 @@ namespace QuanoTec.FE.CoreLibrary.FEPA
             string username = CoreLibrary.Encryption.CryptoCredential.DecryptUsername(credential.Username);
             string password = CoreLibrary.Encryption.CryptoCredential.DecryptPassword(credential.Password);
            
-            // Unlike the Active case, this uses the client's default endpoint configuration, so no
-            // binding name is chosen from the address.
-            Passiva.UserAuthentication.UserAuthenticationClient client = new Passiva.UserAuthentication.UserAuthenticationClient();
+            string configurationName = this.GetEndpointConfigurationName();
+
+            Passiva.UserAuthentication.UserAuthenticationClient client = new Passiva.UserAuthentication.UserAuthenticationClient(configurationName);
             if (this.endpointAddress != null)
             {
                 client.Endpoint.Address = this.endpointAddress;

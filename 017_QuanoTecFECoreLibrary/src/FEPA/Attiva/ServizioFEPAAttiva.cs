@@ -3,7 +3,6 @@ using System.Linq;
 using System.ServiceModel;
 using QuanoTec.FE.CoreLibrary.FEPA.Attiva.FileTransfer;
 using QuanoTec.FE.CoreLibrary.FEPA.Attiva.ServizioFEPA;
-using QuanoTec.FE.CoreLibrary.FEPA.Attiva.Util;
 using QuanoTec.FE.CoreLibrary.Model;
 using QuanoTec.FE.CoreLibrary.SendingService.Exceptions;
 using QuanoTec.FE.Enumerations;
@@ -46,7 +45,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
         TranslateUploadFEOutputDCToInvoicePA(invoice, fatturaFepa);
         // The state changes only after the upload and the local translation have both succeeded. A
         // fault leaves the previous state untouched.
-        invoice.State = DocumentState.LoadBySystem;
+        invoice.State = (int)DocumentState.LoadBySystem;
       }
 
       catch (FaultException dex)
@@ -56,7 +55,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
         // subcode. In that case the invoice already stored remotely is looked up and its IdFattura
         // travels as a string inside FileAlreadyLoadedException. Any other fault is rewrapped with
         // the original fault kept as the inner exception.
-        if (dex.Code.Name == "505" || dex.Code.SubCode.Name == "505")
+        if (dex.Code.Name == "505" || (dex.Code.SubCode != null && dex.Code.SubCode.Name == "505"))
         {
           var existingInvoicePA = FindAlreadyLoadedInvoice(invoice);
           var ex = new FileAlreadyLoadedException(invoice.XmlInvoicePAFileName, ServiceName, dex, 
@@ -110,7 +109,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
           sending.FEPAFatturaPA.NumeroFattura = fatturaPAState.Numero;
           // The state is set to LoadBySystem whatever the remote status is. UpdateDocumentState
           // advances it from there.
-          invoice.State = DocumentState.LoadBySystem;
+          invoice.State = (int)DocumentState.LoadBySystem;
         }
         else
         {
@@ -380,7 +379,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
     private static void TranslateUploadFEOutputDCToInvoicePA(Invoice invoice, UploadFEOutputDC fatturaFepa)
     {
       var sending = invoice.CreateSending();
-      sending.SendingServiceType = SendingServiceType.WebServiceFEPA;
+      sending.SendingServiceType = (int)SendingServiceType.WebServiceFEPA;
       sending.FEPAFatturaPA.IdFattura = fatturaFepa.IdFattura;
       sending.FEPAFatturaPA.DateCreation = ExternalDataConvert.GetInitializedDateTime(fatturaFepa.DateCreation);
       sending.FEPAFatturaPA.IdStatus = fatturaFepa.IdStatus;
@@ -428,12 +427,12 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
         // the merged results reach an end state.
         if (sending.FEPAFatturaPA.IsSentToSdI())
         {
-          invoice.State = DocumentState.SendingBySystem;
+          invoice.State = (int)DocumentState.SendingBySystem;
         }
         UpdateSdIResults(sending, infoFEDC);
         if (sending.UpdateSendingState() && sending.HasEndState())
         {
-          invoice.State = DocumentState.Sent;
+          invoice.State = (int)DocumentState.Sent;
         }
         return true;
       }
@@ -524,7 +523,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
           if (servizioFEAttivaProxy != null)
           {
             this.servizioFEAttivaProxy.Close();
-            this.fileTransferProxy = null;
+            this.servizioFEAttivaProxy = null;
           }
         }
         disposed = true;

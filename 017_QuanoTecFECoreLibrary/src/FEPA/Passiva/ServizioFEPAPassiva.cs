@@ -7,6 +7,7 @@ using QuanoTec.FE.CoreLibrary.FEPA.Passiva.FileTransfer;
 using QuanoTec.FE.CoreLibrary.FEPA.Passiva.ServizioFEPassiva;
 using QuanoTec.FE.CoreLibrary.Model;
 using QuanoTec.FE.Enumerations;
+using FEFileType = QuanoTec.FE.CoreLibrary.FEPA.Passiva.ServizioFEPassiva.FEFileType;
 
 namespace QuanoTec.FE.CoreLibrary.FEPA.Passiva
 {

@@ -1,0 +1,653 @@
+// Service reference for the incoming invoice service (ServizioFEPassiva.svc): the data contracts and the WCF client the callers use
+// (generated-client style). The service contract is in Reference.cs; the outputs are in serviceReference_FEPASSIVA.cs.
+namespace QuanoTec.FE.CoreLibrary.FEPA.Passiva.ServizioFEPassiva {
+    
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserIdentityInputDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class UserIdentityInputDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string usernameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string securityTokenField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private NameValueDC[] optionsField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Username {
+            get {
+                return this.usernameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.usernameField, value) != true)) {
+                    this.usernameField = value;
+                    this.RaisePropertyChanged("Username");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SecurityToken {
+            get {
+                return this.securityTokenField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.securityTokenField, value) != true)) {
+                    this.securityTokenField = value;
+                    this.RaisePropertyChanged("SecurityToken");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NameValueDC[] Options {
+            get {
+                return this.optionsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.optionsField, value) != true)) {
+                    this.optionsField = value;
+                    this.RaisePropertyChanged("Options");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="NameValueDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class NameValueDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string nameField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string valueField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.nameField, value) != true)) {
+                    this.nameField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.valueField, value) != true)) {
+                    this.valueField = value;
+                    this.RaisePropertyChanged("Value");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchFEInputDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class SearchFEInputDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private SearchExpressionDC searchExpressionField;
+        
+        private int pageSizeField;
+        
+        private int pageNumberField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SearchExpressionDC SearchExpression {
+            get {
+                return this.searchExpressionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.searchExpressionField, value) != true)) {
+                    this.searchExpressionField = value;
+                    this.RaisePropertyChanged("SearchExpression");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int PageSize {
+            get {
+                return this.pageSizeField;
+            }
+            set {
+                if ((this.pageSizeField.Equals(value) != true)) {
+                    this.pageSizeField = value;
+                    this.RaisePropertyChanged("PageSize");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int PageNumber {
+            get {
+                return this.pageNumberField;
+            }
+            set {
+                if ((this.pageNumberField.Equals(value) != true)) {
+                    this.pageNumberField = value;
+                    this.RaisePropertyChanged("PageNumber");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchExpressionDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class SearchExpressionDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private SearchClauseDC searchClauseField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SearchClauseDC SearchClause {
+            get {
+                return this.searchClauseField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.searchClauseField, value) != true)) {
+                    this.searchClauseField = value;
+                    this.RaisePropertyChanged("SearchClause");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchClauseDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class SearchClauseDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private SearchClauseOperator opField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private SearchClauseArgumentDC[] argsField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public SearchClauseOperator Op {
+            get {
+                return this.opField;
+            }
+            set {
+                if ((this.opField.Equals(value) != true)) {
+                    this.opField = value;
+                    this.RaisePropertyChanged("Op");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public SearchClauseArgumentDC[] Args {
+            get {
+                return this.argsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.argsField, value) != true)) {
+                    this.argsField = value;
+                    this.RaisePropertyChanged("Args");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchClauseArgumentDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(SearchClauseDC))]
+    [System.SerializableAttribute()]
+    public partial class SearchClauseArgumentDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private object argValueField;
+        
+        private SearchClauseArgType argTypeField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public object ArgValue {
+            get {
+                return this.argValueField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.argValueField, value) != true)) {
+                    this.argValueField = value;
+                    this.RaisePropertyChanged("ArgValue");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public SearchClauseArgType ArgType {
+            get {
+                return this.argTypeField;
+            }
+            set {
+                if ((this.argTypeField.Equals(value) != true)) {
+                    this.argTypeField = value;
+                    this.RaisePropertyChanged("ArgType");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BaseOutputDataContract", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class BaseOutputDataContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MessaggioSdIDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class MessaggioSdIDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private TipoMessaggioSdI tipoMessaggioSdIField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.DateTime dateCreationField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private FileInfoDC[] fileListField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public TipoMessaggioSdI TipoMessaggioSdI {
+            get {
+                return this.tipoMessaggioSdIField;
+            }
+            set {
+                if ((this.tipoMessaggioSdIField.Equals(value) != true)) {
+                    this.tipoMessaggioSdIField = value;
+                    this.RaisePropertyChanged("TipoMessaggioSdI");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DateCreation {
+            get {
+                return this.dateCreationField;
+            }
+            set {
+                if ((this.dateCreationField.Equals(value) != true)) {
+                    this.dateCreationField = value;
+                    this.RaisePropertyChanged("DateCreation");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public FileInfoDC[] FileList {
+            get {
+                return this.fileListField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.fileListField, value) != true)) {
+                    this.fileListField = value;
+                    this.RaisePropertyChanged("FileList");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="FileInfoDC", Namespace="http://www.solradex.com/FE/Passiva/2015/03")]
+    [System.SerializableAttribute()]
+    public partial class FileInfoDC : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string fileNameField;
+        
+        private FEFileType fileTypeField;
+        
+        private int idDocField;
+        
+        private int idObjectField;
+        
+        /// <remarks/>
+        [System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FileName {
+            get {
+                return this.fileNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.fileNameField, value) != true)) {
+                    this.fileNameField = value;
+                    this.RaisePropertyChanged("FileName");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public FEFileType FileType {
+            get {
+                return this.fileTypeField;
+            }
+            set {
+                if ((this.fileTypeField.Equals(value) != true)) {
+                    this.fileTypeField = value;
+                    this.RaisePropertyChanged("FileType");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int IdDoc {
+            get {
+                return this.idDocField;
+            }
+            set {
+                if ((this.idDocField.Equals(value) != true)) {
+                    this.idDocField = value;
+                    this.RaisePropertyChanged("IdDoc");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public int IdObject {
+            get {
+                return this.idObjectField;
+            }
+            set {
+                if ((this.idObjectField.Equals(value) != true)) {
+                    this.idObjectField = value;
+                    this.RaisePropertyChanged("IdObject");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface IServizioFEPassivaChannel : IServizioFEPassiva, System.ServiceModel.IClientChannel {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class ServizioFEPassivaClient : System.ServiceModel.ClientBase<IServizioFEPassiva>, IServizioFEPassiva {
+        
+        public ServizioFEPassivaClient() {
+        }
+        
+        public ServizioFEPassivaClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public ServizioFEPassivaClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public ServizioFEPassivaClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        public GetFEOutputDC GetFE(UserIdentityInputDC UserIdentity, int IdFattura) {
+            return base.Channel.GetFE(UserIdentity, IdFattura);
+        }
+        
+        public GetLottoOutputDC GetLotto(UserIdentityInputDC UserIdentity, int IdLotto) {
+            return base.Channel.GetLotto(UserIdentity, IdLotto);
+        }
+        
+        public SearchFEOutputDC SearchFE(UserIdentityInputDC UserIdentity, SearchFEInputDC SearchFE1) {
+            return base.Channel.SearchFE(UserIdentity, SearchFE1);
+        }
+    }
+}
