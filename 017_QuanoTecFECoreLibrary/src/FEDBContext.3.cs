@@ -8,6 +8,7 @@ namespace QuanoTec.FE.CoreLibrary
     using QuanoTec.FE.CoreLibrary.Model;
     using System.Data.Entity;
     using System.Data.Entity.Validation;
+    using EnumInvoiceState = QuanoTec.FE.Enumerations.IncomingInvoicePAProcessingState;
 
     #endregion /* Using */
 

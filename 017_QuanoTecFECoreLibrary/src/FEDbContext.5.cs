@@ -5,18 +5,12 @@ using System.Linq;
 
 using QuanoTec.FE.CoreLibrary.Model;
 using QuanoTec.FE.Enumerations;
-using QuanoTec.FE.CoreLibrary.DataTransferObjects;
-using QuanoTec.FE.Constants;
-using QuanoTec.FE.Helpers;
-using QuanoTec.FE.CoreLibrary.DataTransferObjects.Helpers;
 
 
 namespace QuanoTec.FE.CoreLibrary
 {
     internal partial class FEDbContext : IDisposable
     {
-        private FEModelContainer mc;
-
         #region SentDocument (general)
 
         public IEnumerable<SelectedDocument> RetrieveAllSentDocuments(string companyCode)

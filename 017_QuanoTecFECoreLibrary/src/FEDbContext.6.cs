@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
 using System.Linq;
-using QuanoTec.FE.CoreLibrary.Log;
 using QuanoTec.FE.CoreLibrary.Model;
-using QuanoTec.FE.Brivanix.FEPRO;
 
 namespace QuanoTec.FE.CoreLibrary
 {

@@ -6,15 +6,12 @@ using System.Runtime.CompilerServices;
 using QuanoTec.FE.Enumerations;
 using System.Linq;
 using System.Linq.Expressions;
+using DocumentState = QuanoTec.FE.CoreLibrary.FEPA.Attiva.DocumentState;
 
 namespace QuanoTec.FE.CoreLibrary
 {
     partial class FEDbContext: IDisposable
     {
-        /// <summary>
-        /// This is the model container that every query in this class reads from.
-        /// </summary>
-        private FEModelContainer mc;
 
         public IEnumerable<SelectedDocument> RetrieveAllSentInvoices(IEnumerable<string> invoicesIds)
         {

@@ -11,6 +11,15 @@ namespace QuanoTec.FE.CoreLibrary.Model
     [DataContract(IsReference = true)]
     public class IncomingInvoiceState : IExtensibleDataObject
     {
+        // Stored states under the names the selections and the FEPA receiver use:
+        // IncomingInvoiceB2BSet.Status (IncomingInvoiceB2BStatus numbering) ...
+        internal const int Received = (int)Enumerations.IncomingInvoiceB2BStatus.Received;
+        internal const int Delivered = (int)Enumerations.IncomingInvoiceB2BStatus.AcceptanceInProgress;
+        internal const int DeliveredOrRead = (int)Enumerations.IncomingInvoiceB2BStatus.RejectInProgress;
+        // ... and IncomingInvoicePASet.State (IncomingInvoicePAProcessingState numbering).
+        internal const int Imported = (int)Enumerations.IncomingInvoicePAProcessingState.Downloaded;
+        internal const int Timeout = (int)Enumerations.IncomingInvoicePAProcessingState.ExpiryTimeLimits;
+
         private ExtensionDataObject extensionData;
 
         public IncomingInvoiceState()

@@ -8,7 +8,19 @@ namespace QuanoTec.FE.Enumerations
         Undefined                                           = 0,
         InvoicePA                                           = 1,
         InvoiceB2B                                          = 2,
-        InvoiceB2BIncreased                                 = 3
+        InvoiceB2BIncreased                                 = 3,
+        // Other names under which the code reads the same InvoicePASet.DocumentType column.
+        PASingle                                            = InvoicePA,
+        B2BSingle                                           = InvoiceB2B,
+        Customer                                            = InvoiceB2B,
+        OrderB2B                                            = 4,
+        B2BOrder                                            = OrderB2B,
+        Self                                                = 5,
+        Sending                                             = 6,
+        InvoiceFIR                                          = 7,
+        InvoicePR                                           = 8,
+        Services                                            = 9,
+        CreditNoteB2B                                       = 10
     }
 
     public enum HubIdStatus
@@ -49,7 +61,15 @@ namespace QuanoTec.FE.Enumerations
         FailedDelivery                                      = 4,
         Undeliverable                                       = 5,
         ResultReceived                                      = 6,
-        ExpiryTimeLimits                                    = 7
+        ExpiryTimeLimits                                    = 7,
+        // A new sending waits for its result; a negative web-service result is a received result.
+        Sending                                             = WaitingForResult,
+        Notified                                            = Rejected,
+        Forwarded                                           = ResultReceived,
+        FatturaPAWSResultReceived                           = ResultReceived,
+        // Also written to InvoicePASet.State, where 8 is InvoicePAProcessingState.Completed.
+        AutoResult                                          = 8,
+        Error                                               = 9
     }
 
     public enum CustomerNoticeResultState
@@ -58,7 +78,8 @@ namespace QuanoTec.FE.Enumerations
         ToSend                                              = 1,
         Sent                                                = 2,
         Rejected                                            = 3,
-        NoMadeExplicit                                      = 4
+        NoMadeExplicit                                      = 4,
+        SentByCustomer                                      = Sent
     }
 
     /// <summary>
@@ -68,7 +89,9 @@ namespace QuanoTec.FE.Enumerations
     public enum CustomerNoticeResultSdIResultType
     {
         Reject                                              = 1,
-        ExpiryTimeLimits                                    = 2
+        ExpiryTimeLimits                                    = 2,
+        Delivery                                            = Reject,
+        Out                                                 = ExpiryTimeLimits
     }
 
     /// <summary>
@@ -116,7 +139,9 @@ namespace QuanoTec.FE.Enumerations
         EMail                                               = 2,
         PEC                                                 = 3,
         SDI                                                 = 4,
-        Store                                               = 5
+        Store                                               = 5,
+        // HubInvoice.SendingMode of a document made available to the recipient on the hub.
+        HubWith                                             = AvailableOnHub
     }
 
     public enum SendingServiceType
@@ -124,7 +149,11 @@ namespace QuanoTec.FE.Enumerations
         Undefined                                           = 0,
         PEC                                                 = 1,
         WebServiceFEPA                                      = 2,
-        Hub                                                 = 3
+        Hub                                                 = 3,
+        // The hub sending service writes Albenix; every reader tests Hub.
+        Albenix                                             = Hub,
+        PecOrSdI                                            = 4,
+        PecOrSdIHub                                         = 5
     }
 
     /// <summary>
@@ -133,7 +162,9 @@ namespace QuanoTec.FE.Enumerations
     internal enum FEPAAuthenticationType
     {
         BaseAuthentication                                  = 0,
-        DigestAuthentication                                = 1
+        DigestAuthentication                                = 1,
+        Basic                                               = BaseAuthentication,
+        Digest                                              = DigestAuthentication
     }
 
     /// <summary>
@@ -175,7 +206,24 @@ namespace QuanoTec.FE.Enumerations
         Received                                            = 13,
         SentByMail                                          = 14,
         Accepted                                            = 15,
-        Refuse                                              = 16
+        Refuse                                              = 16,
+        // InvoicePASet.State is also written and read under the names below (Model.InvoiceState,
+        // InvoiceStates, FEPA.Attiva.DocumentState); the literals 11 and 12 in the given SQL keep
+        // the meaning of Registered and Sent.
+        Error                                               = 17,
+        CustomError                                         = 18,
+        Uploaded                                            = SentToExternalService,
+        Certifying                                          = 19,
+        Certified                                           = 20,
+        Preserved                                           = 21,
+        NotPreserved                                        = 22,
+        Ready                                               = 23,
+        Delivered                                           = 24,
+        AvailabilityInvalid                                 = 25,
+        ExternalResultReceived                              = 26,
+        FatturaPASDINotificationReceived                    = 27,
+        FEPAResultReceived                                  = 28,
+        InvoiceResultReceived                               = 29
 
 
     }
@@ -194,7 +242,14 @@ namespace QuanoTec.FE.Enumerations
         NE,
         DT,
         AT,
-        SE
+        SE,
+        NotificaConsegna                                    = RC,
+        NotificaScarto                                      = NS,
+        MessagioMancataConsegna                             = MC,
+        NotificaEsito                                       = NE,
+        Notice                                              = NE,
+        DecorrenzaTermini                                   = DT,
+        AttestazioneTrasmissione                            = AT
     }
 
     /// <summary>
@@ -248,7 +303,8 @@ namespace QuanoTec.FE.Enumerations
     {
         Unknown                     = 0,
         B2B                         = 1,
-        PA                          = 2
+        PA                          = 2,
+        None                        = Unknown
     }
 
     public enum IncomingInvoicePAProcessingState
@@ -257,7 +313,9 @@ namespace QuanoTec.FE.Enumerations
         Incoming                    = 1,
         Accepted                    = 2,
         Rejected                    = 3,
-        ExpiryTimeLimits            = 4
+        ExpiryTimeLimits            = 4,
+        // An imported FEPA invoice is downloaded and waits for acceptance or rejection.
+        Downloaded                  = Incoming
     }
 
     /// <summary>
@@ -273,7 +331,19 @@ namespace QuanoTec.FE.Enumerations
         Accepted                    = 5,
         RejectInProgress            = 6,
         Rejected                    = 7,
-        ExpiryTimeLimits            = 8
+        ExpiryTimeLimits            = 8,
+        // Names of the receiving services and the model for the same IncomingInvoiceB2BSet.Status
+        // column: a new invoice is Received, a decision waits in the in-progress states.
+        Received                    = Incoming,
+        FirstDownload               = Incoming,
+        ToBeAccepted                = AcceptanceInProgress,
+        ReadyToAccept               = AcceptanceInProgress,
+        ToBeRejected                = RejectInProgress,
+        ReadyToReject               = RejectInProgress,
+        NoAnswer                    = ExpiryTimeLimits,
+        NoticeRejected              = 9,
+        CanNotBeProcessed           = 10,
+        Incoherent                  = 11
     }
 
     /// <summary>
@@ -287,4 +357,174 @@ namespace QuanoTec.FE.Enumerations
         Information                 = 3
     }
 
+
+    /// <summary>
+    /// IncomingInvoiceB2BSet.Status as the filters of the incoming B2B list read it.
+    /// </summary>
+    public enum B2BDocumentStatus
+    {
+        Received                    = IncomingInvoiceB2BStatus.Received,
+        Processing                  = IncomingInvoiceB2BStatus.DownloadConfirmed,
+        NotificationAcceptedWithAltCodes = IncomingInvoiceB2BStatus.AcceptanceInProgress,
+        NotificationAccepted        = IncomingInvoiceB2BStatus.Accepted,
+        NotificationRefused         = IncomingInvoiceB2BStatus.Rejected,
+        AcceptanceExpired           = IncomingInvoiceB2BStatus.ExpiryTimeLimits,
+        NotificationDelivered       = IncomingInvoiceB2BStatus.NoticeRejected,
+        Error                       = IncomingInvoiceB2BStatus.CanNotBeProcessed
+    }
+
+    /// <summary>
+    /// Hub status ids (HubIdStatus numbering) that an incoming B2B invoice maps to its own status.
+    /// </summary>
+    public enum HubIncomingInvoiceB2BStatus
+    {
+        CanNotBeProcessed           = HubIdStatus.RejectedByAlbenix,
+        Accepted                    = HubIdStatus.Accepted,
+        Rejected                    = HubIdStatus.Refuse,
+        NoticeSentWaiting           = HubIdStatus.Undeliverable,
+        AutoCompleted               = HubIdStatus.NoAnswer
+    }
+
+    /// <summary>
+    /// Hub status ids (HubIdStatus numbering) after which an invoice is sent again.
+    /// </summary>
+    public enum HubDocumentSendingState
+    {
+        InvoiceReceivedInError      = HubIdStatus.RejectedByAlbenix,
+        NegativeOrderResultReceivedOnAlbenix = HubIdStatus.Refuse
+    }
+
+    public enum HubStatus
+    {
+        InvoiceError                = HubIdStatus.Error
+    }
+
+    public enum IncomingInvoiceB2BDocumentType
+    {
+        Undefined                   = DocumentType.Undefined,
+        FatturaPA                   = DocumentType.InvoicePA,
+        FatturaB2B                  = DocumentType.InvoiceB2B,
+        FatturaB2BIncrementale      = DocumentType.InvoiceB2BIncreased
+    }
+
+    public enum IncomingInvoicePADocumentType
+    {
+        Undefined                   = DocumentType.Undefined,
+        FatturaPA                   = DocumentType.InvoicePA,
+        FatturaB2B                  = DocumentType.InvoiceB2B,
+        FatturaB2BIncrementale      = DocumentType.InvoiceB2BIncreased
+    }
+
+    public enum IncomingDocumentType
+    {
+        FatturaPA                   = DocumentType.InvoicePA
+    }
+
+    /// <summary>
+    /// InvoicePASet.SendingMode as the model reads it; the numbers agree with SendingMode.
+    /// </summary>
+    public enum DocumentSendingMode
+    {
+        Undefined                   = SendingMode.Undefined,
+        BulkyAutomaticSending       = SendingMode.EMail,
+        ForcedBulkySending          = SendingMode.PEC,
+        AutomaticSending            = SendingMode.SDI,
+        XmlFileGeneratedWithUaS     = SendingMode.Store,
+        Recovery                    = 6
+    }
+
+    /// <summary>
+    /// FEPASettings.DirectionModeType: Return works with the active service, Send with the
+    /// passive one, PassiveWithNotification12Update with both.
+    /// </summary>
+    public enum DirectionMode
+    {
+        Return                      = FEPADirectionModeType.Active,
+        Send                        = FEPADirectionModeType.Passive,
+        PassiveWithNotification12Update = FEPADirectionModeType.Both
+    }
+
+    /// <summary>
+    /// InvoicePASendingSet.SendingServiceType of the e-mail (PEC) service.
+    /// </summary>
+    public enum ServicesType
+    {
+        SSEMAILSERVICE              = SendingServiceType.PEC
+    }
+
+    /// <summary>
+    /// SendingSdIResultSet.ResultType as the hub services write it (SdIResultType numbering).
+    /// </summary>
+    public enum SendingSdIResultType
+    {
+        RC = SdIResultType.RC, NS = SdIResultType.NS, MC = SdIResultType.MC, NE = SdIResultType.NE,
+        DT = SdIResultType.DT, AT = SdIResultType.AT, SE = SdIResultType.SE
+    }
+
+    public enum SendingResultType
+    {
+        DeliveryNotification        = SdIResultType.RC,
+        RejectionNotification       = SdIResultType.NS,
+        UndeliverabilityNotification = SdIResultType.MC,
+        NotificationOfExpiration    = SdIResultType.NE,
+        NotificationOfMissingResult = SdIResultType.DT,
+        NotificationOfOtherOutcome  = SdIResultType.AT,
+        SubmissionError             = SdIResultType.SE
+    }
+
+    /// <summary>
+    /// State of an incoming invoice received from the hub (not stored).
+    /// </summary>
+    public enum InvoiceStatus
+    {
+        Undefined                   = 0,
+        Received                    = 1,
+        Ready                       = 2,
+        Accepted                    = 3,
+        Refused                     = 4,
+        Rejected                    = 5
+    }
+}
+
+namespace QuanoTec.FE.CoreLibrary
+{
+    using QuanoTec.FE.Enumerations;
+
+    /// <summary>
+    /// InvoicePASet.State as the selections of FEDbContext read it.
+    /// </summary>
+    internal static class InvoiceStates
+    {
+        internal const int ToSet = (int)InvoicePAProcessingState.Undefined;
+        internal const int Locked = (int)InvoicePAProcessingState.ToSign;
+        internal const int SigningInProgress = (int)InvoicePAProcessingState.SigningInProgress;
+    }
+
+    internal enum RunningPhases
+    {
+        All,
+        Sending,
+        Receiving
+    }
+}
+
+namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
+{
+    using QuanoTec.FE.Enumerations;
+
+    /// <summary>
+    /// InvoicePASet.State as the FEPA sending service and the sent-document selections name it:
+    /// loaded on the service, sent to SdI by it, done.
+    /// </summary>
+    internal static class DocumentState
+    {
+        internal const int NOTSENT = (int)InvoicePAProcessingState.Undefined;
+        internal const int READYTOSEND = (int)InvoicePAProcessingState.ToSendToExternalService;
+        internal const int ERROR = (int)InvoicePAProcessingState.Error;
+        internal const int SENT = (int)InvoicePAProcessingState.SentToExternalService;
+        internal const int CUSTOMERROR = (int)InvoicePAProcessingState.CustomError;
+        internal const int LoadBySystem = SENT;
+        internal const int SendingBySystem = (int)InvoicePAProcessingState.Sent;
+        internal const int Sent = (int)InvoicePAProcessingState.FEPAResultReceived;
+    }
 }

@@ -1,0 +1,7 @@
+namespace QuanoTec.FE.CoreLibrary.Authentication
+{
+    public interface ILogin
+    {
+        string ConnectionString { get; }
+    }
+}
