@@ -23,7 +23,7 @@ namespace ZALVINIA.Hub.Clients
     /// sharing with an accountant. Accept, reject, confirm and share return nothing, so their
     /// outcome has to be read back through GetDocumentState or the listing methods.
     /// </summary>
-    public interface IHubReceiverClient
+    public interface IHubReceiverClient : IDisposable
     {
         /// <summary>
         /// Effettua l'autenticazione, compilando il client con il <see cref="HostId">relativo hostId</see> e <see cref="AccessToken">accessToken</see>.
@@ -109,5 +109,29 @@ namespace ZALVINIA.Hub.Clients
         /// Manda la richiesta di condivisione di un documento con un Commercialista.
         /// </summary>
         void ShareDocument(DocumentIdentity documentIdentity, Accountant accountant);
+
+        /// <summary>
+        /// Imposta credenziali, token e applicativo senza autenticarsi.
+        /// </summary>
+        void SetAuthentication(Credential credentials, string token, string applicationName);
+
+        /// <summary>
+        /// Restituisce gli stati dei documenti del filtro cambiati dalla data indicata.
+        /// </summary>
+        IEnumerable<DocumentState> GetDocumentsChangedFrom(DocumentFilter filter, DateTime fromDate);
+
+        /// <summary>
+        /// Scarica il file del documento.
+        /// </summary>
+        File DownloadFile(DocumentIdentity documentIdentity);
+
+        /// <summary>
+        /// Converte la fattura (xml) in html.
+        /// </summary>
+        string ConvertInvoiceInHtmlFormat(byte[] fileContent);
+
+        bool DocumentExists(DocumentIdentity documentIdentity);
+
+        void Close();
     }
 }

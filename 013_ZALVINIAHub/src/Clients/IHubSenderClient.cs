@@ -63,5 +63,22 @@ namespace ZALVINIA.Hub.Clients
         /// </summary>
         /// <param name="companyIdentity">L'identificativo dell'impresa di cui si vogliono estrarre i commercialisti iscritti</param>
         IEnumerable<Accountant> GetSignedUpAccountants(string companyIdentity);
+
+        /// <summary>
+        /// Imposta credenziali, token e applicativo senza autenticarsi.
+        /// </summary>
+        void SetAuthentication(Credential credentials, string token, string applicationName);
+
+        /// <summary>
+        /// Scarica i messaggi SdI del documento.
+        /// </summary>
+        IEnumerable<SdIMessage> DownloadMessages(DocumentIdentity documentIdentity);
+
+        /// <summary>
+        /// Restituisce gli stati dei documenti del filtro cambiati dalla data indicata.
+        /// </summary>
+        IEnumerable<DocumentState> GetDocumentsStatesChangedFrom(DocumentFilter filter, DateTime fromDate);
+
+        void Close();
     }
 }

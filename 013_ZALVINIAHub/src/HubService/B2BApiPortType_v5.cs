@@ -2,6 +2,8 @@ using System;
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Xml.Serialization;
+using ZALVINIA.Hub.HubB2BReadApi;
+using ZALVINIA.Hub.HubB2BWriteApi;
 
 namespace ZALVINIA.Hub.HubService
 {

@@ -81,6 +81,30 @@ namespace ZALVINIA.Hub.Model
         /// Il documento non ha avuto risposta 
         /// Lo Stato viene restituito esclusivamente per i documenti processati attraverso il flusso di comunicazione PEC 
         /// </summary>
-        NoAnswer = 14
+        NoAnswer = 14,
+
+        // Further states, numbered as QuanoTec.FE.Enumerations.HubIdStatus (one numbering for the
+        // hub, its clients and the FE status columns).
+        Delivered = 15,
+        FailedDelivery = 16,
+        RejectedBySdI = 17,
+        Stored = 18,
+        Validated = 19,
+        Downloaded = 20,
+        Initialized = 21,
+        PreservationSent = 22,
+        DocumentOnHubNotCertified = 23,
+        DocumentOnHubCertifiedOk = 24,
+        DocumentOnHubPreservedOk = 25,
+        DocumentOnHubPreservedWithErrors = 26,
+
+        // Other names the callers use for the states above.
+        Received = ReceivedByRecipient,
+        B2BAccepted = Accepted,
+        B2BRefused = Refuse,
+        RejectedByAlbenix = Rejected,
+        NotSentToAgIDueToAnError = Error,
+        AsFileDeliveredOk = Delivered,
+        CourtesyMessageDeliveredSuccessOnRecipientMail = Delivered
     }
 }

@@ -18,6 +18,10 @@ namespace ZALVINIA.Hub.Model
         /// <summary>
         /// Indica formato Portable Document Format
         /// </summary>
-        PDF = 2
+        PDF = 2,
+
+        // Names the callers use for the invoice XML.
+        INVOICEXML = XML,
+        Invoice = XML
     }
 }

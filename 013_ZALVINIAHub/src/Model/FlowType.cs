@@ -29,5 +29,20 @@ namespace ZALVINIA.Hub.Model
         /// Rappresenta il flusso di comunicazione POSTE Italiane
         /// </summary>
         POSTEL = 5,
+
+        StoreOnHub = 6,
+        StoreAsFile = 7,
+        CourtesyMessageToEMail = 8,
+        CourtesyMessageToPec = 9,
+        Preservation = 10,
+        B2B_A = 11,
+        Plugin = 12,
+        B2B_Retention = 13,
+        B2G_Retention = 14,
+        B2C = 15,
+
+        // Spellings the callers use for SDI and EMail.
+        SdI = SDI,
+        Email = EMail,
     }
 }
