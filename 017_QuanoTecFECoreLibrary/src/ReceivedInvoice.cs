@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using ZALVINIA.Hub.Model;
 using QuanoTec.FE.Enumerations;
+using DocumentType = QuanoTec.FE.Enumerations.DocumentType;
 
 namespace QuanoTec.FE.CoreLibrary
 {

@@ -4,8 +4,28 @@ using System.Transactions;
 
 namespace QuanoTec.FE.CoreLibrary.Hub
 {
-    class Credentials
+    class HubCredentialsService
     {
+        /// <summary>
+        /// The company's hub credential with user and password in clear, and its stored token.
+        /// </summary>
+        public ZALVINIA.Hub.Model.Credential GetCredential(string companyCode)
+        {
+            HubCredential cred = this.FindCredential(companyCode);
+            if (cred == null)
+            {
+                throw new System.Exception("Credenziali Hub inesistenti per l'ente con codice " + companyCode);
+            }
+            return new ZALVINIA.Hub.Model.Credential(Encryption.CryptoCredential.DecryptUsername(cred.Username),
+                                                     Encryption.CryptoCredential.DecryptPassword(cred.Password),
+                                                     cred.SecurityToken);
+        }
+
+        public string GetCompanyId(string companyCode)
+        {
+            return this.FindCredential(companyCode)?.CompanyId;
+        }
+
         /// <summary>
         /// Entries are cached for the life of this instance; a company with no stored credential is
         /// not cached, so every call for it queries the database again.
