@@ -16,7 +16,7 @@ namespace QuanoTec.FE.CoreLibrary {
     /// unchanged, so callers still see the original exception. Most methods open a short-lived
     /// FEDbContext of their own.
     /// </summary>
-    public class FEService : IDisposable {
+    public partial class FEService : IDisposable {
         private string source;
 
         private bool disposed = false;

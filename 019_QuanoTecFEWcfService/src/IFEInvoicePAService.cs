@@ -199,7 +199,7 @@ namespace QuanoTec.FE.WcfService
 		Albenix.UploadInvoiceResult UploadInvoice(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Model.Invoice invoice);
 
 		[OperationContract]
-		Model.InvoiceState GetInvoiceState(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity);
+		Model.InvoiceState GetInvoiceState(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity);
 
 		/// <summary>
 		/// Any DateTimeKind on fromDate is carried by the serializer, so a local time and a UTC
@@ -209,25 +209,25 @@ namespace QuanoTec.FE.WcfService
 		Model.InvoiceState[] GetActiveInvoicesStatesChangedFrom(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, String senderId, DateTime fromDate);
 
 		[OperationContract]
-		Model.InvoiceFile DownloadInvoiceSignedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity);
+		Model.InvoiceFile DownloadInvoiceSignedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity);
 
 		[OperationContract]
-		IEnumerable<Model.SendingSdIResult> DownloadSendingSdIResults(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity);
+		IEnumerable<Model.SendingSdIResult> DownloadSendingSdIResults(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity);
 
 		[OperationContract]
 		Albenix.ReceiveCompanyInvoicesResult ReceiveCompanyInvoices(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.Company company);
 
 		[OperationContract]
-		Model.InvoiceFile DownloadReceivedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity);
+		Model.InvoiceFile DownloadReceivedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity);
 
 		[OperationContract]
-		void ConfirmDownloadReceivedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity);
+		void ConfirmDownloadReceivedFile(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity);
 
 		[OperationContract]
-		void AcceptReceivedInvoice(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity, string reason);
+		void AcceptReceivedInvoice(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity, string reason);
 
 		[OperationContract]
-		void RejectReceivedInvoice(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, Albenix.InvoiceIdentity identity, string reason);
+		void RejectReceivedInvoice(Albenix.ServicesEndpoints servicesEndpoints, Albenix.Account account, QuanoTec.FE.CoreLibrary.InvoiceIdentity identity, string reason);
 
 		/// <summary>
 		/// The whole file travels inside one message, so its size is limited by the binding's

@@ -10,6 +10,8 @@ using QuanoTec.FE.Enumerations;
 using QuanoTec.FE.CoreLibrary.Albenix;
 using ZALVINIA.Hub.Model;
 using QuanoTec.FE.CoreLibrary.Hub;
+using DocumentType = QuanoTec.FE.Enumerations.DocumentType;
+using Credential = ZALVINIA.Hub.Model.Credential;
 
 namespace QuanoTec.FE.CoreLibrary.Model
 {
