@@ -128,7 +128,7 @@ namespace QuanoTec.FE.CoreLibrary.DigitalSigning
                 throw new Exception("L'Xml che identifica il documento per E/DMS non può essere nullo");
             }
 
-            if (invoice.XmlDocDms == null)
+            if (invoice.CompanyVatNumber == null)
             {
                 throw new Exception("La Partita IVA dell'azienda per E/DMS non può essere nulla.");
             }
