@@ -12,8 +12,9 @@ namespace QuanoTec.FE.CoreLibrary.Model
     public class IncomingInvoiceState : IExtensibleDataObject
     {
         // Stored states under the names the selections and the FEPA receiver use:
-        // IncomingInvoiceB2BSet.Status (IncomingInvoiceB2BStatus numbering) ...
-        internal const int Received = (int)Enumerations.IncomingInvoiceB2BStatus.Received;
+        // IncomingInvoiceB2BSet.Status (IncomingInvoiceB2BStatus numbering): the receiving phase
+        // confirms, accepts or rejects on the hub what the model has put in progress ...
+        internal const int Received = (int)Enumerations.IncomingInvoiceB2BStatus.ConfirmingDownload;
         internal const int Delivered = (int)Enumerations.IncomingInvoiceB2BStatus.AcceptanceInProgress;
         internal const int DeliveredOrRead = (int)Enumerations.IncomingInvoiceB2BStatus.RejectInProgress;
         // ... and IncomingInvoicePASet.State (IncomingInvoicePAProcessingState numbering).

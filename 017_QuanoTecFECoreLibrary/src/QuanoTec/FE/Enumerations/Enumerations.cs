@@ -364,7 +364,7 @@ namespace QuanoTec.FE.Enumerations
     public enum B2BDocumentStatus
     {
         Received                    = IncomingInvoiceB2BStatus.Received,
-        Processing                  = IncomingInvoiceB2BStatus.DownloadConfirmed,
+        Processing                  = IncomingInvoiceB2BStatus.ConfirmingDownload,
         NotificationAcceptedWithAltCodes = IncomingInvoiceB2BStatus.AcceptanceInProgress,
         NotificationAccepted        = IncomingInvoiceB2BStatus.Accepted,
         NotificationRefused         = IncomingInvoiceB2BStatus.Rejected,
