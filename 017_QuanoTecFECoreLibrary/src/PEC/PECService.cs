@@ -52,7 +52,7 @@ namespace QuanoTec.FE.CoreLibrary.PEC
                 client.Send(message);
             }
             invoice.Sendings.Add(sending);
-            invoice.State = (int)DocumentState.SendingBySystem;
+            invoice.State = (int)InvoicePAProcessingState.SentToSdI;
         }
 
         public void RebuildDocumentState(IDocument document, string[] existingIds)
