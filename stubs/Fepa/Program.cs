@@ -2,7 +2,7 @@
 // incoming "passiva") that 017_QuanoTecFECoreLibrary/src/FEPA calls: login (basic and digest),
 // file transfer, sending, states, search, received invoices and customer outcome notices, as WCF
 // ServiceHosts on 127.0.0.1. The contracts are 017's own files, linked by Fepa.csproj.
-// Start: mono Fepa.exe <port> <data folder>
+// Start: mono Fepa.exe <port> <data folder> [seconds the SdI takes to deliver a sent invoice, 2]
 // Data folder: users.txt holds the accounts ("user password" per line); incoming/<user>/*.xml are
 // the invoices received for that user (the file time is the reception time); uploaded invoices
 // and outcome notices are written to sent/<user>/ and notices/<user>/.
@@ -31,6 +31,7 @@ namespace Fepa
         {
             Store.Data = Path.GetFullPath(args.Length > 1 ? args[1] : "fepa-data");
             Directory.CreateDirectory(Store.Data);
+            Store.SdIDelay = TimeSpan.FromSeconds(args.Length > 2 ? double.Parse(args[2], CultureInfo.InvariantCulture) : 2);
             Host(typeof(AttivaAuthentication), typeof(A.UserAuthentication.IUserAuthentication), args[0], "attiva/UserAuthentication.svc");
             Host(typeof(AttivaFileTransfer), typeof(A.FileTransfer.IFileTransfer), args[0], "attiva/FileTransfer.svc");
             Host(typeof(AttivaService), typeof(A.ServizioFEPA.IServizioFEAttiva), args[0], "attiva/ServizioFEAttiva.svc");
@@ -116,6 +117,7 @@ namespace Fepa
     static class Store
     {
         public static string Data;
+        public static TimeSpan SdIDelay;
         public static readonly object Sync = new object();
         static int lastId = 1000;
         static readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
@@ -265,12 +267,12 @@ namespace Fepa
         }
 
         /// <summary>
-        /// The SdI's work on a sent invoice, done by the time it is next read: a FatturaPA is signed,
-        /// shipped and delivered (RC), anything else is shipped and discarded (NS).
+        /// The SdI's work on a sent invoice, seen once SdIDelay has passed since the upload: a
+        /// FatturaPA is signed, shipped and delivered (RC), anything else is shipped and discarded (NS).
         /// </summary>
         public static void Advance(Invoice invoice)
         {
-            if (invoice.Status != 4913) return;
+            if (invoice.Status != 4913 || DateTime.Now - invoice.Created < SdIDelay) return;
             invoice.Shipped = DateTime.Now;
             invoice.SdIId = (invoice.Id * 7).ToString();
             invoice.File = AddFile(invoice.User, invoice.Id, invoice.Id, 5, invoice.FileName, invoice.File.Content);
