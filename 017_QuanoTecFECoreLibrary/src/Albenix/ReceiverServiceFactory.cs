@@ -13,7 +13,7 @@ namespace QuanoTec.FE.CoreLibrary.Albenix
             ZALVINIA.Hub.Clients.IHubReceiverClient client = ZALVINIA.Hub.Clients.ReceiverFactory.Create(account.ApplicationCode, ServicesAddressFactory.CreateServicesAdress(servicesEndpoints), tlsVersion);
             // Credentials, token and application code are set before returning, so callers receive
             // a client ready to authenticate.
-            client.SetAuthentication(new Credential(account.UserName, account.Password), account.Token, account.ApplicationCode);
+            client.SetAuthentication(new ZALVINIA.Hub.Model.Credential(account.UserName, account.Password), account.Token, account.ApplicationCode);
 
             return client;
         }

@@ -318,7 +318,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
             }
             else if (documentState.Flow.IsB2B())
             {
-                incomingInvoice.DocumentType = (int)DocumentType.Services;
+                incomingInvoice.DocumentType = (int)QuanoTec.FE.Enumerations.DocumentType.Services;
             }
 
             incomingInvoice.Hub = new HubIncomingInvoiceB2B()

@@ -171,7 +171,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
         /// </summary>
         private Flow CreateFlow(Invoice invoice)
         {
-            if (invoice.DocumentType == (int)DocumentType.Customer)
+            if (invoice.DocumentType == (int)QuanoTec.FE.Enumerations.DocumentType.Customer)
             {
                 if (invoice.SendingMode == (int)SendingMode.EMail || invoice.SendingMode == (int)SendingMode.PEC)
                 {
@@ -204,7 +204,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
                 }
                 throw new Exception("Non è stato possibile creare il flusso: modalità invio non definita");
             }
-            else if (invoice.DocumentType == (int)DocumentType.Self || invoice.DocumentType == (int)DocumentType.Sending)
+            else if (invoice.DocumentType == (int)QuanoTec.FE.Enumerations.DocumentType.Self || invoice.DocumentType == (int)QuanoTec.FE.Enumerations.DocumentType.Sending)
             {
                 if (invoice.SendingMode == (int)SendingMode.Store)
                 {
