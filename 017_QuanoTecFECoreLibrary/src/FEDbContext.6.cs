@@ -179,9 +179,7 @@ namespace QuanoTec.FE.CoreLibrary
                     {
                         foreach (System.Data.Entity.Validation.DbValidationError val in err.ValidationErrors)
                         {
-                            // The separator is a verbatim string, so each message is preceded by a
-                            // literal backslash and "n", not a line break.
-                            message = message + @"\n" + val.ErrorMessage;
+                            message = message + "\n" + val.ErrorMessage;
                         }
                     }
                 }

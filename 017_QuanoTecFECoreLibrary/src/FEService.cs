@@ -549,6 +549,7 @@ namespace QuanoTec.FE.CoreLibrary {
         /// the stored sendings.
         /// </summary>
         public IEnumerable<SendingSdIResult> RetrieveSendingSdIResults(string invoiceId) {
+            source = "Recupera esiti SdI fattura";
             var sendingSdiResults = new List<SendingSdIResult>();
             using (var context = new FEDbContext()) {
                 try {
