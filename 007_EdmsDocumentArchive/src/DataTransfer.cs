@@ -530,6 +530,8 @@ namespace EdmsDocumentArchive
                                 {
                                     message = message + " " + argError.Message;
                                 }
+
+                                outMessage = "ERROR CODE: " + errorMessage + "\r\nERROR MESSAGE: " + message;
                             }
                         }
                         else
@@ -1211,6 +1213,8 @@ namespace EdmsDocumentArchive
                                 {
                                     message = message + " " + argError.Message;
                                 }
+
+                                outMessage = "ERROR CODE: " + errorMessage + "\r\nERROR MESSAGE: " + message;
                             }
                         }
                         else
@@ -1851,7 +1855,7 @@ namespace EdmsDocumentArchive
                 outMessage = exc.Source + ": " + exc.Message;
             }
 
-            return true;
+            return returnValue;
         }
 
         /// <summary>
@@ -1911,7 +1915,7 @@ namespace EdmsDocumentArchive
                 outMessage = exc.Source + ": " + exc.Message;
             }
 
-            return true;
+            return returnValue;
         }
 
         /// <summary>
