@@ -9,40 +9,38 @@ using QuanoTec.FE.WcfService;
 namespace Tests.FE
 {
     /// <summary>
-    /// Starts the 019 self-host from its output folder (once per run, on a free port) and makes
-    /// clients of it over BasicHttpBinding.
+    /// The 019 self-host started from its output folder on a free port (a class fixture: ended
+    /// after the class's tests), and clients of it over BasicHttpBinding.
     /// </summary>
-    public static class FEHost
+    public sealed class FEHost : IDisposable
     {
-        static string address;
+        readonly Process process;
+        readonly string address;
 
-        public static string Folder => Path.Combine(Stubs.Root, "019_QuanoTecFEWcfService", "bin", "Debug");
-
-        public static IFEInvoicePAService Client()
+        public FEHost()
         {
-            lock (typeof(FEHost))
+            int port = Stubs.FreePort();
+            address = "http://127.0.0.1:" + port + "/FE";
+            var psi = new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe " + address)
             {
-                if (address == null)
-                {
-                    int port = Stubs.FreePort();
-                    var psi = new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE")
-                    {
-                        WorkingDirectory = Folder,
-                        UseShellExecute = false,
-                    };
-                    psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-                    var process = Process.Start(psi);
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
-                    for (int i = 0; ; i++)
-                    {
-                        try { using (new TcpClient("127.0.0.1", port)) break; }
-                        catch (SocketException) when (i < 100 && !process.HasExited) { Thread.Sleep(100); }
-                    }
-                    address = "http://127.0.0.1:" + port + "/FE";
-                }
+                WorkingDirectory = Path.Combine(Stubs.Root, "019_QuanoTecFEWcfService", "bin", "Debug"),
+                UseShellExecute = false,
+            };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            process = Process.Start(psi);
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) when (i < 100 && !process.HasExited) { Thread.Sleep(100); }
             }
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-            return new ChannelFactory<IFEInvoicePAService>(binding, address).CreateChannel();
+        }
+
+        public IFEInvoicePAService Client() =>
+            new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, address).CreateChannel();
+
+        public void Dispose()
+        {
+            try { process.Kill(); } catch (InvalidOperationException) { }
         }
     }
 }

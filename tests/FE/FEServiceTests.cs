@@ -3,12 +3,19 @@ using Xunit;
 
 namespace Tests.FE
 {
-    public class FEServiceTests
+    public class FEServiceTests : IClassFixture<FEHost>
     {
+        readonly FEHost host;
+
+        public FEServiceTests(FEHost host)
+        {
+            this.host = host;
+        }
+
         [Fact]
         public void GetServiceInfoAnswersFromTheHost()
         {
-            var info = FEHost.Client().GetServiceInfo();
+            var info = host.Client().GetServiceInfo();
 
             Assert.Equal("4.9", info.CompatibleClientVersions);
             Assert.Equal("4.9.0.0", info.ServiceVersion.FileVersion);
@@ -17,7 +24,7 @@ namespace Tests.FE
         [Fact]
         public void FaultsCarryTheTextOfTheError()
         {
-            var ex = Assert.ThrowsAny<FaultException>(() => FEHost.Client().RetrieveInvoiceState("no-such-invoice"));
+            var ex = Assert.ThrowsAny<FaultException>(() => host.Client().RetrieveInvoiceState("no-such-invoice"));
 
             Assert.StartsWith("Source: ", ex.Message);
         }
