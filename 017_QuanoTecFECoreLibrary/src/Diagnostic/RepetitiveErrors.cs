@@ -32,7 +32,7 @@ namespace QuanoTec.FE.CoreLibrary.Diagnostic
         {
             foreach (var documentId in mc.RepetitiveErrorSet.Select(p => p.DocumentId).Distinct().ToList())
             {
-                var invoice = mc.InvoicePASet.Include("Sendings").FirstOrDefault(p => p.Id == documentId);
+                var invoice = mc.InvoicePASet.FirstOrDefault(p => p.Id == documentId);
                 bool valid = invoice != null ? !invoice.IsCompleted()
                     : mc.IncomingInvoicePASet.Any(p => p.Id == documentId && !p.Completed)
                       || mc.IncomingInvoiceB2BSet.Any(p => p.Id == documentId && !p.Completed);
