@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
 using System.Linq;
-using QuanoTec.FE.CoreLibrary.Log;
 using QuanoTec.FE.CoreLibrary.Model;
-using QuanoTec.FE.Brivanix.FEPRO;
 
 namespace QuanoTec.FE.CoreLibrary
 {
@@ -181,9 +179,7 @@ namespace QuanoTec.FE.CoreLibrary
                     {
                         foreach (System.Data.Entity.Validation.DbValidationError val in err.ValidationErrors)
                         {
-                            // The separator is a verbatim string, so each message is preceded by a
-                            // literal backslash and "n", not a line break.
-                            message = message + @"\n" + val.ErrorMessage;
+                            message = message + "\n" + val.ErrorMessage;
                         }
                     }
                 }
