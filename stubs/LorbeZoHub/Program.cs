@@ -50,7 +50,7 @@ namespace LorbeZoHub
         public static readonly JavaScriptSerializer Js = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
         static readonly object Gate = new object();
         static readonly Dictionary<string, string> Credentials = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        static readonly Dictionary<string, string> Nonces = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        static readonly List<KeyValuePair<string, string>> Nonces = new List<KeyValuePair<string, string>>();
         static readonly HashSet<string> Tokens = new HashSet<string>();
         static long lastTime;
 
@@ -78,7 +78,8 @@ namespace LorbeZoHub
             while (true)
             {
                 var context = listener.GetContext();
-                System.Threading.ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                // One request at a time works on the state the hub holds.
+                System.Threading.ThreadPool.QueueUserWorkItem(_ => { lock (Tokens) Serve(context); });
             }
         }
 
@@ -173,20 +174,27 @@ namespace LorbeZoHub
             var id = S(call.Json(), "id");
             if (id == null || !Credentials.ContainsKey(id))
                 return Error(404, "NOT_FOUND", "Unknown credential", "id", id);
-            Nonces[id] = NewId();
-            return Json(new Dictionary<string, object> { { "nonce", Nonces[id] } });
+            var nonce = NewId();
+            Nonces.Add(new KeyValuePair<string, string>(id, nonce));
+            return Json(new Dictionary<string, object> { { "nonce", nonce } });
         }
 
-        /// <summary>digest = sha256hex(sha256hex(lower(id) + lower(secret)) + nonce); the nonce is used once.</summary>
+        /// <summary>
+        /// digest = sha256hex(sha256hex(lower(id) + lower(secret)) + nonce), for one of the nonces
+        /// the credential has asked for; each nonce is used once.
+        /// </summary>
         static Reply Token(Call call)
         {
             var body = call.Json();
             var id = S(body, "id");
-            if (id == null || !Credentials.TryGetValue(id, out var secret) || !Nonces.TryGetValue(id, out var nonce))
+            List<KeyValuePair<string, string>> asked;
+            asked = Nonces.Where(n => string.Equals(n.Key, id, StringComparison.OrdinalIgnoreCase)).ToList();
+            if (id == null || !Credentials.TryGetValue(id, out var secret) || asked.Count == 0)
                 return Error(401, "UNAUTHORIZED", "No nonce requested for this credential", "id", id);
-            Nonces.Remove(id);
-            if (S(body, "digest") != Sha256(Sha256(id.ToLower() + secret.ToLower()) + nonce))
+            var used = asked.FirstOrDefault(n => S(body, "digest") == Sha256(Sha256(id.ToLower() + secret.ToLower()) + n.Value));
+            if (used.Value == null)
                 return Error(401, "UNAUTHORIZED", "Invalid credentials", "digest", S(body, "digest"));
+            Nonces.Remove(used);
             var token = NewId() + NewId();
             Tokens.Add(token);
             return Json(new Dictionary<string, object> { { "accessToken", token }, { "refreshToken", NewId() }, { "tokenType", "Bearer" } });
