@@ -177,7 +177,10 @@ namespace SqlServer
             while (afterName + 1 < st.Count && st[afterName + 1].Op(".")) afterName += 2;
             afterName++;
             if (f.Is("ALTER") && s1.Is("TABLE") && afterName + 1 < st.Count && (st[afterName].Is("CHECK", "NOCHECK", "WITH") || st[afterName + 1].Is("CONSTRAINT")))
+            {
+                if (st.Any(x => x.Is("DEFAULT"))) throw new SqlError(50000, "The stand-in cannot add a DEFAULT to an existing table: declare it in CREATE TABLE.");
                 return -1;   // foreign keys and checks added afterwards: SQLite cannot add them to a table
+            }
             if (f.Is("CREATE", "ALTER") && s1.Is("PROC", "PROCEDURE")) { Procedures.Create(this, st); return -1; }
             if (f.Is("EXEC", "EXECUTE")) { Procedures.ExecFromBatch(this, st, pars, w); return -1; }
             if (f.Kind == 'w' && !f.Is("SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "WITH", "REPLACE", "TRUNCATE", "MERGE", "DECLARE", "GRANT"))

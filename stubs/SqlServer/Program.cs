@@ -42,6 +42,11 @@ namespace SqlServer
             foreach (var script in rest.Skip(credentials ? 2 : 0))
                 if (!RunScript(script)) return 1;
 
+            // Started by another program (the tests), the stand-in ends when that program ends.
+            int parent = ParentId();
+            if (parent > 1)
+                new Thread(() => { while (ParentId() == parent) Thread.Sleep(1000); Environment.Exit(0); }) { IsBackground = true }.Start();
+
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("SqlServer stand-in on 127.0.0.1:" + port + ", data in " + Engine.Folder);
@@ -51,6 +56,13 @@ namespace SqlServer
                 client.NoDelay = true;
                 new Thread(() => { using (client) new Session(client).Run(); }) { IsBackground = true }.Start();
             }
+        }
+
+        /// <summary>The parent process id from /proc (Linux), or 0 where there is none.</summary>
+        static int ParentId()
+        {
+            try { return int.Parse(File.ReadAllText("/proc/self/stat").Split(')')[1].Trim().Split(' ')[1]); }
+            catch (IOException) { return 0; }
         }
 
         /// <summary>Runs a T-SQL script batch by batch (GO lines separate them) on master.</summary>

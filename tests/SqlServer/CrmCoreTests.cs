@@ -28,12 +28,14 @@ namespace Tests.SqlServer
     /// <summary>The CRM core's data layer (EDAL, SqlConnectionBuilder) against the SQL Server stand-in.</summary>
     public class CrmCoreTests
     {
-        static readonly string Data = Path.Combine(Path.GetTempPath(), "sqlserver-tests-" + Guid.NewGuid().ToString("N"));
-        static readonly int Port = Stubs.Start("SqlServer", Data, "crm", "Secret-1", Path.Combine(Stubs.Root, "tests", "SqlServer", "schema.sql"));
+        static readonly int Port;
 
         static CrmCoreTests()
         {
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(Data, true); } catch (IOException) { } };
+            // A fresh data folder for each run, under the test output.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sqlserver-data");
+            if (Directory.Exists(data)) Directory.Delete(data, true);
+            Port = Stubs.Start("SqlServer", data, "crm", "Secret-1", Path.Combine(Stubs.Root, "tests", "SqlServer", "schema.sql"));
         }
 
         static ConnectionInfo Info(string db = "CRM_0001", string pwd = "Secret-1")
