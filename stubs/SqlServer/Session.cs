@@ -44,7 +44,10 @@ namespace SqlServer
                             r.AllHeaders();
                             engine.Execute(r.Unicode((payload.Length - r.Pos) / 2), null, w, false);
                             break;
-                        case 0x03: Rpc(new TdsReader(payload), w); break;
+                        case 0x03:
+                            try { Rpc(new TdsReader(payload), w); }
+                            catch (NotSupportedException e) { w.Message(0xAA, 8009, 16, e.Message); w.Done(0xFD, 0x02, 0); }
+                            break;
                         case 0x0E: Transaction(new TdsReader(payload), w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0); break;
                         default: return;

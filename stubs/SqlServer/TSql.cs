@@ -204,6 +204,7 @@ namespace SqlServer
                 }
                 if (tk.Kind == 's' && tk.Text[0] != '\'') continue;
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
+                if (tk.Kind == 'w' && tk.Text.StartsWith("#")) { t[i] = new Token("temp.\"" + tk.Text + "\"", 'w'); continue; }
                 if (tk.Kind == 'v')
                 {
                     string v = tk.Text.ToUpperInvariant();
@@ -484,7 +485,12 @@ namespace SqlServer
                 case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "CHARINDEX": case "DATALENGTH": case "YEAR": case "MONTH": case "DAY": case "DB_ID": case "OBJECT_ID": return SqlType.Int(4);
                 case "COUNT_BIG": return SqlType.Int(8);
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Decimal(38, 0);
-                case "DB_NAME": case "SERVERPROPERTY": return null;
+                case "ISNULL": case "COALESCE":
+                    // The first argument's type; a date fallback (isnull(x, cast('..' as date))) reads as datetime.
+                    int comma = NextTopLevel(t, s + 2, c, ",");
+                    var first = ItemType(t, s + 2, comma);
+                    var other = first ?? ItemType(t, comma + 1, NextTopLevel(t, comma + 1, c, ","));
+                    return first ?? (other == SqlType.TDate ? SqlType.TDateTime : other);
                 default: return null;
             }
         }
