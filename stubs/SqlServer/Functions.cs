@@ -193,7 +193,28 @@ namespace SqlServer
         }
 
         /// <summary>CAST(v AS type) / CONVERT(type, v): the value in the stored form of that type.</summary>
-        [SqliteFunction(Name = "__cast", Arguments = 2, FuncType = FunctionType.Scalar)]
+        /// <summary>The date format of a CONVERT style (101 mm/dd/yyyy, 103 dd/mm/yyyy, 112 yyyymmdd, 120 ODBC, ...).</summary>
+        static string StyleFormat(long style)
+        {
+            switch (style)
+            {
+                case 1: case 101: return "MM/dd/yyyy";
+                case 2: case 102: return "yyyy.MM.dd";
+                case 3: case 103: return "dd/MM/yyyy";
+                case 4: case 104: return "dd.MM.yyyy";
+                case 5: case 105: return "dd-MM-yyyy";
+                case 10: case 110: return "MM-dd-yyyy";
+                case 11: case 111: return "yyyy/MM/dd";
+                case 12: case 112: return "yyyyMMdd";
+                case 8: case 108: return "HH:mm:ss";
+                case 20: case 120: return "yyyy-MM-dd HH:mm:ss";
+                case 23: return "yyyy-MM-dd";
+                case 126: case 127: return "yyyy-MM-ddTHH:mm:ss.fff";
+                default: return "yyyy-MM-dd HH:mm:ss.fff";
+            }
+        }
+
+        [SqliteFunction(Name = "__cast", Arguments = -1, FuncType = FunctionType.Scalar)]
         class Cast : SqliteFunction
         {
             public override object Invoke(object[] a)
@@ -203,6 +224,16 @@ namespace SqlServer
                 var t = SqlType.FromName((string)a[1]);
                 if (t == null) throw new ArgumentException("Type " + a[1] + " is not a defined system type.");
                 var inv = CultureInfo.InvariantCulture;
+                if (a.Length > 2 && !Null(a[2]))
+                {
+                    // CONVERT with a style: dates to text in that format, or text in that format to dates.
+                    string format = StyleFormat(Convert.ToInt64(a[2]));
+                    DateTime d;
+                    if (t.Tds == 0xE7 && DateTime.TryParseExact(SqlType.ToText(v), "yyyy-MM-dd HH:mm:ss.FFFFFFF", inv, DateTimeStyles.None, out d))
+                        v = d.ToString(format, inv);
+                    else if ((t.Tds == 0x6F || t.Tds == 0x28 || t.Tds == 0x2A) && DateTime.TryParseExact(SqlType.ToText(v), format, inv, DateTimeStyles.None, out d))
+                        v = d;
+                }
                 switch (t.Tds)
                 {
                     case 0x26: return v is string ? (long)decimal.Parse(((string)v).Trim(), NumberStyles.Float, inv) : Convert.ToInt64(Math.Truncate(Convert.ToDouble(v, inv)));

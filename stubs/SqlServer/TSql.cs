@@ -232,8 +232,7 @@ namespace SqlServer
                     int c = Close(t, i + 1), comma = NextTopLevel(t, i + 2, c, ",");
                     string type = Render(t.Skip(i + 2).Take(comma - i - 2)).Replace(" ", "");
                     int end = NextTopLevel(t, comma + 1, c, ",");
-                    t.RemoveRange(end, c - end);
-                    t.Insert(end, new Token(", '" + type + "'", 'o'));
+                    t.Insert(end, new Token(", '" + type + "'", 'o'));   // __cast(value, 'type'[, style])
                     t.RemoveRange(i + 2, comma - i - 1);
                     t[i] = new Token("__cast", 'w');
                 }
