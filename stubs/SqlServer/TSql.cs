@@ -134,10 +134,22 @@ namespace SqlServer
         {
             var prev = cur[cur.Count - 1];
             if (prev.Is("ON", "FOR", "INSTEAD", "OF", "AS", "UNION", "ALL", "EXCEPT", "INTERSECT", "THEN", "ELSE") || prev.Op("(")) return false;
-            if (tk.Is("SELECT")) return !insertOpen && !cur[0].Is("WITH", "CREATE", "ALTER", "DECLARE") || (cur[0].Is("DECLARE") && !prev.Is("AS"));
-            if (tk.Is("SET")) return !(updateNoSet || (prev.Is("DELETE", "UPDATE") && cur[0].Is("CREATE", "ALTER")));
-            if (tk.Is("DELETE", "UPDATE")) return !cur[0].Is("CREATE", "ALTER") || !prev.Is("ON");
-            return tk.Is("INSERT", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT");
+            // INSERT ... SELECT and WITH x AS (...) SELECT keep their SELECT.
+            if (tk.Is("SELECT")) return !insertOpen && !(cur[0].Is("WITH") && !TopLevel(cur).Any(x => x.Is("SELECT", "INSERT", "UPDATE", "DELETE")));
+            // UPDATE t SET ..., and ALTER TABLE ... ON DELETE SET NULL.
+            if (tk.Is("SET")) return !updateNoSet && !prev.Is("DELETE", "UPDATE");
+            return tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT");
+        }
+
+        static IEnumerable<Token> TopLevel(List<Token> t)
+        {
+            int d = 0;
+            foreach (var x in t)
+            {
+                if (x.Op("(")) d++;
+                else if (x.Op(")")) d--;
+                else if (d == 0) yield return x;
+            }
         }
 
         public static string Render(IEnumerable<Token> t)
