@@ -31,6 +31,8 @@ namespace SqlServer
         SqliteConnection conn;
         readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         HashSet<string> textColumns;
+        long textVersion;
+        bool schemaChecked;
 
         public static string FileOf(string db)
         {
@@ -151,6 +153,7 @@ namespace SqlServer
         /// <summary>Runs one statement; returns the row count to report, or -1 for none.</summary>
         long ExecuteStatement(List<Token> st, IDictionary<string, object> pars, TdsWriter w)
         {
+            schemaChecked = false;
             Token f = st[0], s1 = st.Count > 1 ? st[1] : new Token("", 'o');
             if (f.Is("USE")) { string old = Database; Use(s1.Name); w.EnvChange(1, Database, old); return -1; }
             if (f.Is("BEGIN") && s1.Is("TRAN", "TRANSACTION")) { Begin(w); return -1; }
@@ -228,9 +231,10 @@ namespace SqlServer
             string identity = null;
             if (f.Is("CREATE", "ALTER")) { st = Ddl(st, out identity); textColumns = null; }
             if (f.Is("DROP")) textColumns = null;
-            foreach (var tk in st)
-                if (tk.Kind == 'w' && !attached.Contains(tk.Name) && st.IndexOf(tk) + 1 < st.Count && st[st.IndexOf(tk) + 1].Op(".") && FileOf(tk.Name) != null)
-                    Attach(tk.Name);
+            // A database named in a three-part name (db.dbo.X, db..X) that this session has not attached yet.
+            for (int i = 0; i + 3 < st.Count; i++)
+                if (st[i].Kind == 'w' && st[i + 1].Op(".") && (st[i + 2].Op(".") || st[i + 3].Op(".")) && !attached.Contains(st[i].Name) && FileOf(st[i].Name) != null)
+                    Attach(st[i].Name);
 
             using (var cmd = Prepare(st, pars))
             {
@@ -333,6 +337,16 @@ namespace SqlServer
                 return currentPars != null && currentPars.TryGetValue(key, out v) && v is string;
             }
             if (tk.Kind != 'w') return false;
+            if (!schemaChecked)
+            {
+                // Another session may have changed a schema since the list was made.
+                schemaChecked = true;
+                long version = 0;
+                foreach (var schema in new[] { "main" }.Concat(attached.Select(a => "\"" + a + "\"")))
+                    using (var cmd = new SqliteCommand("PRAGMA " + schema + ".schema_version", conn)) version += Convert.ToInt64(cmd.ExecuteScalar());
+                if (version != textVersion) textColumns = null;
+                textVersion = version;
+            }
             if (textColumns == null)
             {
                 textColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
