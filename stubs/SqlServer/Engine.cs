@@ -126,28 +126,56 @@ namespace SqlServer
         {
             Current = this;
             currentPars = pars = pars ?? new Dictionary<string, object>();
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Console.Error.WriteLine("BATCH: " + batch);
             var statements = TSql.Split(TSql.Tokenize(batch));
             byte done = (byte)(inProc ? 0xFF : 0xFD);
-            for (int k = 0; k < statements.Count; k++)
+            try
             {
-                int more = inProc || k < statements.Count - 1 ? 0x01 : 0;
-                try
-                {
-                    long count = ExecuteStatement(statements[k], pars, w);
-                    var f = statements[k][0];
-                    int cmd = f.Is("INSERT", "REPLACE") ? 0xC3 : f.Is("DELETE") ? 0xC4 : f.Is("UPDATE", "MERGE") ? 0xC5 : 0xC1;
-                    w.Done(done, more | (count >= 0 ? 0x10 : 0), Math.Max(count, 0), cmd);
-                }
-                catch (Exception e)
-                {
-                    var err = Map(e);
-                    if (err.Number != -1) w.Message(0xAA, err.Number, err.Class, err.Message);
-                    w.Done(done, (inProc ? 0x01 : 0) | 0x02, 0);
-                    return false;
-                }
+                for (int k = 0; k < statements.Count; )
+                    k = Run(statements, k, true, pars, w, done);
             }
-            if (statements.Count == 0 && !inProc) w.Done(done, 0, 0);
+            catch (Exception e)
+            {
+                var err = Map(e);
+                if (err.Number != -1) w.Message(0xAA, err.Number, err.Class, err.Message);
+                w.Done(done, (inProc ? 0x01 : 0) | 0x02, 0);
+                return false;
+            }
+            if (!inProc) w.Done(done, 0, 0);   // the final DONE; each statement's DONE says more follows
             return true;
+        }
+
+        /// <summary>
+        /// Runs (or, with run false, skips) the statement at k, an IF with its branches, or a
+        /// BEGIN ... END block; returns the index after it.
+        /// </summary>
+        int Run(List<List<Token>> all, int k, bool run, IDictionary<string, object> pars, TdsWriter w, byte done)
+        {
+            var st = all[k];
+            if (st[0].Is("BEGIN") && !(st.Count > 1 && st[1].Is("TRAN", "TRANSACTION")))
+            {
+                for (k++; k < all.Count && !all[k][0].Is("END"); ) k = Run(all, k, run, pars, w, done);
+                return k + 1;
+            }
+            if (st[0].Is("IF"))
+            {
+                bool cond = run && Convert.ToInt64(Scalar(new[] { new Token("CASE WHEN", 'w') }.Concat(st.Skip(1)).Concat(new[] { new Token("THEN 1 ELSE 0 END", 'w') }).ToList(), pars)) == 1;
+                k = Run(all, k + 1, cond, pars, w, done);
+                if (k < all.Count && all[k][0].Is("ELSE"))
+                {
+                    all[k] = all[k].Skip(1).ToList();
+                    k = all[k].Count == 0 ? k + 1 : k;
+                    k = Run(all, k, run && !cond, pars, w, done);
+                }
+                return k;
+            }
+            if (run)
+            {
+                long count = ExecuteStatement(st, pars, w);
+                int cmd = st[0].Is("INSERT", "REPLACE") ? 0xC3 : st[0].Is("DELETE") ? 0xC4 : st[0].Is("UPDATE", "MERGE") ? 0xC5 : 0xC1;
+                w.Done(done, 0x01 | (count >= 0 ? 0x10 : 0), Math.Max(count, 0), cmd);
+            }
+            return k + 1;
         }
 
         /// <summary>Runs one statement; returns the row count to report, or -1 for none.</summary>
@@ -159,6 +187,7 @@ namespace SqlServer
             if (f.Is("BEGIN") && s1.Is("TRAN", "TRANSACTION")) { Begin(w); return -1; }
             if (f.Is("COMMIT", "ROLLBACK")) { End(w, f.Is("COMMIT")); return -1; }
             if (f.Is("BEGIN", "END", "GO")) return -1;
+            if (f.Is("ALTER") && s1.Is("DATABASE")) return -1;   // database options have no meaning for a SQLite file
             if (f.Is("SET") && s1.Kind == 'p' && st.Count > 3 && st[2].Op("="))
             {
                 pars[Key(s1)] = Scalar(st.Skip(3).ToList(), pars);
@@ -296,6 +325,8 @@ namespace SqlServer
                 if (table && tk.Is("IDENTITY"))
                 {
                     identityCol = t[colStart].Name;
+                    for (int j = t.Count - 2; j > colStart; j--)
+                        if (t[j].Is("NOT") && t[j + 1].Is("NULL")) t.RemoveRange(j, 2);   // the trigger fills it after the insert
                     if (i + 1 < st.Count && st[i + 1].Op("(")) { while (!st[i].Op(")")) i++; }
                     continue;
                 }

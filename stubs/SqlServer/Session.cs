@@ -257,6 +257,13 @@ namespace SqlServer
                 p.Value = st[i].Kind == 'p' ? (pars.TryGetValue(st[i].Text.TrimStart('@').ToLowerInvariant(), out v) ? v : DBNull.Value) : Literal(st[i]);
                 given.Add(p);
             }
+            if (nameParts.Last().Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && given.Count > 0)
+            {
+                // EXEC sp_executesql N'statement', N'@a int', @a = 1
+                var values = given.Skip(2).ToDictionary(x => x.Name.TrimStart('@').ToLowerInvariant(), x => x.Value);
+                if (!e.Execute(Convert.ToString(given[0].Value), values, w, true)) throw new SqlError(-1, "already reported");
+                return;
+            }
             if (!Exec(e, nameParts.Last(), given, w)) throw new SqlError(-1, "already reported");
         }
 

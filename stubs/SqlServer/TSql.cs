@@ -98,13 +98,17 @@ namespace SqlServer
         {
             var result = new List<List<Token>>();
             var cur = new List<Token>();
-            int depth = 0;
+            int depth = 0, cases = 0;
             bool insertOpen = false, updateNoSet = false;
             for (int i = 0; i < all.Count; i++)
             {
                 var tk = all[i];
                 if (tk.Op("(")) depth++;
                 if (tk.Op(")")) depth--;
+                if (tk.Is("CASE")) cases++;
+                // END and ELSE of a block (not of a CASE) stand as statements of their own.
+                if (depth == 0 && cases == 0 && tk.Is("END", "ELSE") && cur.Count > 0) { result.Add(cur); cur = new List<Token>(); }
+                if (tk.Is("END") && cases > 0) cases--;
                 if (depth == 0 && tk.Op(";")) { if (cur.Count > 0) result.Add(cur); cur = new List<Token>(); continue; }
                 if (depth == 0 && cur.Count > 0 && StartsStatement(tk, cur, insertOpen, updateNoSet))
                 {
@@ -135,10 +139,12 @@ namespace SqlServer
             var prev = cur[cur.Count - 1];
             if (prev.Is("ON", "FOR", "INSTEAD", "OF", "AS", "UNION", "ALL", "EXCEPT", "INTERSECT", "THEN", "ELSE") || prev.Op("(")) return false;
             // INSERT ... SELECT and WITH x AS (...) SELECT keep their SELECT.
+            if (tk.Is("IF") && prev.Is("TABLE", "VIEW", "INDEX", "PROC", "PROCEDURE", "DATABASE", "TRIGGER", "FUNCTION", "SCHEMA")) return false;
             if (tk.Is("SELECT")) return !insertOpen && !(cur[0].Is("WITH") && !TopLevel(cur).Any(x => x.Is("SELECT", "INSERT", "UPDATE", "DELETE")));
             // UPDATE t SET ..., and ALTER TABLE ... ON DELETE SET NULL.
             if (tk.Is("SET")) return !updateNoSet && !prev.Is("DELETE", "UPDATE");
-            return tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT");
+            return tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT", "IF")
+                || prev.Is("END") && cur.Count == 1;
         }
 
         static IEnumerable<Token> TopLevel(List<Token> t)
@@ -216,6 +222,12 @@ namespace SqlServer
                 }
                 if (tk.Kind == 's' && tk.Text[0] != '\'') continue;
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
+                if (tk.Kind == 'n' && tk.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                {
+                    string hex = tk.Text.Substring(2);
+                    t[i] = new Token("X'" + (hex.Length % 2 == 1 ? "0" : "") + hex + "'", 's');
+                    continue;
+                }
                 if (tk.Kind == 'w' && tk.Text.StartsWith("#")) { t[i] = new Token("temp.\"" + tk.Text + "\"", 'w'); continue; }
                 if (tk.Kind == 'v')
                 {
@@ -227,6 +239,14 @@ namespace SqlServer
                 else if (tk.Is("DELETE") && (i == 0) && i + 1 < t.Count && !t[i + 1].Is("FROM")) t.Insert(i + 1, new Token("FROM", 'w'));
                 else if (tk.Is("ISNULL") && call) t[i] = new Token("IFNULL", 'w');
                 else if (tk.Is("SCOPE_IDENTITY", "IDENT_CURRENT") && call) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Token("last_insert_rowid()", 'w')); }
+                else if (tk.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == 's')
+                {
+                    // OBJECT_ID('dbo.X') -> the rowid of X in this database's catalog, or NULL
+                    string name = t[i + 2].Text.Trim('\'').Split('.').Last().Trim('[', ']').Replace("'", "''");
+                    int c = Close(t, i + 1);
+                    t.RemoveRange(i, c - i + 1);
+                    t.Insert(i, new Token("(SELECT rowid FROM main.sqlite_master WHERE name = '" + name + "' COLLATE NOCASE)", 'w'));
+                }
                 else if (tk.Is("LEFT", "RIGHT") && call) t[i] = new Token("__" + tk.Text.ToLowerInvariant(), 'w');
                 else if (tk.Is("COUNT_BIG") && call) t[i] = new Token("count", 'w');
                 else if (tk.Is("DATEADD", "DATEDIFF", "DATEPART", "DATENAME") && call && i + 2 < t.Count && t[i + 2].Kind == 'w')
