@@ -22,7 +22,7 @@ namespace SqlServer
     class Engine : IDisposable
     {
         public static string Folder;
-        static long nextTx = 1;
+        static long nextTx;
         [ThreadStatic] public static Engine Current;
 
         public string Database, User;
@@ -100,7 +100,7 @@ namespace SqlServer
         {
             if (TranCount++ > 0) return;
             Run("BEGIN");
-            TxId = nextTx++;
+            TxId = System.Threading.Interlocked.Increment(ref nextTx);
             w.EnvChange(8, BitConverter.GetBytes(TxId), new byte[0]);
         }
 

@@ -238,6 +238,7 @@ namespace SqlServer
                 if (tk.Is("INSERT") && i + 1 < t.Count && !t[i + 1].Is("INTO")) t.Insert(i + 1, new Token("INTO", 'w'));
                 else if (tk.Is("DELETE") && (i == 0) && i + 1 < t.Count && !t[i + 1].Is("FROM")) t.Insert(i + 1, new Token("FROM", 'w'));
                 else if (tk.Is("ISNULL") && call) t[i] = new Token("IFNULL", 'w');
+                else if (tk.Is("CURRENT_TIMESTAMP")) t[i] = new Token("GETDATE()", 'w');
                 else if (tk.Is("SCOPE_IDENTITY", "IDENT_CURRENT") && call) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Token("last_insert_rowid()", 'w')); }
                 else if (tk.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == 's')
                 {
@@ -503,6 +504,7 @@ namespace SqlServer
                 return th < 0 ? null : ItemType(t, th + 1, e);
             }
             if (f.Op("(") ) return ItemType(t, s + 1, Close(t, s));
+            if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
             if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
             if (f.Kind != 'w' || s + 1 >= e || !t[s + 1].Op("(")) return null;
             int c = Close(t, s + 1);
