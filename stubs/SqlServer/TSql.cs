@@ -282,17 +282,17 @@ namespace SqlServer
                         else if (t[j].Op(")") && --d < 0) break;
                         else if (d == 0 && t[j].Is("UNION", "EXCEPT", "INTERSECT")) break;
                     }
-                    t.Insert(j, new Token("LIMIT " + Render(limit), 'w'));
+                    t.InsertRange(j, new[] { new Token("LIMIT", 'w') }.Concat(limit));
                     i--;
                 }
                 else if (tk.Is("OFFSET") && i + 2 < t.Count && t[i + 2].Is("ROWS", "ROW"))
                 {
                     // OFFSET x ROWS FETCH NEXT y ROWS ONLY -> LIMIT y OFFSET x
-                    string off = t[i + 1].Text, lim = "-1";
+                    Token off = t[i + 1], lim = new Token("-1", 'n');
                     int len = 3;
-                    if (i + 7 < t.Count + 1 && i + 3 < t.Count && t[i + 3].Is("FETCH")) { lim = t[i + 5].Text; len = 8; }
+                    if (i + 5 < t.Count && t[i + 3].Is("FETCH")) { lim = t[i + 5]; len = 8; }
                     t.RemoveRange(i, Math.Min(len, t.Count - i));
-                    t.Insert(i, new Token("LIMIT " + lim + " OFFSET " + off, 'w'));
+                    t.InsertRange(i, new[] { new Token("LIMIT", 'w'), lim, new Token("OFFSET", 'w'), off });
                 }
                 else if (tk.Is("WITH") && call && i + 2 < t.Count && t[i + 2].Is("NOLOCK", "ROWLOCK", "UPDLOCK", "READUNCOMMITTED", "HOLDLOCK", "READPAST", "TABLOCK", "TABLOCKX"))
                     t.RemoveRange(i, Close(t, i + 1) - i + 1);
