@@ -22,7 +22,7 @@ namespace SqlServer
     class Engine : IDisposable
     {
         public static string Folder;
-        static long nextTx = 1;
+        static long nextTx;
         [ThreadStatic] public static Engine Current;
 
         public string Database, User;
@@ -31,6 +31,8 @@ namespace SqlServer
         SqliteConnection conn;
         readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         HashSet<string> textColumns;
+        long textVersion;
+        bool schemaChecked;
 
         public static string FileOf(string db)
         {
@@ -98,7 +100,7 @@ namespace SqlServer
         {
             if (TranCount++ > 0) return;
             Run("BEGIN");
-            TxId = nextTx++;
+            TxId = System.Threading.Interlocked.Increment(ref nextTx);
             w.EnvChange(8, BitConverter.GetBytes(TxId), new byte[0]);
         }
 
@@ -124,38 +126,68 @@ namespace SqlServer
         {
             Current = this;
             currentPars = pars = pars ?? new Dictionary<string, object>();
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Console.Error.WriteLine("BATCH: " + batch);
             var statements = TSql.Split(TSql.Tokenize(batch));
             byte done = (byte)(inProc ? 0xFF : 0xFD);
-            for (int k = 0; k < statements.Count; k++)
+            try
             {
-                int more = inProc || k < statements.Count - 1 ? 0x01 : 0;
-                try
-                {
-                    long count = ExecuteStatement(statements[k], pars, w);
-                    var f = statements[k][0];
-                    int cmd = f.Is("INSERT", "REPLACE") ? 0xC3 : f.Is("DELETE") ? 0xC4 : f.Is("UPDATE", "MERGE") ? 0xC5 : 0xC1;
-                    w.Done(done, more | (count >= 0 ? 0x10 : 0), Math.Max(count, 0), cmd);
-                }
-                catch (Exception e)
-                {
-                    var err = Map(e);
-                    if (err.Number != -1) w.Message(0xAA, err.Number, err.Class, err.Message);
-                    w.Done(done, (inProc ? 0x01 : 0) | 0x02, 0);
-                    return false;
-                }
+                for (int k = 0; k < statements.Count; )
+                    k = Run(statements, k, true, pars, w, done);
             }
-            if (statements.Count == 0 && !inProc) w.Done(done, 0, 0);
+            catch (Exception e)
+            {
+                var err = Map(e);
+                if (err.Number != -1) w.Message(0xAA, err.Number, err.Class, err.Message);
+                w.Done(done, (inProc ? 0x01 : 0) | 0x02, 0);
+                return false;
+            }
+            if (!inProc) w.Done(done, 0, 0);   // the final DONE; each statement's DONE says more follows
             return true;
+        }
+
+        /// <summary>
+        /// Runs (or, with run false, skips) the statement at k, an IF with its branches, or a
+        /// BEGIN ... END block; returns the index after it.
+        /// </summary>
+        int Run(List<List<Token>> all, int k, bool run, IDictionary<string, object> pars, TdsWriter w, byte done)
+        {
+            var st = all[k];
+            if (st[0].Is("BEGIN") && !(st.Count > 1 && st[1].Is("TRAN", "TRANSACTION")))
+            {
+                for (k++; k < all.Count && !all[k][0].Is("END"); ) k = Run(all, k, run, pars, w, done);
+                return k + 1;
+            }
+            if (st[0].Is("IF"))
+            {
+                bool cond = run && Convert.ToInt64(Scalar(new[] { new Token("CASE WHEN", 'w') }.Concat(st.Skip(1)).Concat(new[] { new Token("THEN 1 ELSE 0 END", 'w') }).ToList(), pars)) == 1;
+                k = Run(all, k + 1, cond, pars, w, done);
+                if (k < all.Count && all[k][0].Is("ELSE"))
+                {
+                    all[k] = all[k].Skip(1).ToList();
+                    k = all[k].Count == 0 ? k + 1 : k;
+                    k = Run(all, k, run && !cond, pars, w, done);
+                }
+                return k;
+            }
+            if (run)
+            {
+                long count = ExecuteStatement(st, pars, w);
+                int cmd = st[0].Is("INSERT", "REPLACE") ? 0xC3 : st[0].Is("DELETE") ? 0xC4 : st[0].Is("UPDATE", "MERGE") ? 0xC5 : 0xC1;
+                w.Done(done, 0x01 | (count >= 0 ? 0x10 : 0), Math.Max(count, 0), cmd);
+            }
+            return k + 1;
         }
 
         /// <summary>Runs one statement; returns the row count to report, or -1 for none.</summary>
         long ExecuteStatement(List<Token> st, IDictionary<string, object> pars, TdsWriter w)
         {
+            schemaChecked = false;
             Token f = st[0], s1 = st.Count > 1 ? st[1] : new Token("", 'o');
             if (f.Is("USE")) { string old = Database; Use(s1.Name); w.EnvChange(1, Database, old); return -1; }
             if (f.Is("BEGIN") && s1.Is("TRAN", "TRANSACTION")) { Begin(w); return -1; }
             if (f.Is("COMMIT", "ROLLBACK")) { End(w, f.Is("COMMIT")); return -1; }
             if (f.Is("BEGIN", "END", "GO")) return -1;
+            if (f.Is("ALTER") && s1.Is("DATABASE")) return -1;   // database options have no meaning for a SQLite file
             if (f.Is("SET") && s1.Kind == 'p' && st.Count > 3 && st[2].Op("="))
             {
                 pars[Key(s1)] = Scalar(st.Skip(3).ToList(), pars);
@@ -177,7 +209,10 @@ namespace SqlServer
             while (afterName + 1 < st.Count && st[afterName + 1].Op(".")) afterName += 2;
             afterName++;
             if (f.Is("ALTER") && s1.Is("TABLE") && afterName + 1 < st.Count && (st[afterName].Is("CHECK", "NOCHECK", "WITH") || st[afterName + 1].Is("CONSTRAINT")))
+            {
+                if (st.Any(x => x.Is("DEFAULT"))) throw new SqlError(50000, "The stand-in cannot add a DEFAULT to an existing table: declare it in CREATE TABLE.");
                 return -1;   // foreign keys and checks added afterwards: SQLite cannot add them to a table
+            }
             if (f.Is("CREATE", "ALTER") && s1.Is("PROC", "PROCEDURE")) { Procedures.Create(this, st); return -1; }
             if (f.Is("EXEC", "EXECUTE")) { Procedures.ExecFromBatch(this, st, pars, w); return -1; }
             if (f.Kind == 'w' && !f.Is("SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "WITH", "REPLACE", "TRUNCATE", "MERGE", "DECLARE", "GRANT"))
@@ -225,9 +260,10 @@ namespace SqlServer
             string identity = null;
             if (f.Is("CREATE", "ALTER")) { st = Ddl(st, out identity); textColumns = null; }
             if (f.Is("DROP")) textColumns = null;
-            foreach (var tk in st)
-                if (tk.Kind == 'w' && !attached.Contains(tk.Name) && st.IndexOf(tk) + 1 < st.Count && st[st.IndexOf(tk) + 1].Op(".") && FileOf(tk.Name) != null)
-                    Attach(tk.Name);
+            // A database named in a three-part name (db.dbo.X, db..X) that this session has not attached yet.
+            for (int i = 0; i + 3 < st.Count; i++)
+                if (st[i].Kind == 'w' && st[i + 1].Op(".") && (st[i + 2].Op(".") || st[i + 3].Op(".")) && !attached.Contains(st[i].Name) && FileOf(st[i].Name) != null)
+                    Attach(st[i].Name);
 
             using (var cmd = Prepare(st, pars))
             {
@@ -289,6 +325,8 @@ namespace SqlServer
                 if (table && tk.Is("IDENTITY"))
                 {
                     identityCol = t[colStart].Name;
+                    for (int j = t.Count - 2; j > colStart; j--)
+                        if (t[j].Is("NOT") && t[j + 1].Is("NULL")) t.RemoveRange(j, 2);   // the trigger fills it after the insert
                     if (i + 1 < st.Count && st[i + 1].Op("(")) { while (!st[i].Op(")")) i++; }
                     continue;
                 }
@@ -330,6 +368,16 @@ namespace SqlServer
                 return currentPars != null && currentPars.TryGetValue(key, out v) && v is string;
             }
             if (tk.Kind != 'w') return false;
+            if (!schemaChecked)
+            {
+                // Another session may have changed a schema since the list was made.
+                schemaChecked = true;
+                long version = 0;
+                foreach (var schema in new[] { "main" }.Concat(attached.Select(a => "\"" + a + "\"")))
+                    using (var cmd = new SqliteCommand("PRAGMA " + schema + ".schema_version", conn)) version += Convert.ToInt64(cmd.ExecuteScalar());
+                if (version != textVersion) textColumns = null;
+                textVersion = version;
+            }
             if (textColumns == null)
             {
                 textColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);

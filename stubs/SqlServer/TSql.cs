@@ -98,13 +98,17 @@ namespace SqlServer
         {
             var result = new List<List<Token>>();
             var cur = new List<Token>();
-            int depth = 0;
+            int depth = 0, cases = 0;
             bool insertOpen = false, updateNoSet = false;
             for (int i = 0; i < all.Count; i++)
             {
                 var tk = all[i];
                 if (tk.Op("(")) depth++;
                 if (tk.Op(")")) depth--;
+                if (tk.Is("CASE")) cases++;
+                // END and ELSE of a block (not of a CASE) stand as statements of their own.
+                if (depth == 0 && cases == 0 && tk.Is("END", "ELSE") && cur.Count > 0) { result.Add(cur); cur = new List<Token>(); }
+                if (tk.Is("END") && cases > 0) cases--;
                 if (depth == 0 && tk.Op(";")) { if (cur.Count > 0) result.Add(cur); cur = new List<Token>(); continue; }
                 if (depth == 0 && cur.Count > 0 && StartsStatement(tk, cur, insertOpen, updateNoSet))
                 {
@@ -134,10 +138,24 @@ namespace SqlServer
         {
             var prev = cur[cur.Count - 1];
             if (prev.Is("ON", "FOR", "INSTEAD", "OF", "AS", "UNION", "ALL", "EXCEPT", "INTERSECT", "THEN", "ELSE") || prev.Op("(")) return false;
-            if (tk.Is("SELECT")) return !insertOpen && !cur[0].Is("WITH", "CREATE", "ALTER", "DECLARE") || (cur[0].Is("DECLARE") && !prev.Is("AS"));
-            if (tk.Is("SET")) return !(updateNoSet || (prev.Is("DELETE", "UPDATE") && cur[0].Is("CREATE", "ALTER")));
-            if (tk.Is("DELETE", "UPDATE")) return !cur[0].Is("CREATE", "ALTER") || !prev.Is("ON");
-            return tk.Is("INSERT", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT");
+            // INSERT ... SELECT and WITH x AS (...) SELECT keep their SELECT.
+            if (tk.Is("IF") && prev.Is("TABLE", "VIEW", "INDEX", "PROC", "PROCEDURE", "DATABASE", "TRIGGER", "FUNCTION", "SCHEMA")) return false;
+            if (tk.Is("SELECT")) return !insertOpen && !(cur[0].Is("WITH") && !TopLevel(cur).Any(x => x.Is("SELECT", "INSERT", "UPDATE", "DELETE")));
+            // UPDATE t SET ..., and ALTER TABLE ... ON DELETE SET NULL.
+            if (tk.Is("SET")) return !updateNoSet && !prev.Is("DELETE", "UPDATE");
+            return tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT", "IF")
+                || prev.Is("END") && cur.Count == 1;
+        }
+
+        static IEnumerable<Token> TopLevel(List<Token> t)
+        {
+            int d = 0;
+            foreach (var x in t)
+            {
+                if (x.Op("(")) d++;
+                else if (x.Op(")")) d--;
+                else if (d == 0) yield return x;
+            }
         }
 
         public static string Render(IEnumerable<Token> t)
@@ -204,6 +222,13 @@ namespace SqlServer
                 }
                 if (tk.Kind == 's' && tk.Text[0] != '\'') continue;
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
+                if (tk.Kind == 'n' && tk.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                {
+                    string hex = tk.Text.Substring(2);
+                    t[i] = new Token("X'" + (hex.Length % 2 == 1 ? "0" : "") + hex + "'", 's');
+                    continue;
+                }
+                if (tk.Kind == 'w' && tk.Text.StartsWith("#")) { t[i] = new Token("temp.\"" + tk.Text + "\"", 'w'); continue; }
                 if (tk.Kind == 'v')
                 {
                     string v = tk.Text.ToUpperInvariant();
@@ -213,7 +238,16 @@ namespace SqlServer
                 if (tk.Is("INSERT") && i + 1 < t.Count && !t[i + 1].Is("INTO")) t.Insert(i + 1, new Token("INTO", 'w'));
                 else if (tk.Is("DELETE") && (i == 0) && i + 1 < t.Count && !t[i + 1].Is("FROM")) t.Insert(i + 1, new Token("FROM", 'w'));
                 else if (tk.Is("ISNULL") && call) t[i] = new Token("IFNULL", 'w');
+                else if (tk.Is("CURRENT_TIMESTAMP")) t[i] = new Token("GETDATE()", 'w');
                 else if (tk.Is("SCOPE_IDENTITY", "IDENT_CURRENT") && call) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Token("last_insert_rowid()", 'w')); }
+                else if (tk.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == 's')
+                {
+                    // OBJECT_ID('dbo.X') -> the rowid of X in this database's catalog, or NULL
+                    string name = t[i + 2].Text.Trim('\'').Split('.').Last().Trim('[', ']').Replace("'", "''");
+                    int c = Close(t, i + 1);
+                    t.RemoveRange(i, c - i + 1);
+                    t.Insert(i, new Token("(SELECT rowid FROM main.sqlite_master WHERE name = '" + name + "' COLLATE NOCASE)", 'w'));
+                }
                 else if (tk.Is("LEFT", "RIGHT") && call) t[i] = new Token("__" + tk.Text.ToLowerInvariant(), 'w');
                 else if (tk.Is("COUNT_BIG") && call) t[i] = new Token("count", 'w');
                 else if (tk.Is("DATEADD", "DATEDIFF", "DATEPART", "DATENAME") && call && i + 2 < t.Count && t[i + 2].Kind == 'w')
@@ -231,8 +265,7 @@ namespace SqlServer
                     int c = Close(t, i + 1), comma = NextTopLevel(t, i + 2, c, ",");
                     string type = Render(t.Skip(i + 2).Take(comma - i - 2)).Replace(" ", "");
                     int end = NextTopLevel(t, comma + 1, c, ",");
-                    t.RemoveRange(end, c - end);
-                    t.Insert(end, new Token(", '" + type + "'", 'o'));
+                    t.Insert(end, new Token(", '" + type + "'", 'o'));   // __cast(value, 'type'[, style])
                     t.RemoveRange(i + 2, comma - i - 1);
                     t[i] = new Token("__cast", 'w');
                 }
@@ -249,17 +282,17 @@ namespace SqlServer
                         else if (t[j].Op(")") && --d < 0) break;
                         else if (d == 0 && t[j].Is("UNION", "EXCEPT", "INTERSECT")) break;
                     }
-                    t.Insert(j, new Token("LIMIT " + Render(limit), 'w'));
+                    t.InsertRange(j, new[] { new Token("LIMIT", 'w') }.Concat(limit));
                     i--;
                 }
                 else if (tk.Is("OFFSET") && i + 2 < t.Count && t[i + 2].Is("ROWS", "ROW"))
                 {
                     // OFFSET x ROWS FETCH NEXT y ROWS ONLY -> LIMIT y OFFSET x
-                    string off = t[i + 1].Text, lim = "-1";
+                    Token off = t[i + 1], lim = new Token("-1", 'n');
                     int len = 3;
-                    if (i + 7 < t.Count + 1 && i + 3 < t.Count && t[i + 3].Is("FETCH")) { lim = t[i + 5].Text; len = 8; }
+                    if (i + 5 < t.Count && t[i + 3].Is("FETCH")) { lim = t[i + 5]; len = 8; }
                     t.RemoveRange(i, Math.Min(len, t.Count - i));
-                    t.Insert(i, new Token("LIMIT " + lim + " OFFSET " + off, 'w'));
+                    t.InsertRange(i, new[] { new Token("LIMIT", 'w'), lim, new Token("OFFSET", 'w'), off });
                 }
                 else if (tk.Is("WITH") && call && i + 2 < t.Count && t[i + 2].Is("NOLOCK", "ROWLOCK", "UPDLOCK", "READUNCOMMITTED", "HOLDLOCK", "READPAST", "TABLOCK", "TABLOCKX"))
                     t.RemoveRange(i, Close(t, i + 1) - i + 1);
@@ -471,6 +504,7 @@ namespace SqlServer
                 return th < 0 ? null : ItemType(t, th + 1, e);
             }
             if (f.Op("(") ) return ItemType(t, s + 1, Close(t, s));
+            if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
             if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
             if (f.Kind != 'w' || s + 1 >= e || !t[s + 1].Op("(")) return null;
             int c = Close(t, s + 1);
@@ -484,7 +518,12 @@ namespace SqlServer
                 case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "CHARINDEX": case "DATALENGTH": case "YEAR": case "MONTH": case "DAY": case "DB_ID": case "OBJECT_ID": return SqlType.Int(4);
                 case "COUNT_BIG": return SqlType.Int(8);
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Decimal(38, 0);
-                case "DB_NAME": case "SERVERPROPERTY": return null;
+                case "ISNULL": case "COALESCE":
+                    // The first argument's type; a date fallback (isnull(x, cast('..' as date))) reads as datetime.
+                    int comma = NextTopLevel(t, s + 2, c, ",");
+                    var first = ItemType(t, s + 2, comma);
+                    var other = first ?? ItemType(t, comma + 1, NextTopLevel(t, comma + 1, c, ","));
+                    return first ?? (other == SqlType.TDate ? SqlType.TDateTime : other);
                 default: return null;
             }
         }
