@@ -126,6 +126,9 @@ namespace QuanoTec.FE.CoreLibrary
             sqlBuilder.DataSource = dataSource;
             sqlBuilder.InitialCatalog = initialCatalog;
             sqlBuilder.IntegratedSecurity = integratedSecurity;
+            // Under Mono a connection enlisted in a TransactionScope fails its commit (disposed
+            // SqlDelegatedTransaction); unenlisted, each SaveChanges commits its own transaction.
+            sqlBuilder.Enlist = false;
             if (!sqlBuilder.IntegratedSecurity)
             {
                 login = ConfigurationManager.AppSettings["FELogin"];
