@@ -26,7 +26,7 @@ namespace Tests.Fepa
         public static readonly IFEInvoicePAService Service;
         /// <summary>How long the FEPA stand-in's SdI takes to deliver a sent invoice.</summary>
         public static readonly TimeSpan SdIDelay = TimeSpan.FromSeconds(5);
-        static readonly int sql;
+        static readonly int sql, fepaPort;
 
         static FepaRun()
         {
@@ -66,12 +66,8 @@ namespace Tests.Fepa
             settings.SendingServiceTypePA = 2;  // WebServiceFEPA
             settings.SendingServiceTypeB2B = 1; // PEC
             Service.UpdateSettings(settings);
-            Service.AddFEPASettings(new FEPASettings
-            {
-                DirectionModeType = 3,
-                WebServiceBaseAddressActive = "http://127.0.0.1:" + fepa + "/attiva/",
-                WebServiceBaseAddressPassive = "http://127.0.0.1:" + fepa + "/passiva/",
-            });
+            fepaPort = fepa;
+            SetFepaLogin(0);
             // The receiving run starts with the hub phase, which needs the hub settings (no hub
             // credential here, so it has nothing to do).
             var hub = "http://127.0.0.1:" + fepa + "/hub";
@@ -81,6 +77,18 @@ namespace Tests.Fepa
             {
                 SenderCode = Company, SMTPServer = "127.0.0.1", SMTPServerPort = smtp, SenderEMail = "fatture@ente1.example",
                 RecipientEMail = "sdi01@pec.example", EnableSSL = false, UseImplicitSSL = false,
+            });
+        }
+
+        /// <summary>FEPA settings of the stand-in, with login 0 = basic, 1 = digest.</summary>
+        public static void SetFepaLogin(int authenticationType)
+        {
+            Service.AddFEPASettings(new FEPASettings
+            {
+                DirectionModeType = 3,
+                WebServiceBaseAddressActive = "http://127.0.0.1:" + fepaPort + "/attiva/",
+                WebServiceBaseAddressPassive = "http://127.0.0.1:" + fepaPort + "/passiva/",
+                AuthenticationType = authenticationType,
             });
         }
 

@@ -81,6 +81,23 @@ namespace Tests.Fepa
         }
 
         [Fact]
+        public void ADigestLoginSendsAFepaInvoice()
+        {
+            FepaRun.AddInvoice("PA-5", DocumentType.InvoicePA, "IT01234567890_PA005.xml", "PA5");
+            FepaRun.SetFepaLogin(1);
+            try
+            {
+                FepaRun.RunPhase("sending");
+            }
+            finally
+            {
+                FepaRun.SetFepaLogin(0);
+            }
+
+            Assert.True(fe.RetrieveInvoiceState("PA-5").IsSentToWebServiceFEPA);
+        }
+
+        [Fact]
         public void ReceivingPhaseStoresIncomingInvoicesAndSendsTheCustomerOutcomes()
         {
             var incoming = Directory.CreateDirectory(Path.Combine(FepaRun.Fepa, "incoming", FepaRun.User)).FullName;
