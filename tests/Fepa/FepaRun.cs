@@ -54,7 +54,11 @@ namespace Tests.Fepa
             }
             int port = Stubs.FreePort();
             var host = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { host.Kill(); } catch { } };
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                try { host.Kill(); } catch { }
+                try { Directory.Delete(Dir, true); } catch { }
+            };
             for (int i = 0; ; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
@@ -101,7 +105,7 @@ namespace Tests.Fepa
                 if (!p.WaitForExit(120000)) throw new TimeoutException(phase);
         }
 
-        /// <summary>A FatturaPA with the given file name, number and date.</summary>
+        /// <summary>A FatturaPA with the given number and date.</summary>
         public static byte[] FatturaPA(string number, string date)
         {
             return System.Text.Encoding.UTF8.GetBytes(
