@@ -27,6 +27,7 @@ namespace Tests.Fepa
         /// <summary>How long the FEPA stand-in's SdI takes to deliver a sent invoice.</summary>
         public static readonly TimeSpan SdIDelay = TimeSpan.FromSeconds(5);
         static readonly int sql, fepaPort;
+        static readonly Process host;
 
         static FepaRun()
         {
@@ -53,12 +54,7 @@ namespace Tests.Fepa
                 config.Save(Path.Combine(Host, name));
             }
             int port = Stubs.FreePort();
-            var host = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
-            {
-                try { host.Kill(); } catch { }
-                try { Directory.Delete(Dir, true); } catch { }
-            };
+            host = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
             for (int i = 0; ; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
@@ -82,6 +78,13 @@ namespace Tests.Fepa
                 SenderCode = Company, SMTPServer = "127.0.0.1", SMTPServerPort = smtp, SenderEMail = "fatture@ente1.example",
                 RecipientEMail = "sdi01@pec.example", EnableSSL = false, UseImplicitSSL = false,
             });
+        }
+
+        /// <summary>Ends the service host and removes the run's folder (the stand-ins end with the test run).</summary>
+        public static void Stop()
+        {
+            try { host.Kill(); } catch (InvalidOperationException) { }
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
 
         /// <summary>FEPA settings of the stand-in, with login 0 = basic, 1 = digest.</summary>

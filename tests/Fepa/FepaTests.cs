@@ -14,8 +14,14 @@ namespace Tests.Fepa
     /// FEPA and PEC jobs through the FE service and its processing run, against the FEPA, SMTP and
     /// SQL Server stand-ins (one installation, FepaRun).
     /// </summary>
-    public class FepaTests
+    public class FepaTests : IClassFixture<FepaTests.Installation>
     {
+        /// <summary>Ends the installation after the class's tests.</summary>
+        public sealed class Installation : IDisposable
+        {
+            public void Dispose() { FepaRun.Stop(); }
+        }
+
         static readonly IFEInvoicePAService fe = FepaRun.Service;
 
         [Fact]
