@@ -505,6 +505,7 @@ namespace SqlServer
             }
             if (f.Op("(") ) return ItemType(t, s + 1, Close(t, s));
             if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
+            if (f.Kind == 's' && (s + 1 == e || t[s + 1].Kind == 'w')) return SqlType.NVarChar(f.Text.Length - 2);   // 'text' [AS name]
             if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
             if (f.Kind != 'w' || s + 1 >= e || !t[s + 1].Op("(")) return null;
             int c = Close(t, s + 1);
