@@ -44,7 +44,10 @@ namespace SqlServer
                             r.AllHeaders();
                             engine.Execute(r.Unicode((payload.Length - r.Pos) / 2), null, w, false);
                             break;
-                        case 0x03: Rpc(new TdsReader(payload), w); break;
+                        case 0x03:
+                            try { Rpc(new TdsReader(payload), w); }
+                            catch (NotSupportedException e) { w.Message(0xAA, 8009, 16, e.Message); w.Done(0xFD, 0x02, 0); }
+                            break;
                         case 0x0E: Transaction(new TdsReader(payload), w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0); break;
                         default: return;
@@ -253,6 +256,13 @@ namespace SqlServer
                 object v;
                 p.Value = st[i].Kind == 'p' ? (pars.TryGetValue(st[i].Text.TrimStart('@').ToLowerInvariant(), out v) ? v : DBNull.Value) : Literal(st[i]);
                 given.Add(p);
+            }
+            if (nameParts.Last().Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && given.Count > 0)
+            {
+                // EXEC sp_executesql N'statement', N'@a int', @a = 1
+                var values = given.Skip(2).ToDictionary(x => x.Name.TrimStart('@').ToLowerInvariant(), x => x.Value);
+                if (!e.Execute(Convert.ToString(given[0].Value), values, w, true)) throw new SqlError(-1, "already reported");
+                return;
             }
             if (!Exec(e, nameParts.Last(), given, w)) throw new SqlError(-1, "already reported");
         }
