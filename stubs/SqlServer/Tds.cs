@@ -325,6 +325,7 @@ namespace SqlServer
                 case 0x29: case 0x2A: case 0x2B: t.Scale = r.B(); break;
                 case 0xA5: case 0xAD: t.Len = r.U16(); break;
                 case 0xE7: case 0xEF: case 0xA7: case 0xAF: t.Len = r.U16(); r.Bytes(5); break;
+                case 0x63: case 0x23: case 0x22: t.Len = r.I32(); if (t.Tds != 0x22) r.Bytes(5); break;   // NTEXT, TEXT, IMAGE (SqlClient sends a statement over 4000 characters as NTEXT)
                 case 0xF1: if (r.B() != 0) { r.BVarChar(); r.BVarChar(); r.Unicode(r.U16()); } t.Len = 0xFFFF; break;
                 default: throw new NotSupportedException("TDS type 0x" + t.Tds.ToString("X2") + " is not supported");
             }
@@ -344,6 +345,11 @@ namespace SqlServer
                 return FromBytes(ms.ToArray());
             }
             if (Tds == 0x1F) return DBNull.Value;
+            if (Tds == 0x63 || Tds == 0x23 || Tds == 0x22)
+            {
+                n = r.I32();
+                return n == -1 ? (object)DBNull.Value : FromBytes(r.Bytes(n));
+            }
             if (Tds == 0xE7 || Tds == 0xEF || Tds == 0xA7 || Tds == 0xAF || Tds == 0xA5 || Tds == 0xAD)
             {
                 n = r.U16();
@@ -396,8 +402,8 @@ namespace SqlServer
 
         object FromBytes(byte[] data)
         {
-            if (Tds == 0xA5 || Tds == 0xAD) return data;
-            if (Tds == 0xA7 || Tds == 0xAF) return Encoding.GetEncoding(1252).GetString(data);
+            if (Tds == 0xA5 || Tds == 0xAD || Tds == 0x22) return data;
+            if (Tds == 0xA7 || Tds == 0xAF || Tds == 0x23) return Encoding.GetEncoding(1252).GetString(data);
             return Encoding.Unicode.GetString(data);
         }
     }
