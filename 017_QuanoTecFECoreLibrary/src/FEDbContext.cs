@@ -127,8 +127,9 @@ namespace QuanoTec.FE.CoreLibrary
             sqlBuilder.InitialCatalog = initialCatalog;
             sqlBuilder.IntegratedSecurity = integratedSecurity;
             // Under Mono a connection enlisted in a TransactionScope fails its commit (disposed
-            // SqlDelegatedTransaction); unenlisted, each SaveChanges commits its own transaction.
-            sqlBuilder.Enlist = false;
+            // SqlDelegatedTransaction) once any context in the scope has closed its connection;
+            // there each SaveChanges commits its own transaction. On .NET it stays enlisted.
+            sqlBuilder.Enlist = Type.GetType("Mono.Runtime") == null;
             if (!sqlBuilder.IntegratedSecurity)
             {
                 login = ConfigurationManager.AppSettings["FELogin"];
