@@ -54,7 +54,7 @@ namespace Tests.SqlServer
             }
             finally
             {
-                AppDomain.Unload(domain);
+                // The domain stays loaded until the run ends: unloading domains is fragile under Mono.
                 File.Delete(config);
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }
