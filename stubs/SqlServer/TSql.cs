@@ -220,7 +220,6 @@ namespace SqlServer
                     t.Insert(i, literal);
                     tk = literal;
                 }
-                if (tk.Kind == 's' && tk.Text[0] != '\'') continue;
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
                 if (tk.Kind == 'n' && tk.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                 {
