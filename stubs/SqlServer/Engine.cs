@@ -99,7 +99,9 @@ namespace SqlServer
         public void Begin(TdsWriter w)
         {
             if (TranCount++ > 0) return;
-            Run("BEGIN");
+            // IMMEDIATE takes SQLite's write lock now: a transaction that reads and then writes
+            // waits for the others instead of failing on a stale snapshot.
+            Run("BEGIN IMMEDIATE");
             TxId = System.Threading.Interlocked.Increment(ref nextTx);
             w.EnvChange(8, BitConverter.GetBytes(TxId), new byte[0]);
         }
