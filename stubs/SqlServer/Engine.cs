@@ -30,8 +30,8 @@ namespace SqlServer
         public long TxId;
         SqliteConnection conn;
         readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        HashSet<string> textColumns;
-        long textVersion;
+        Dictionary<string, Dictionary<string, string>> columns;
+        long columnsVersion;
         bool schemaChecked;
 
         public static string FileOf(string db)
@@ -69,7 +69,7 @@ namespace SqlServer
             if (TranCount > 0) throw new SqlError(226, "USE statement not allowed within multi-statement transaction.");
             conn?.Dispose();
             attached.Clear();
-            textColumns = null;
+            columns = null;
             conn = new SqliteConnection("Data Source=" + file);
             conn.Open();
             Database = Path.GetFileNameWithoutExtension(file);
@@ -84,7 +84,7 @@ namespace SqlServer
             if (TranCount > 0) throw new SqlError(208, "Database '" + db + "' was created after this transaction began.");
             Run("ATTACH DATABASE '" + FileOf(db).Replace("'", "''") + "' AS \"" + db + "\"");
             attached.Add(db);
-            textColumns = null;
+            columns = null;
         }
 
         public SqliteCommand Command(string sql) { return new SqliteCommand(sql, conn); }
@@ -260,8 +260,8 @@ namespace SqlServer
             }
 
             string identity = null;
-            if (f.Is("CREATE", "ALTER")) { st = Ddl(st, out identity); textColumns = null; }
-            if (f.Is("DROP")) textColumns = null;
+            if (f.Is("CREATE", "ALTER")) { st = Ddl(st, out identity); columns = null; }
+            if (f.Is("DROP")) columns = null;
             // A database named in a three-part name (db.dbo.X, db..X) that this session has not attached yet.
             for (int i = 0; i + 3 < st.Count; i++)
                 if (st[i].Kind == 'w' && st[i + 1].Op(".") && (st[i + 2].Op(".") || st[i + 3].Op(".")) && !attached.Contains(st[i].Name) && FileOf(st[i].Name) != null)
@@ -369,36 +369,47 @@ namespace SqlServer
                 string key = tk.Text.StartsWith("@p_") ? tk.Text.Substring(3) : tk.Text.Substring(1).ToLowerInvariant();
                 return currentPars != null && currentPars.TryGetValue(key, out v) && v is string;
             }
-            if (tk.Kind != 'w') return false;
+            return tk.Kind == 'w' && Columns().Values.Any(table => { string type; return table.TryGetValue(tk.Name, out type) && SqlType.FromName(type)?.Tds == 0xE7; });
+        }
+
+        /// <summary>The declared SQL Server type of a table's column (the current database first).</summary>
+        SqlType ColumnType(string table, string column)
+        {
+            Dictionary<string, string> cols;
+            string type;
+            return Columns().TryGetValue(table, out cols) && cols.TryGetValue(column, out type) ? SqlType.FromName(type) : null;
+        }
+
+        /// <summary>Table -> column -> declared type, over this database and the attached ones; remade when a schema changes.</summary>
+        Dictionary<string, Dictionary<string, string>> Columns()
+        {
+            var schemas = new[] { "main" }.Concat(attached.Select(a => "\"" + a + "\"")).ToList();
             if (!schemaChecked)
             {
                 // Another session may have changed a schema since the list was made.
                 schemaChecked = true;
                 long version = 0;
-                foreach (var schema in new[] { "main" }.Concat(attached.Select(a => "\"" + a + "\"")))
+                foreach (var schema in schemas)
                     using (var cmd = new SqliteCommand("PRAGMA " + schema + ".schema_version", conn)) version += Convert.ToInt64(cmd.ExecuteScalar());
-                if (version != textVersion) textColumns = null;
-                textVersion = version;
+                if (version != columnsVersion) columns = null;
+                columnsVersion = version;
             }
-            if (textColumns == null)
+            if (columns != null) return columns;
+            columns = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+            foreach (var schema in schemas)
             {
-                textColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                foreach (var schema in new[] { "main" }.Concat(attached.Select(a => "\"" + a + "\"")))
+                var tables = new List<string>();
+                using (var cmd = new SqliteCommand("SELECT name FROM " + schema + ".sqlite_master WHERE type IN ('table','view')", conn))
+                using (var r = cmd.ExecuteReader()) while (r.Read()) tables.Add(r.GetString(0));
+                foreach (var table in tables.Where(x => !columns.ContainsKey(x)))
                 {
-                    var tables = new List<string>();
-                    using (var cmd = new SqliteCommand("SELECT name FROM " + schema + ".sqlite_master WHERE type IN ('table','view')", conn))
-                    using (var r = cmd.ExecuteReader()) while (r.Read()) tables.Add(r.GetString(0));
-                    foreach (var table in tables)
-                        using (var cmd = new SqliteCommand("PRAGMA " + schema + ".table_info(\"" + table + "\")", conn))
-                        using (var r = cmd.ExecuteReader())
-                            while (r.Read())
-                            {
-                                var type = SqlType.FromName(Convert.ToString(r["type"]));
-                                if (type != null && type.Tds == 0xE7) textColumns.Add(Convert.ToString(r["name"]));
-                            }
+                    var cols = columns[table] = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    using (var cmd = new SqliteCommand("PRAGMA " + schema + ".table_info(\"" + table + "\")", conn))
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) cols[Convert.ToString(r["name"])] = Convert.ToString(r["type"]);
                 }
             }
-            return textColumns.Contains(tk.Name);
+            return columns;
         }
 
         IDictionary<string, object> currentPars;
@@ -440,7 +451,7 @@ namespace SqlServer
         long WriteResult(SqliteDataReader r, List<Token> st, TdsWriter w)
         {
             List<bool> named;
-            var hints = TSql.SelectTypes(st, out named);
+            var hints = TSql.SelectTypes(st, out named, ColumnType);
             int n = r.FieldCount;
             var rows = new List<object[]>();
             while (r.Read())

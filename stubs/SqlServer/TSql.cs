@@ -461,53 +461,140 @@ namespace SqlServer
             return false;
         }
 
+        /// <summary>A FROM-clause source: a table, or a derived table (SELECT ...) between Start and End.</summary>
+        class Source { public string Table; public int Start, End; }
+
+        static readonly string[] NotAlias = { "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "APPLY", "ON", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "WITH", "AS", "OPTION" };
+
         /// <summary>
-        /// The SQL Server type of each select-list item that is a CAST/CONVERT, a CASE whose first
-        /// branch is one, or a function of known type; null where the column or value decides.
+        /// The SQL Server type of each select-list item, where the statement tells it: a CAST or
+        /// CONVERT, a CASE whose branch is one, a function of known type, an aggregate of a typed
+        /// expression, or a column of a table or derived table (column gives a table column's
+        /// declared type); null where only the value can tell. named: the item has a column name.
         /// </summary>
-        public static List<SqlType> SelectTypes(List<Token> t, out List<bool> named)
+        public static List<SqlType> SelectTypes(List<Token> t, out List<bool> named, Func<string, string, SqlType> column)
         {
-            named = new List<bool>();
-            int s = t.FindIndex(x => x.Is("SELECT"));
-            if (s < 0) return null;
-            int i = s + 1;
-            if (i < t.Count && t[i].Is("DISTINCT", "ALL")) i++;
-            if (i < t.Count && t[i].Is("TOP")) i += t[i + 1].Op("(") ? Close(t, i + 1) - i + 1 : 2;
-            var result = new List<SqlType>();
-            int d = 0, itemStart = i;
-            for (; i <= t.Count; i++)
+            var items = Select(t, 0, t.Count, column);
+            named = items?.Select(x => x.Item2 != null).ToList();
+            return items?.Select(x => x.Item1).ToList();
+        }
+
+        static List<Tuple<SqlType, string>> Select(List<Token> t, int from, int to, Func<string, string, SqlType> column)
+        {
+            // The branches of a UNION / EXCEPT / INTERSECT: the first branch that knows a type gives it.
+            List<Tuple<SqlType, string>> result = null;
+            int d = 0, start = -1;
+            for (int i = from; i <= to; i++)
             {
-                bool end = i == t.Count || (d == 0 && t[i].Is("FROM", "WHERE", "UNION", "ORDER", "GROUP", "INTO", "EXCEPT", "INTERSECT", "HAVING"));
+                bool end = i == to || (d == 0 && t[i].Is("UNION", "EXCEPT", "INTERSECT"));
+                if (!end && t[i].Op("(")) d++;
+                else if (!end && t[i].Op(")")) d--;
+                else if (!end && d == 0 && start < 0 && t[i].Is("SELECT")) start = i;
+                if (!end || start < 0) continue;
+                var branch = Branch(t, start, i, column);
+                if (branch == null) return null;
+                if (result == null) result = branch;
+                else for (int k = 0; k < Math.Min(result.Count, branch.Count); k++)
+                        if (result[k].Item1 == null) result[k] = Tuple.Create(branch[k].Item1, result[k].Item2);
+                start = -1;
+            }
+            return result;
+        }
+
+        static List<Tuple<SqlType, string>> Branch(List<Token> t, int s, int to, Func<string, string, SqlType> column)
+        {
+            int i = s + 1;
+            if (i < to && t[i].Is("DISTINCT", "ALL")) i++;
+            if (i < to && t[i].Is("TOP")) i += t[i + 1].Op("(") ? Close(t, i + 1) - i + 1 : 2;
+            var items = new List<int[]>();
+            int d = 0, itemStart = i;
+            for (; i <= to; i++)
+            {
+                bool end = i == to || (d == 0 && t[i].Is("FROM", "WHERE", "ORDER", "GROUP", "INTO", "HAVING"));
                 if (!end && t[i].Op("(")) d++;
                 else if (!end && t[i].Op(")")) d--;
                 if (end || (d == 0 && t[i].Op(",")))
                 {
                     if (i > itemStart && t[i - 1].Op("*")) return null;
-                    result.Add(ItemType(t, itemStart, i));
-                    // An expression without alias has no column name under SQL Server.
-                    named.Add(i > itemStart && t[i - 1].Kind == 'w' && !t[i - 1].Is("END", "NULL"));
+                    items.Add(new[] { itemStart, i });
                     itemStart = i + 1;
                     if (end) break;
                 }
             }
-            return result;
+            // FROM clause: alias -> table or derived table.
+            var scope = new Dictionary<string, Source>(StringComparer.OrdinalIgnoreCase);
+            if (i < to && t[i].Is("FROM"))
+            {
+                int f1 = i + 1;
+                for (d = 0; f1 < to && !(d == 0 && t[f1].Is("WHERE", "GROUP", "ORDER", "HAVING", "OPTION")); f1++)
+                    d += t[f1].Op("(") ? 1 : t[f1].Op(")") ? -1 : 0;
+                for (int k = i + 1; k < f1; k++)
+                {
+                    if (t[k].Op("("))
+                    {
+                        int c = Close(t, k), a = c + 1 < f1 && t[c + 1].Is("AS") ? c + 2 : c + 1;
+                        if (t[k + 1].Is("SELECT") && a < f1 && t[a].Kind == 'w' && !t[a].Is(NotAlias)) scope[t[a].Name] = new Source { Start = k + 1, End = c };
+                        k = c;
+                    }
+                    else if (t[k].Kind == 'w' && !t[k].Is(NotAlias) && (k == i + 1 || t[k - 1].Is("JOIN", "APPLY") || t[k - 1].Op(",")))
+                    {
+                        int j = k;
+                        while (j + 2 < f1 && t[j + 1].Op(".") && (t[j + 2].Kind == 'w' || t[j + 2].Op("."))) j += t[j + 2].Op(".") ? 1 : 2;
+                        int a = j + 1 < f1 && t[j + 1].Is("AS") ? j + 2 : j + 1;
+                        string alias = a < f1 && t[a].Kind == 'w' && !t[a].Is(NotAlias) ? t[a].Name : t[j].Name;
+                        scope[alias] = new Source { Table = t[j].Name };
+                        k = j;
+                    }
+                }
+            }
+            return items.Select(x => Item(t, x[0], x[1], scope, column)).ToList();
         }
 
-        static SqlType ItemType(List<Token> t, int s, int e)
+        /// <summary>One select-list item: its type (or null) and its column name (or null).</summary>
+        static Tuple<SqlType, string> Item(List<Token> t, int s, int e, Dictionary<string, Source> scope, Func<string, string, SqlType> column)
+        {
+            string name = null;
+            int x = e;
+            if (e - s >= 3 && t[e - 2].Is("AS")) { name = t[e - 1].Name; x = e - 2; }
+            else if (e - s >= 2 && t[e - 1].Kind == 'w' && !t[e - 1].Is("END", "NULL") && !t[e - 2].Op(".") && !t[e - 2].Kind.Equals('o')) { name = t[e - 1].Name; x = e - 1; }
+            else if (e - s >= 2 && t[e - 1].Kind == 'w' && t[e - 2].Op(")") ) { name = t[e - 1].Name; x = e - 1; }
+            // A column reference: C, or A.C
+            if (x - s == 1 && t[s].Kind == 'w' && !t[s].Is("NULL")) name = name ?? t[s].Name;
+            if (x - s == 3 && t[s].Kind == 'w' && t[s + 1].Op(".") && t[s + 2].Kind == 'w') name = name ?? t[s + 2].Name;
+            return Tuple.Create(ItemType(t, s, x, scope, column), name);
+        }
+
+        static SqlType ItemType(List<Token> t, int s, int e, Dictionary<string, Source> scope, Func<string, string, SqlType> column)
         {
             if (s >= e) return null;
             var f = t[s];
             if (f.Is("CASE"))
             {
-                int th = t.FindIndex(s, e - s, x => x.Is("THEN"));
-                return th < 0 ? null : ItemType(t, th + 1, e);
+                // The first THEN or ELSE branch whose type is known.
+                for (int k = s + 1, d = 0; k < e; k++)
+                {
+                    if (t[k].Is("CASE")) d++;
+                    else if (t[k].Is("END")) d--;
+                    else if (d == 0 && t[k].Is("THEN", "ELSE"))
+                    {
+                        int end = k + 1;
+                        for (int dd = 0; end < e && !(dd == 0 && t[end].Is("WHEN", "ELSE", "END")); end++)
+                            dd += t[end].Is("CASE") ? 1 : t[end].Is("END") ? -1 : 0;
+                        var type = ItemType(t, k + 1, end, scope, column);
+                        if (type != null) return type;
+                    }
+                }
+                return null;
             }
-            if (f.Op("(") ) return ItemType(t, s + 1, Close(t, s));
+            if (f.Op("(") && Close(t, s) == e - 1) return t[s + 1].Is("SELECT") ? Select(t, s + 1, e - 1, column)?.FirstOrDefault()?.Item1 : ItemType(t, s + 1, e - 1, scope, column);
             if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
-            if (f.Kind == 's' && (s + 1 == e || t[s + 1].Kind == 'w')) return SqlType.NVarChar(f.Text.Length - 2);   // 'text' [AS name]
+            if (f.Kind == 's' && s + 1 == e) return SqlType.NVarChar(f.Text.Length - 2);
             if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
+            if (f.Kind == 'w' && (s + 1 == e || (s + 3 == e && t[s + 1].Op(".") && t[s + 2].Kind == 'w')))
+                return ColumnType(t, s + 1 == e ? null : f.Name, t[e - 1].Name, scope, column);
             if (f.Kind != 'w' || s + 1 >= e || !t[s + 1].Op("(")) return null;
             int c = Close(t, s + 1);
+            if (c != e - 1) return null;
             switch (f.Text.ToUpperInvariant())
             {
                 case "CAST": int a = LastTopLevel(t, s + 2, c, "AS"); return SqlType.FromName(Render(t.Skip(a + 1).Take(c - a - 1)).Replace(" ", ""));
@@ -518,14 +605,30 @@ namespace SqlServer
                 case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "CHARINDEX": case "DATALENGTH": case "YEAR": case "MONTH": case "DAY": case "DB_ID": case "OBJECT_ID": return SqlType.Int(4);
                 case "COUNT_BIG": return SqlType.Int(8);
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Decimal(38, 0);
+                case "MAX": case "MIN": case "SUM": case "AVG":
+                    return ItemType(t, t[s + 2].Is("DISTINCT", "ALL") ? s + 3 : s + 2, c, scope, column);
                 case "ISNULL": case "COALESCE":
                     // The first argument's type; a date fallback (isnull(x, cast('..' as date))) reads as datetime.
                     int comma = NextTopLevel(t, s + 2, c, ",");
-                    var first = ItemType(t, s + 2, comma);
-                    var other = first ?? ItemType(t, comma + 1, NextTopLevel(t, comma + 1, c, ","));
+                    var first = ItemType(t, s + 2, comma, scope, column);
+                    var other = first ?? ItemType(t, comma + 1, NextTopLevel(t, comma + 1, c, ","), scope, column);
                     return first ?? (other == SqlType.TDate ? SqlType.TDateTime : other);
                 default: return null;
             }
+        }
+
+        /// <summary>The type of column C of source A (or of the only source that has it).</summary>
+        static SqlType ColumnType(List<Token> t, string alias, string col, Dictionary<string, Source> scope, Func<string, string, SqlType> column)
+        {
+            foreach (var kv in scope)
+            {
+                if (alias != null && !kv.Key.Equals(alias, StringComparison.OrdinalIgnoreCase)) continue;
+                var src = kv.Value;
+                SqlType type = src.Table != null ? column(src.Table, col)
+                    : Select(t, src.Start, src.End, column)?.FirstOrDefault(x => string.Equals(x.Item2, col, StringComparison.OrdinalIgnoreCase))?.Item1;
+                if (type != null || alias != null) return type;
+            }
+            return null;
         }
     }
 }
