@@ -197,25 +197,28 @@ namespace SqlServer
     {
         public static void Create(Engine e, List<Token> st)
         {
-            int asAt = st.FindIndex(x => x.Is("AS"));
             string name = st.Skip(2).TakeWhile(x => x.Kind != 'p' && !x.Is("AS") && !x.Op("(")).Last(x => x.Kind == 'w').Name;
-            var ddl = new List<Token> { new Token("CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, definition TEXT)", 'w') };
             var pars = new Dictionary<string, object> { { "n", name }, { "d", TSql.Render(st) } };
-            e.Execute(TSql.Render(ddl), null, new TdsWriter(), true);
-            var w = new TdsWriter();
-            if (!e.Execute((st[0].Is("CREATE") ? "INSERT" : "REPLACE") + " INTO __procedures VALUES (@n, @d)", pars, w, true))
+            e.Execute("CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, definition TEXT)", null, new TdsWriter(), true);
+            if (!e.Execute((st[0].Is("CREATE") ? "INSERT" : "REPLACE") + " INTO __procedures VALUES (@n, @d)", pars, new TdsWriter(), true))
                 throw new SqlError(2714, "There is already an object named '" + name + "' in the database.");
         }
 
         /// <summary>Runs a procedure with RPC parameters (by name, or by position when unnamed).</summary>
         public static bool Exec(Engine e, string name, List<Param> given, TdsWriter w)
         {
+            Dictionary<string, object> values;
+            return Exec(e, name, given, w, out values);
+        }
+
+        static bool Exec(Engine e, string name, List<Param> given, TdsWriter w, out Dictionary<string, object> values)
+        {
             string def = Definition(e, name);
             if (def == null) throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
             var t = TSql.Tokenize(def);
             int asAt = t.FindIndex(x => x.Is("AS"));
             var declared = new List<Param>();
-            var values = new Dictionary<string, object>();
+            values = new Dictionary<string, object>();
             for (int i = 2; i < asAt; i++)
             {
                 if (t[i].Kind != 'p') continue;
@@ -248,9 +251,11 @@ namespace SqlServer
             var nameParts = new List<string>();
             for (; i < st.Count && (st[i].Kind == 'w' || st[i].Op(".")); i++) if (st[i].Kind == 'w') nameParts.Add(st[i].Name);
             var given = new List<Param>();
+            var outputs = new Dictionary<Param, string>();   // argument -> the batch variable it returns into
             for (; i < st.Count; i++)
             {
                 if (st[i].Op(",")) continue;
+                if (st[i].Is("OUTPUT", "OUT") && given.Count > 0 && i > 0 && st[i - 1].Kind == 'p') { outputs[given.Last()] = st[i - 1].Text.TrimStart('@').ToLowerInvariant(); continue; }
                 var p = new Param { Name = "" };
                 if (st[i].Kind == 'p' && i + 1 < st.Count && st[i + 1].Op("=")) { p.Name = st[i].Text; i += 2; }
                 object v;
@@ -260,11 +265,13 @@ namespace SqlServer
             if (nameParts.Last().Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && given.Count > 0)
             {
                 // EXEC sp_executesql N'statement', N'@a int', @a = 1
-                var values = given.Skip(2).ToDictionary(x => x.Name.TrimStart('@').ToLowerInvariant(), x => x.Value);
-                if (!e.Execute(Convert.ToString(given[0].Value), values, w, true)) throw new SqlError(-1, "already reported");
+                var args = given.Skip(2).ToDictionary(x => x.Name.TrimStart('@').ToLowerInvariant(), x => x.Value);
+                if (!e.Execute(Convert.ToString(given[0].Value), args, w, true)) throw new SqlError(-1, "already reported");
                 return;
             }
-            if (!Exec(e, nameParts.Last(), given, w)) throw new SqlError(-1, "already reported");
+            Dictionary<string, object> values;
+            if (!Exec(e, nameParts.Last(), given, w, out values)) throw new SqlError(-1, "already reported");
+            foreach (var o in outputs) pars[o.Value] = values[o.Key.Name.TrimStart('@').ToLowerInvariant()];
         }
 
         static object Literal(Token t)
