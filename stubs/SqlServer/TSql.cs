@@ -590,6 +590,8 @@ namespace SqlServer
             if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
             if (f.Kind == 's' && s + 1 == e) return SqlType.NVarChar(f.Text.Length - 2);
             if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
+            var top = TopLevel(t.GetRange(s, e - s)).ToList();
+            if (top.Any(x => x.Op("+")) && top.Any(x => x.Kind == 's')) return SqlType.NVarChar(4000);   // 'a' + b
             if (f.Kind == 'w' && (s + 1 == e || (s + 3 == e && t[s + 1].Op(".") && t[s + 2].Kind == 'w')))
                 return ColumnType(t, s + 1 == e ? null : f.Name, t[e - 1].Name, scope, column);
             if (f.Kind != 'w' || s + 1 >= e || !t[s + 1].Op("(")) return null;
