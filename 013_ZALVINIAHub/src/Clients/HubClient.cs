@@ -177,9 +177,9 @@ namespace ZALVINIA.Hub.Clients
                 var response = Call(t => Write.uploadFiles(new uploadFiles { auth = B2BAuth(t), transmitterId = bundle.Transmitter?.Id, packageId = Guid.NewGuid().ToString(), uploads = uploads }));
                 return new UploadDocumentBundleResult { DocumentsStates = (response.documents ?? new B2B.Document[0]).Select(ToState).ToList() };
             }
-            catch (FaultException<HubB2BWriteApi.ValidationException> ex) when (ex.Detail.hubIds != null && ex.Detail.hubIds.Length > 0)
+            catch (FaultException<HubB2BWriteApi.ValidationException> ex) when (ex.Detail.hubIds != null && ex.Detail.hubIds.Count > 0)
             {
-                throw new FileAlreadyLoadedException(ex.Detail.hubIds, ex.Detail.code, ex.Detail.message, ex);
+                throw new FileAlreadyLoadedException(ex.Detail.hubIds.ToArray(), ex.Detail.code, ex.Detail.message, ex);
             }
         }
 

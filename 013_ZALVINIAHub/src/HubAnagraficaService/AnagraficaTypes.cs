@@ -4,6 +4,7 @@
  */
 using System;
 using System.ServiceModel;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace ZALVINIA.Hub.HubAnagraficaService
@@ -52,16 +53,22 @@ namespace ZALVINIA.Hub.HubAnagraficaService
     }
 
     [XmlType(Namespace = "http://schema.anagrafica.b2b.hub.solradex.com/v2")]
+    [DataContract(Name = "anagraficaException", Namespace = "http://schema.anagrafica.b2b.hub.solradex.com/v2")]
     public class AnagraficaException
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 
     [XmlType(Namespace = "http://schema.anagrafica.b2b.hub.solradex.com/v2")]
+    [DataContract(Name = "anagraficaAuthException", Namespace = "http://schema.anagrafica.b2b.hub.solradex.com/v2")]
     public class AnagraficaAuthException
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 

@@ -3,14 +3,18 @@
  * id, verifyDigest turns id and digest into a token, verifyToken tells whether a token is valid.
  */
 using System.ServiceModel;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace ZALVINIA.Hub.HubAuthService
 {
     [XmlType(Namespace = "http://schema.auth.hub.solradex.com/v1")]
+    [DataContract(Name = "authenticationException", Namespace = "http://schema.auth.hub.solradex.com/v1")]
     public class AuthenticationException
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 

@@ -3,6 +3,7 @@
  * messages (RC, NS, MC, NE, DT, AT, SE) the hub holds for a document.
  */
 using System.ServiceModel;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace ZALVINIA.Hub.HubMessageService
@@ -23,23 +24,32 @@ namespace ZALVINIA.Hub.HubMessageService
     }
 
     [XmlType(Namespace = "http://schema.b2b.hub.solradex.com/v4")]
+    [DataContract(Name = "authenticationException", Namespace = "http://schema.b2b.hub.solradex.com/v4")]
     public class AuthenticationException
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 
     [XmlType(Namespace = "http://schema.b2b.hub.solradex.com/v4")]
+    [DataContract(Name = "genericError", Namespace = "http://schema.b2b.hub.solradex.com/v4")]
     public class GenericError
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 
     [XmlType(Namespace = "http://schema.b2b.hub.solradex.com/v4")]
+    [DataContract(Name = "validationException", Namespace = "http://schema.b2b.hub.solradex.com/v4")]
     public class ValidationException
     {
+        [DataMember(Order = 0)]
         public string code;
+        [DataMember(Order = 1)]
         public string message;
     }
 
