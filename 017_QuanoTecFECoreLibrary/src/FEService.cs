@@ -16,7 +16,7 @@ namespace QuanoTec.FE.CoreLibrary {
     /// unchanged, so callers still see the original exception. Most methods open a short-lived
     /// FEDbContext of their own.
     /// </summary>
-    public class FEService : IDisposable {
+    public partial class FEService : IDisposable {
         private string source;
 
         private bool disposed = false;
@@ -549,6 +549,7 @@ namespace QuanoTec.FE.CoreLibrary {
         /// the stored sendings.
         /// </summary>
         public IEnumerable<SendingSdIResult> RetrieveSendingSdIResults(string invoiceId) {
+            source = "Recupera esiti SdI fattura";
             var sendingSdiResults = new List<SendingSdIResult>();
             using (var context = new FEDbContext()) {
                 try {
