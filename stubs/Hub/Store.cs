@@ -52,7 +52,7 @@ namespace Stubs.Hub
         private readonly string folder;
         private readonly TimeSpan step;
         private readonly Dictionary<string, string[]> users = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
-        private readonly Dictionary<string, string> nonces = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly HashSet<string> nonces = new HashSet<string>();
         private readonly Dictionary<string, Tuple<string, DateTime>> tokens = new Dictionary<string, Tuple<string, DateTime>>();
         private readonly List<Doc> documents = new List<Doc>();
         private readonly Random random = new Random();
@@ -95,21 +95,23 @@ namespace Stubs.Hub
         public string Nonce(string id)
         {
             string nonce = Guid.NewGuid().ToString("N");
-            nonces[id ?? ""] = nonce;
+            nonces.Add(nonce);
             return nonce;
         }
 
-        /// <summary>A nonce serves one sign-in; a wrong digest or unknown user is refused.</summary>
+        /// <summary>
+        /// A nonce serves one sign-in (the one whose digest it makes); a wrong digest or an
+        /// unknown user is refused.
+        /// </summary>
         public string VerifyDigest(string id, string digest)
         {
-            string nonce;
             string[] user;
-            if (id == null || !nonces.TryGetValue(id, out nonce) || !users.TryGetValue(id, out user))
+            if (id == null || !users.TryGetValue(id, out user))
                 throw new HubFault("login", "401", "Autenticazione fallita");
-            nonces.Remove(id);
-            string expected = Sha256Hex(Sha256Hex(user[0].ToLower() + user[1].ToLower()) + nonce);
-            if (expected != digest)
+            string nonce = nonces.FirstOrDefault(n => Sha256Hex(Sha256Hex(user[0].ToLower() + user[1].ToLower()) + n) == digest);
+            if (nonce == null)
                 throw new HubFault("login", "401", "Autenticazione fallita");
+            nonces.Remove(nonce);
             string token = Guid.NewGuid().ToString("N");
             tokens[token] = Tuple.Create(user[2], DateTime.Now.AddHours(1));
             return token;
@@ -153,8 +155,12 @@ namespace Stubs.Hub
                 };
                 if (upload.attachments != null)
                     doc.Attachments.AddRange(upload.attachments);
+                // The B2B and B2G sending flows (with retention, plugin) travel through SdI.
+                if (doc.FlowType == (int)FlowType.B2B_A || doc.FlowType == (int)FlowType.B2B_Retention || doc.FlowType == (int)FlowType.B2G_Retention || doc.FlowType == (int)FlowType.Plugin)
+                    doc.FlowType = (int)FlowType.SDI;
                 if (doc.FlowType == (int)FlowType.SDI)
-                    doc.Target = doc.Recipient != null && doc.Recipient == company ? "SELF" : (upload.recipientId ?? "").Length == 6 ? "PA" : "PR";
+                    doc.Target = doc.Recipient != null && doc.Recipient == company ? "SELF"
+                        : upload.flowType == (int)FlowType.B2G_Retention || (upload.flowType != (int)FlowType.B2B_Retention && (upload.recipientId ?? "").Length == 6) ? "PA" : "PR";
                 if (doc.FlowType == (int)FlowType.B2B)
                     doc.Status = S.AvailableOnHub;
                 if (doc.FileType == (int)FileType.XML && Xml(doc.Content) == null)

@@ -17,7 +17,7 @@ namespace Tests.Hub
     public class HubClientTests
     {
         static readonly string Data = CreateData();
-        static readonly int Port = Stubs.Start("Hub", Data, "0.3");
+        internal static readonly int Port = Stubs.Start("Hub", Data, "0.3");
 
         static string CreateData()
         {

@@ -108,8 +108,7 @@ namespace ZALVINIA.Hub.Model
         public bool IsPR() { return Target == "PR"; }
         public bool IsStore()
         {
-            return FlowType == FlowType.StoreOnHub || FlowType == FlowType.StoreAsFile || FlowType == FlowType.Preservation
-                || FlowType == FlowType.B2B_Retention || FlowType == FlowType.B2G_Retention;
+            return FlowType == FlowType.StoreOnHub || FlowType == FlowType.StoreAsFile || FlowType == FlowType.Preservation;
         }
     }
 

@@ -28,6 +28,7 @@ namespace QuanoTec.FE.CoreLibrary.Albenix
         public IEnumerable<ReceivedInvoice> ReceivedInvoices
         {
             get { return receivedInvoice; }
+            private set { receivedInvoice = value; }
         }
 
         /// <summary>
