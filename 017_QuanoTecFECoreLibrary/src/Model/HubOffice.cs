@@ -55,6 +55,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
         public IEnumerable<HubOffice> LinkedOffices
         {
             get { return linkedOffices; }
+            private set { linkedOffices = new List<HubOffice>(value); }
         }
         #endregion
     }

@@ -1,0 +1,106 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using System.Xml.Linq;
+using QuanoTec.FE.CoreLibrary.Model;
+using QuanoTec.FE.Enumerations;
+using QuanoTec.FE.WcfService;
+using Xunit;
+using File = System.IO.File;
+
+namespace Tests.Hub
+{
+    /// <summary>
+    /// Hub jobs of the FE service with its database: the FE database on the SQL Server stand-in,
+    /// the hub stand-in, and a copy of the service folder pointing at them (one installation).
+    /// </summary>
+    public class HubServiceTests
+    {
+        const string Company = "ALFA";
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "hubfe-tests-" + Guid.NewGuid().ToString("N"));
+        static readonly IFEInvoicePAService fe;
+        static readonly int sql;
+
+        static HubServiceTests()
+        {
+            string host = Path.Combine(Dir, "host");
+            var script = Path.Combine(Dir, "fe.sql");
+            Directory.CreateDirectory(Dir);
+            File.WriteAllText(script, "CREATE DATABASE FE\nGO\nUSE FE\nGO\n" + File.ReadAllText(Path.Combine(Stubs.Root, "017_QuanoTecFECoreLibrary", "sql", "FEDatabase.sql")));
+            sql = Stubs.Start("SqlServer", Path.Combine(Dir, "sql"), "sa", "StandIn-Pwd1", script);
+            var bin = Path.Combine(Stubs.Root, "019_QuanoTecFEWcfService", "bin", "Debug");
+            foreach (var file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(host, file.Substring(bin.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            var config = XDocument.Load(Path.Combine(host, "QuanoTec.FE.WcfService.exe.config"));
+            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "FEDataSource").SetAttributeValue("value", "127.0.0.1," + sql);
+            config.Save(Path.Combine(host, "QuanoTec.FE.WcfService.exe.config"));
+            int port = Stubs.FreePort();
+            var process = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = host, UseShellExecute = false });
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) when (i < 100 && !process.HasExited) { Thread.Sleep(100); }
+            }
+            fe = new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:" + port + "/FE").CreateChannel();
+
+            var settings = fe.RetrieveSettings();
+            settings.SendingServiceTypeB2B = (int)SendingServiceType.Hub;
+            fe.UpdateSettings(settings);
+            string hub = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            fe.AddHubSettings(new HubSettings { HubReadServiceAddress = hub + "read", HubWriteServiceAddress = hub + "write", AuthenticationServiceAddress = hub + "auth", MessageServiceAddress = hub + "messages", SubjectServiceAddress = hub + "registry" });
+            fe.AddHubCredential(new HubCredential { CompanyCode = Company, ApplicationName = "TEST", Username = "alfa", Password = "Segreto1", CompanyId = "C001" });
+        }
+
+        static void Sql(string text, params object[] values)
+        {
+            using (var c = new SqlConnection("Data Source=127.0.0.1," + sql + ";Initial Catalog=FE;User ID=sa;Password=StandIn-Pwd1"))
+            using (var cmd = new SqlCommand(text, c))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void SynchronizingDocuments_SendsHubInvoices_AndTheirStateFollowsTheHub()
+        {
+            var invoice = new Invoice(DocumentType.InvoiceB2B, "HUB-1")
+            {
+                CompanyCode = Company, XmlInvoicePA = Fepa.FepaRun.FatturaPA("H1", "2024-03-05"), XmlInvoicePAFileName = "IT01234567890_HB001.xml",
+                SendingMode = (int)SendingMode.AvailableOnHub, RecipientId = "C002"
+            };
+            fe.AddInvoice(invoice);
+            Sql("UPDATE InvoicePASet SET State = 11 WHERE Id = @p0", "HUB-1");
+
+            fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = Company, Send = true });
+
+            var sent = fe.RetrieveInvoiceState("HUB-1");
+            Assert.Equal(SendingServiceType.Hub, sent.SendingServiceType);
+            Assert.Equal(InvoicePAProcessingState.Uploaded, sent.ProcessingState);
+            Assert.False(string.IsNullOrEmpty(sent.HubInvoice.HubId));
+            Thread.Sleep(1000);
+
+            var state = fe.SynchronizeInvoiceState("HUB-1");
+            Assert.Equal((int)ZALVINIA.Hub.Model.DocumentFlowStatusType.DocumentOnHubCertifiedOk, state.HubInvoice.StatusId);
+            Assert.Equal(InvoicePAProcessingState.Certified, state.ProcessingState);
+        }
+
+        [Fact]
+        public void SignedUpCompaniesAndAccountants_ComeFromTheHubRegistry()
+        {
+            Assert.Equal(new[] { "Alfa Srl", "Beta Spa", "Studio Gamma" }, fe.RetrieveB2BSignedUpCompanies(Company, "TEST", null, null, 1, 10).Select(c => c.CompanyName));
+            Assert.Equal("Studio Gamma", fe.RetrieveB2BSignedUpAccountants(Company, "TEST").Single().CompanyName);
+        }
+    }
+}
