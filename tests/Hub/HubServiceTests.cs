@@ -25,10 +25,11 @@ namespace Tests.Hub
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "hubfe-tests-" + Guid.NewGuid().ToString("N"));
         static readonly IFEInvoicePAService fe;
         static readonly int sql;
+        static readonly string host;
 
         static HubServiceTests()
         {
-            string host = Path.Combine(Dir, "host");
+            host = Path.Combine(Dir, "host");
             var script = Path.Combine(Dir, "fe.sql");
             Directory.CreateDirectory(Dir);
             File.WriteAllText(script, "CREATE DATABASE FE\nGO\nUSE FE\nGO\n" + File.ReadAllText(Path.Combine(Stubs.Root, "017_QuanoTecFECoreLibrary", "sql", "FEDatabase.sql")));
@@ -40,9 +41,12 @@ namespace Tests.Hub
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(file, target);
             }
-            var config = XDocument.Load(Path.Combine(host, "QuanoTec.FE.WcfService.exe.config"));
-            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "FEDataSource").SetAttributeValue("value", "127.0.0.1," + sql);
-            config.Save(Path.Combine(host, "QuanoTec.FE.WcfService.exe.config"));
+            foreach (var name in new[] { "QuanoTec.FE.WcfService.exe.config", "FEDocumentProcessing.exe.config" })
+            {
+                var config = XDocument.Load(Path.Combine(host, name));
+                config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "FEDataSource").SetAttributeValue("value", "127.0.0.1," + sql);
+                config.Save(Path.Combine(host, name));
+            }
             int port = Stubs.FreePort();
             var process = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = host, UseShellExecute = false });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
@@ -61,15 +65,24 @@ namespace Tests.Hub
             fe.AddHubCredential(new HubCredential { CompanyCode = Company, ApplicationName = "TEST", Username = "alfa", Password = "Segreto1", CompanyId = "C001" });
         }
 
-        static void Sql(string text, params object[] values)
+        static object Sql(string text, params object[] values)
         {
             using (var c = new SqlConnection("Data Source=127.0.0.1," + sql + ";Initial Catalog=FE;User ID=sa;Password=StandIn-Pwd1"))
             using (var cmd = new SqlCommand(text, c))
             {
                 for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 c.Open();
-                cmd.ExecuteNonQuery();
+                return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>Runs the FEDocumentProcessing launcher of the service folder and waits for it.</summary>
+        static void RunPhase(string phase)
+        {
+            var psi = new ProcessStartInfo("sh", "FEDocumentProcessing /phase: " + phase) { WorkingDirectory = host, UseShellExecute = false };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = Process.Start(psi))
+                if (!p.WaitForExit(120000)) throw new TimeoutException(phase);
         }
 
         [Fact]
@@ -101,6 +114,33 @@ namespace Tests.Hub
         {
             Assert.Equal(new[] { "Alfa Srl", "Beta Spa", "Studio Gamma" }, fe.RetrieveB2BSignedUpCompanies(Company, "TEST", null, null, 1, 10).Select(c => c.CompanyName));
             Assert.Equal("Studio Gamma", fe.RetrieveB2BSignedUpAccountants(Company, "TEST").Single().CompanyName);
+        }
+    
+        [Fact]
+        public void ReceivingPhase_StoresIncomingB2BInvoicesWithTheirFile_AndSendsTheAcceptance()
+        {
+            fe.AddHubCredential(new HubCredential { CompanyCode = "BETA", ApplicationName = "TEST", Username = "beta", Password = "Segreto2", CompanyId = "C002" });
+            string hubId;
+            string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            var address = new ZALVINIA.Hub.Clients.ServicesAddress { AuthenticationServiceAddress = b + "auth", HubReadServiceAddress = b + "read", HubWriteServiceAddress = b + "write", MessageServiceAddress = b + "messages", SubjectServiceAddress = b + "registry" };
+            using (var sender = new ZALVINIA.Hub.Clients.HubSenderClient(address))
+            {
+                sender.Authenticate(new ZALVINIA.Hub.Model.Credential("alfa", "Segreto1"), "TEST");
+                var bundle = new ZALVINIA.Hub.Model.DocumentBundle { Flow = new ZALVINIA.Hub.Model.FlowFactory().Create(ZALVINIA.Hub.Model.FlowType.B2B), Transmitter = new ZALVINIA.Hub.Model.Transmitter("IT01234567890"), Sender = new ZALVINIA.Hub.Model.Sender("IT01234567890"), Recipient = new ZALVINIA.Hub.Model.Recipient("C002-000") };
+                bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), "B1") { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_B2B01.xml" }, Content = Fepa.FepaRun.FatturaPA("B1", "2024-03-05") } });
+                hubId = sender.UploadDocumentBundle(bundle).DocumentsStates.Single().DocumentIdentity.HubId;
+
+                RunPhase("receiving");
+
+                var id = (string)Sql("SELECT IncomingInvoice_Id FROM HubIncomingInvoiceB2BSet WHERE HubId = @p0", hubId);
+                Assert.NotNull(id);
+                Assert.Equal("BETA", (string)Sql("SELECT CompanyCode FROM IncomingInvoiceB2BSet WHERE Id = @p0", id));
+                Assert.Equal(Fepa.FepaRun.FatturaPA("B1", "2024-03-05"), fe.RetrieveIncomingInvoiceB2BFile(id).Content);
+
+                fe.AcceptIncomingInvoiceB2B(id, "ok");
+                RunPhase("receiving");
+                Assert.Equal(ZALVINIA.Hub.Model.DocumentFlowStatusType.Accepted, sender.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubId)).StatusType);
+            }
         }
     }
 }
