@@ -16,58 +16,75 @@ using File = System.IO.File;
 namespace Tests.Hub
 {
     /// <summary>
-    /// Hub jobs of the FE service with its database: the FE database on the SQL Server stand-in,
-    /// the hub stand-in, and a copy of the service folder pointing at them (one installation).
+    /// One FE installation for the hub jobs: the FE database on the SQL Server stand-in, the hub
+    /// stand-in, and a copy of the service folder (host and FEDocumentProcessing) pointing at them.
     /// </summary>
-    public class HubServiceTests
+    public sealed class HubInstallation : IDisposable
     {
-        const string Company = "ALFA";
+        public const string Company = "ALFA";
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "hubfe-tests-" + Guid.NewGuid().ToString("N"));
-        static readonly IFEInvoicePAService fe;
-        static readonly int sql;
-        static readonly string host;
+        public readonly IFEInvoicePAService Service;
+        public readonly int Sql;
+        public readonly string Host = Path.Combine(Dir, "host");
+        readonly Process process;
 
-        static HubServiceTests()
+        public HubInstallation()
         {
-            host = Path.Combine(Dir, "host");
             var script = Path.Combine(Dir, "fe.sql");
             Directory.CreateDirectory(Dir);
             File.WriteAllText(script, "CREATE DATABASE FE\nGO\nUSE FE\nGO\n" + File.ReadAllText(Path.Combine(Stubs.Root, "017_QuanoTecFECoreLibrary", "sql", "FEDatabase.sql")));
-            sql = Stubs.Start("SqlServer", Path.Combine(Dir, "sql"), "sa", "StandIn-Pwd1", script);
+            Sql = Stubs.Start("SqlServer", Path.Combine(Dir, "sql"), "sa", "StandIn-Pwd1", script);
             var bin = Path.Combine(Stubs.Root, "019_QuanoTecFEWcfService", "bin", "Debug");
             foreach (var file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
             {
-                var target = Path.Combine(host, file.Substring(bin.Length + 1));
+                var target = Path.Combine(Host, file.Substring(bin.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(file, target);
             }
             foreach (var name in new[] { "QuanoTec.FE.WcfService.exe.config", "FEDocumentProcessing.exe.config" })
             {
-                var config = XDocument.Load(Path.Combine(host, name));
-                config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "FEDataSource").SetAttributeValue("value", "127.0.0.1," + sql);
-                config.Save(Path.Combine(host, name));
+                var config = XDocument.Load(Path.Combine(Host, name));
+                config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "FEDataSource").SetAttributeValue("value", "127.0.0.1," + Sql);
+                config.Save(Path.Combine(Host, name));
             }
             int port = Stubs.FreePort();
-            var process = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = host, UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
+            process = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
             for (int i = 0; ; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) when (i < 100 && !process.HasExited) { Thread.Sleep(100); }
             }
-            fe = new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:" + port + "/FE").CreateChannel();
+            Service = new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:" + port + "/FE").CreateChannel();
 
-            var settings = fe.RetrieveSettings();
+            var settings = Service.RetrieveSettings();
             settings.SendingServiceTypeB2B = (int)SendingServiceType.Hub;
-            fe.UpdateSettings(settings);
+            Service.UpdateSettings(settings);
             string hub = "http://127.0.0.1:" + HubClientTests.Port + "/";
-            fe.AddHubSettings(new HubSettings { HubReadServiceAddress = hub + "read", HubWriteServiceAddress = hub + "write", AuthenticationServiceAddress = hub + "auth", MessageServiceAddress = hub + "messages", SubjectServiceAddress = hub + "registry" });
-            fe.AddHubCredential(new HubCredential { CompanyCode = Company, ApplicationName = "TEST", Username = "alfa", Password = "Segreto1", CompanyId = "C001" });
+            Service.AddHubSettings(new HubSettings { HubReadServiceAddress = hub + "read", HubWriteServiceAddress = hub + "write", AuthenticationServiceAddress = hub + "auth", MessageServiceAddress = hub + "messages", SubjectServiceAddress = hub + "registry" });
+            Service.AddHubCredential(new HubCredential { CompanyCode = Company, ApplicationName = "TEST", Username = "alfa", Password = "Segreto1", CompanyId = "C001" });
         }
 
-        static object Sql(string text, params object[] values)
+        public void Dispose()
         {
-            using (var c = new SqlConnection("Data Source=127.0.0.1," + sql + ";Initial Catalog=FE;User ID=sa;Password=StandIn-Pwd1"))
+            try { process.Kill(); } catch (InvalidOperationException) { }
+        }
+    }
+
+    public class HubServiceTests : IClassFixture<HubInstallation>
+    {
+        const string Company = HubInstallation.Company;
+        readonly HubInstallation installation;
+        readonly IFEInvoicePAService fe;
+
+        public HubServiceTests(HubInstallation installation)
+        {
+            this.installation = installation;
+            fe = installation.Service;
+        }
+
+        object Sql(string text, params object[] values)
+        {
+            using (var c = new SqlConnection("Data Source=127.0.0.1," + installation.Sql + ";Initial Catalog=FE;User ID=sa;Password=StandIn-Pwd1"))
             using (var cmd = new SqlCommand(text, c))
             {
                 for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
@@ -76,10 +93,21 @@ namespace Tests.Hub
             }
         }
 
-        /// <summary>Runs the FEDocumentProcessing launcher of the service folder and waits for it.</summary>
-        static void RunPhase(string phase)
+        static byte[] FatturaPA(string number)
         {
-            var psi = new ProcessStartInfo("sh", "FEDocumentProcessing /phase: " + phase) { WorkingDirectory = host, UseShellExecute = false };
+            return System.Text.Encoding.UTF8.GetBytes(
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><p:FatturaElettronica versione=\"FPR12\" xmlns:p=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2\">" +
+                "<FatturaElettronicaHeader><DatiTrasmissione><IdTrasmittente><IdPaese>IT</IdPaese><IdCodice>01234567890</IdCodice></IdTrasmittente><ProgressivoInvio>" + number +
+                "</ProgressivoInvio><FormatoTrasmissione>FPR12</FormatoTrasmissione><CodiceDestinatario>ABC1234</CodiceDestinatario></DatiTrasmissione>" +
+                "<CedentePrestatore><DatiAnagrafici><IdFiscaleIVA><IdPaese>IT</IdPaese><IdCodice>01234567890</IdCodice></IdFiscaleIVA></DatiAnagrafici></CedentePrestatore></FatturaElettronicaHeader>" +
+                "<FatturaElettronicaBody><DatiGenerali><DatiGeneraliDocumento><TipoDocumento>TD01</TipoDocumento><Divisa>EUR</Divisa><Data>2024-03-05</Data><Numero>" + number +
+                "</Numero></DatiGeneraliDocumento></DatiGenerali></FatturaElettronicaBody></p:FatturaElettronica>");
+        }
+
+        /// <summary>Runs the FEDocumentProcessing launcher of the service folder and waits for it.</summary>
+        void RunPhase(string phase)
+        {
+            var psi = new ProcessStartInfo("sh", "FEDocumentProcessing /phase: " + phase) { WorkingDirectory = installation.Host, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var p = Process.Start(psi))
                 if (!p.WaitForExit(120000)) throw new TimeoutException(phase);
@@ -90,7 +118,7 @@ namespace Tests.Hub
         {
             var invoice = new Invoice(DocumentType.InvoiceB2B, "HUB-1")
             {
-                CompanyCode = Company, XmlInvoicePA = Fepa.FepaRun.FatturaPA("H1", "2024-03-05"), XmlInvoicePAFileName = "IT01234567890_HB001.xml",
+                CompanyCode = Company, XmlInvoicePA = FatturaPA("H1"), XmlInvoicePAFileName = "IT01234567890_HB001.xml",
                 SendingMode = (int)SendingMode.AvailableOnHub, RecipientId = "C002"
             };
             fe.AddInvoice(invoice);
@@ -127,7 +155,7 @@ namespace Tests.Hub
             {
                 sender.Authenticate(new ZALVINIA.Hub.Model.Credential("alfa", "Segreto1"), "TEST");
                 var bundle = new ZALVINIA.Hub.Model.DocumentBundle { Flow = new ZALVINIA.Hub.Model.FlowFactory().Create(ZALVINIA.Hub.Model.FlowType.B2B), Transmitter = new ZALVINIA.Hub.Model.Transmitter("IT01234567890"), Sender = new ZALVINIA.Hub.Model.Sender("IT01234567890"), Recipient = new ZALVINIA.Hub.Model.Recipient("C002-000") };
-                bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), "B1") { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_B2B01.xml" }, Content = Fepa.FepaRun.FatturaPA("B1", "2024-03-05") } });
+                bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), "B1") { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_B2B01.xml" }, Content = FatturaPA("B1") } });
                 hubId = sender.UploadDocumentBundle(bundle).DocumentsStates.Single().DocumentIdentity.HubId;
 
                 RunPhase("receiving");
@@ -135,7 +163,7 @@ namespace Tests.Hub
                 var id = (string)Sql("SELECT IncomingInvoice_Id FROM HubIncomingInvoiceB2BSet WHERE HubId = @p0", hubId);
                 Assert.NotNull(id);
                 Assert.Equal("BETA", (string)Sql("SELECT CompanyCode FROM IncomingInvoiceB2BSet WHERE Id = @p0", id));
-                Assert.Equal(Fepa.FepaRun.FatturaPA("B1", "2024-03-05"), fe.RetrieveIncomingInvoiceB2BFile(id).Content);
+                Assert.Equal(FatturaPA("B1"), fe.RetrieveIncomingInvoiceB2BFile(id).Content);
 
                 fe.AcceptIncomingInvoiceB2B(id, "ok");
                 RunPhase("receiving");
