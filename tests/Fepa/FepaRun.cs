@@ -27,6 +27,7 @@ namespace Tests.Fepa
         /// <summary>How long the FEPA stand-in's SdI takes to deliver a sent invoice.</summary>
         public static readonly TimeSpan SdIDelay = TimeSpan.FromSeconds(5);
         static readonly int sql, fepaPort;
+        static readonly Process host;
 
         static FepaRun()
         {
@@ -53,8 +54,7 @@ namespace Tests.Fepa
                 config.Save(Path.Combine(Host, name));
             }
             int port = Stubs.FreePort();
-            var host = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { host.Kill(); } catch { } };
+            host = Process.Start(new ProcessStartInfo("mono", "QuanoTec.FE.WcfService.exe http://127.0.0.1:" + port + "/FE") { WorkingDirectory = Host, UseShellExecute = false });
             for (int i = 0; ; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
@@ -80,6 +80,13 @@ namespace Tests.Fepa
             });
         }
 
+        /// <summary>Ends the service host and removes the run's folder (the stand-ins end with the test run).</summary>
+        public static void Stop()
+        {
+            try { host.Kill(); } catch (InvalidOperationException) { }
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+
         /// <summary>FEPA settings of the stand-in, with login 0 = basic, 1 = digest.</summary>
         public static void SetFepaLogin(int authenticationType)
         {
@@ -101,7 +108,7 @@ namespace Tests.Fepa
                 if (!p.WaitForExit(120000)) throw new TimeoutException(phase);
         }
 
-        /// <summary>A FatturaPA with the given file name, number and date.</summary>
+        /// <summary>A FatturaPA with the given number and date.</summary>
         public static byte[] FatturaPA(string number, string date)
         {
             return System.Text.Encoding.UTF8.GetBytes(
