@@ -348,6 +348,8 @@ namespace Stubs.Hub
                 throw new HubFault("validation", "400", "Commercialista non associato all'azienda: " + accountantId);
             if (!doc.SharedWith.Contains(accountantId))
                 doc.SharedWith.Add(accountantId);
+            // Shared, the document is available again until its download is confirmed.
+            doc.Downloaded = false;
         }
 
         private static void Move(Doc doc, S status)

@@ -23,11 +23,11 @@ namespace Tests.Hub
         {
             var dir = Path.Combine(Path.GetTempPath(), "hub-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "users.txt"), new[] { "alfa;Segreto1;C001", "beta;Segreto2;C002" });
+            File.WriteAllLines(Path.Combine(dir, "users.txt"), new[] { "alfa;Segreto1;C001", "beta;Segreto2;C002", "gamma;Segreto3;S001" });
             File.WriteAllLines(Path.Combine(dir, "companies.txt"), new[]
             {
                 "C001;IT01234567890;01234567890;Alfa Srl;Azienda;Milano;S001",
-                "C002;IT09876543210;09876543210;Beta Spa;Azienda;Roma;",
+                "C002;IT09876543210;09876543210;Beta Spa;Azienda;Roma;S001",
                 "S001;IT05555555555;05555555555;Studio Gamma;Commercialista;Milano;"
             });
             return dir;
@@ -196,7 +196,7 @@ namespace Tests.Hub
                 Assert.Equal(new[] { "C002" }, sender.GetSignedUpCompanies(null, null, 2, 1).Select(c => c.Id));
                 var accountant = sender.GetSignedUpAccountants("C001").Single();
                 Assert.Equal("Studio Gamma", accountant.CompanyName);
-                Assert.Empty(sender.GetSignedUpAccountants("C002"));
+                Assert.Empty(sender.GetSignedUpAccountants("S001"));
             }
         }
 

@@ -145,7 +145,7 @@ namespace Tests.Hub
         }
     
         [Fact]
-        public void ReceivingPhase_StoresIncomingB2BInvoicesWithTheirFile_AndSendsTheAcceptance()
+        public void ReceivingPhase_StoresIncomingB2BInvoicesWithTheirFile_SendsTheAcceptance_AndSharesWithTheAccountant()
         {
             fe.AddHubCredential(new HubCredential { CompanyCode = "BETA", ApplicationName = "TEST", Username = "beta", Password = "Segreto2", CompanyId = "C002" });
             string hubId;
@@ -166,8 +166,15 @@ namespace Tests.Hub
                 Assert.Equal(FatturaPA("B1"), fe.RetrieveIncomingInvoiceB2BFile(id).Content);
 
                 fe.AcceptIncomingInvoiceB2B(id, "ok");
+                fe.ShareIncomingInvoiceB2BWithAccountant(id, "S001");
                 RunPhase("receiving");
                 Assert.Equal(ZALVINIA.Hub.Model.DocumentFlowStatusType.Accepted, sender.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubId)).StatusType);
+                Assert.Equal(true, Sql("SELECT SharedWithAccountant FROM IncomingInvoiceB2BSet WHERE Id = @p0", id));
+                using (var accountant = new ZALVINIA.Hub.Clients.HubReceiverClient(address))
+                {
+                    accountant.Authenticate(new ZALVINIA.Hub.Model.Credential("gamma", "Segreto3"), "TEST");
+                    Assert.Equal(hubId, accountant.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubId)).DocumentIdentity.HubId);
+                }
             }
         }
     }
