@@ -191,7 +191,8 @@ namespace Stubs.Hub
                     return;
                 doc.Changed += step;
                 doc.Status = next;
-                if (next == S.Signed)
+                // SdI documents are signed before they leave; stored ones when certified.
+                if (next == S.Signed || next == S.DocumentOnHubCertifiedOk)
                 {
                     doc.HubName = doc.FileName + ".p7m";
                     doc.Signed = doc.Content;

@@ -135,6 +135,9 @@ namespace Tests.Hub
             var state = fe.SynchronizeInvoiceState("HUB-1");
             Assert.Equal((int)ZALVINIA.Hub.Model.DocumentFlowStatusType.DocumentOnHubCertifiedOk, state.HubInvoice.StatusId);
             Assert.Equal(InvoicePAProcessingState.Certified, state.ProcessingState);
+            var signed = fe.RetrieveInvoiceLastSentFile("HUB-1");
+            Assert.Equal("IT01234567890_HB001.xml.p7m", signed.Name);
+            Assert.Equal(FatturaPA("H1"), signed.Content);
         }
 
         [Fact]
