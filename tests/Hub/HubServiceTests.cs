@@ -141,6 +141,33 @@ namespace Tests.Hub
         }
 
         [Fact]
+        public void AnInvoiceTheHubAlreadyHolds_GetsItsSendingRebuiltFromTheHub()
+        {
+            string hubId;
+            string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            var address = new ZALVINIA.Hub.Clients.ServicesAddress { AuthenticationServiceAddress = b + "auth", HubReadServiceAddress = b + "read", HubWriteServiceAddress = b + "write", MessageServiceAddress = b + "messages", SubjectServiceAddress = b + "registry" };
+            using (var sender = new ZALVINIA.Hub.Clients.HubSenderClient(address))
+            {
+                sender.Authenticate(new ZALVINIA.Hub.Model.Credential("alfa", "Segreto1"), "TEST");
+                var bundle = new ZALVINIA.Hub.Model.DocumentBundle { Flow = new ZALVINIA.Hub.Model.FlowFactory().Create(ZALVINIA.Hub.Model.FlowType.StoreOnHub), Sender = new ZALVINIA.Hub.Model.Sender("IT01234567890"), Recipient = new ZALVINIA.Hub.Model.Recipient("C002") };
+                bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), "H2") { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_HB002.xml" }, Content = FatturaPA("H2") } });
+                hubId = sender.UploadDocumentBundle(bundle).DocumentsStates.Single().DocumentIdentity.HubId;
+            }
+            fe.AddInvoice(new Invoice(DocumentType.InvoiceB2B, "HUB-2")
+            {
+                CompanyCode = Company, XmlInvoicePA = FatturaPA("H2"), XmlInvoicePAFileName = "IT01234567890_HB002.xml",
+                SendingMode = (int)SendingMode.AvailableOnHub, RecipientId = "C002"
+            });
+            Sql("UPDATE InvoicePASet SET State = 11 WHERE Id = @p0", "HUB-2");
+
+            fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = Company, Send = true });
+
+            var state = fe.RetrieveInvoiceState("HUB-2");
+            Assert.Equal(hubId, state.HubInvoice.HubId);
+            Assert.Equal(InvoicePAProcessingState.Uploaded, state.ProcessingState);
+        }
+
+        [Fact]
         public void SignedUpCompaniesAndAccountants_ComeFromTheHubRegistry()
         {
             Assert.Equal(new[] { "Alfa Srl", "Beta Spa", "Studio Gamma" }, fe.RetrieveB2BSignedUpCompanies(Company, "TEST", null, null, 1, 10).Select(c => c.CompanyName));
