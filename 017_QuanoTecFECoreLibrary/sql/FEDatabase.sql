@@ -299,6 +299,9 @@ CREATE TABLE [dbo].[ElabDocSignalSet] (
     [ProgressOffset] int NOT NULL
 );
 GO
+-- The single row of the processing run lock (ElabDocSignal): stopped, stale after 60 minutes.
+INSERT INTO [dbo].[ElabDocSignalSet] ([Status], [ProgressOffset]) VALUES (1, 60);
+GO
 CREATE TABLE [dbo].[RepetitiveErrorSet] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DocumentId] nvarchar(max) NULL,

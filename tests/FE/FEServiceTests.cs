@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using System.Threading;
 using Xunit;
 
 namespace Tests.FE
@@ -27,6 +28,18 @@ namespace Tests.FE
             var ex = Assert.ThrowsAny<FaultException>(() => host.Client().RetrieveInvoiceState("no-such-invoice"));
 
             Assert.StartsWith("Source: ", ex.Message);
+            Assert.Contains("no-such-invoice : fattura non trovata in archivio", ex.Message);
+        }
+
+        [Fact]
+        public void ProcessingRunTakesAndReleasesTheLock()
+        {
+            host.Client().ExecuteInvoiceProcessing("/phase: sending");
+
+            for (int i = 0; i < 600 && (int)host.Sql("SELECT COUNT(*) FROM ElabDocSignalSet WHERE Status = 1 AND EndDate >= StartDate") == 0; i++)
+                Thread.Sleep(100);
+            Assert.Equal(1, (int)host.Sql("SELECT COUNT(*) FROM ElabDocSignalSet WHERE Status = 1 AND EndDate >= StartDate"));
+            Assert.Equal(1, (int)host.Sql("SELECT COUNT(*) FROM LogInfoSet WHERE Description = 'Inizio elaborazione documenti da inviare'"));
         }
     }
 }
