@@ -1,4 +1,11 @@
+using System;
+using System.IO;
+using File = System.IO.File;
+using System.Linq;
 using System.ServiceModel;
+using System.Text;
+using QuanoTec.FE.CoreLibrary.Model;
+using QuanoTec.FE.Enumerations;
 using System.Threading;
 using Xunit;
 
@@ -34,12 +41,81 @@ namespace Tests.FE
         [Fact]
         public void ProcessingRunTakesAndReleasesTheLock()
         {
+            var start = host.Sql("SELECT StartDate FROM ElabDocSignalSet");
+            const string runLog = "SELECT COUNT(*) FROM LogInfoSet WHERE Description = 'Inizio elaborazione documenti da inviare'";
+            int runs = (int)host.Sql(runLog);
+
             host.Client().ExecuteInvoiceProcessing("/phase: sending");
 
-            for (int i = 0; i < 600 && (int)host.Sql("SELECT COUNT(*) FROM ElabDocSignalSet WHERE Status = 1 AND EndDate >= StartDate") == 0; i++)
+            WaitForTheRunAfter(start);
+            Assert.Equal(runs + 1, (int)host.Sql(runLog));
+        }
+
+        [Fact]
+        public void IncomingB2BInvoiceIsListedReadAndAccepted()
+        {
+            AddIncomingB2B("b2b-1");
+            var client = host.Client();
+
+            Assert.Contains(client.RetrieveAllIncomingInvoicesB2B(new IncomingInvoiceB2BFilterCriteria { CompayCode = "B2B" }), p => p.Id == "b2b-1");
+            var file = client.RetrieveIncomingInvoiceB2BFile("b2b-1");
+            Assert.Equal("b2b-1.xml", file.Name);
+            Assert.Equal("<x/>", Encoding.UTF8.GetString(file.Content));
+            client.AcceptIncomingInvoiceB2B("b2b-1", "ok");
+            Assert.Equal(IncomingInvoiceB2BStatus.AcceptanceInProgress, client.RetrieveIncomingInvoiceB2BState("b2b-1").Status);
+        }
+
+        [Fact]
+        public void IncomingB2BInvoiceChangesOnlyFromTheStatesItsModelAllows()
+        {
+            AddIncomingB2B("b2b-2");
+            var client = host.Client();
+
+            client.ConfirmIncomingInvoiceB2BReceipt("b2b-2");
+
+            Assert.Equal(IncomingInvoiceB2BStatus.ConfirmingDownload, client.RetrieveIncomingInvoiceB2BState("b2b-2").Status);
+            Assert.Contains("non è possibile modificare lo stato", Assert.ThrowsAny<FaultException>(() => client.RejectIncomingInvoiceB2B("b2b-2", "no")).Message);
+            Assert.Contains("non trovata in archivio", Assert.ThrowsAny<FaultException>(() => client.SetIncomingInvoiceB2BAsVerified("none")).Message);
+        }
+
+        [Fact]
+        public void SentInvoiceReachesTheFepaService()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "fe-fepa-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "users.txt"), "ente9 Segreta-9\n");
+            int fepa = Stubs.Start("Fepa", data);
+            var client = host.Client();
+            var settings = client.RetrieveSettings();
+            settings.SendingServiceTypePA = (int)SendingServiceType.WebServiceFEPA;
+            client.UpdateSettings(settings);
+            client.AddFEPASettings(new FEPASettings { DirectionModeType = (int)FEPADirectionModeType.Active, WebServiceBaseAddressActive = "http://127.0.0.1:" + fepa + "/attiva/" });
+            client.AddFEPACredential(new FEPACredential { CompanyCode = "E9", Username = "ente9", Password = "Segreta-9" });
+            var xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><p:FatturaElettronica versione=\"FPA12\" xmlns:p=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2\">" +
+                "<FatturaElettronicaHeader><DatiTrasmissione><CodiceDestinatario>UFABCD</CodiceDestinatario></DatiTrasmissione></FatturaElettronicaHeader><FatturaElettronicaBody>" +
+                "<DatiGenerali><DatiGeneraliDocumento><TipoDocumento>TD01</TipoDocumento><Data>2024-03-05</Data><Numero>9</Numero></DatiGeneraliDocumento></DatiGenerali></FatturaElettronicaBody></p:FatturaElettronica>";
+
+            var start = host.Sql("SELECT StartDate FROM ElabDocSignalSet");
+            client.SendInvoice(new Invoice(DocumentType.InvoicePA, "pa-9") { CompanyCode = "E9", XmlInvoicePA = Encoding.UTF8.GetBytes(xml), XmlInvoicePAFileName = "IT01234567890_PA009.xml" });
+
+            WaitForTheRunAfter(start);
+            Assert.True(File.Exists(Path.Combine(data, "sent", "ente9", client.RetrieveInvoiceState("pa-9").FEPAFatturaPA.IdFattura + "_IT01234567890_PA009.xml")));
+        }
+
+        /// <summary>Waits until a processing run started after the given lock start has released the lock.</summary>
+        void WaitForTheRunAfter(object start)
+        {
+            const string released = "SELECT COUNT(*) FROM ElabDocSignalSet WHERE Status = 1 AND EndDate >= StartDate";
+            for (int i = 0; i < 600 && (Equals(host.Sql("SELECT StartDate FROM ElabDocSignalSet"), start) || (int)host.Sql(released) == 0); i++)
                 Thread.Sleep(100);
-            Assert.Equal(1, (int)host.Sql("SELECT COUNT(*) FROM ElabDocSignalSet WHERE Status = 1 AND EndDate >= StartDate"));
-            Assert.Equal(1, (int)host.Sql("SELECT COUNT(*) FROM LogInfoSet WHERE Description = 'Inizio elaborazione documenti da inviare'"));
+            Assert.NotEqual(start, host.Sql("SELECT StartDate FROM ElabDocSignalSet"));
+            Assert.Equal(1, (int)host.Sql(released));
+        }
+
+        void AddIncomingB2B(string id)
+        {
+            host.Sql("INSERT INTO IncomingInvoiceB2BSet (Id, Status, Completed, CompanyCode, SharedWithAccountant, DocumentType, Freezed, Verified) VALUES ('" + id + "', 1, 0, 'B2B', 0, 2, 0, 0)");
+            host.Sql("INSERT INTO IncomingInvoiceB2BFileSet (Name, Content, IncomingInvoiceId) VALUES ('" + id + ".xml', 0x3C782F3E, '" + id + "')");
         }
     }
 }
