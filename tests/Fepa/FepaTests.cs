@@ -14,8 +14,14 @@ namespace Tests.Fepa
     /// FEPA and PEC jobs through the FE service and its processing run, against the FEPA, SMTP and
     /// SQL Server stand-ins (one installation, FepaRun).
     /// </summary>
-    public class FepaTests
+    public class FepaTests : IClassFixture<FepaTests.Installation>
     {
+        /// <summary>Ends the installation after the class's tests.</summary>
+        public sealed class Installation : IDisposable
+        {
+            public void Dispose() { FepaRun.Stop(); }
+        }
+
         static readonly IFEInvoicePAService fe = FepaRun.Service;
 
         [Fact]
@@ -78,6 +84,23 @@ namespace Tests.Fepa
             var state = fe.RetrieveInvoiceState("PA-4");
             Assert.False(state.IsSent);
             Assert.Contains(state.LogInfoSet, l => l.Description.Contains("Autenticazione al Servizio Web FEPA di SolraDex fallita"));
+        }
+
+        [Fact]
+        public void ADigestLoginSendsAFepaInvoice()
+        {
+            FepaRun.AddInvoice("PA-5", DocumentType.InvoicePA, "IT01234567890_PA005.xml", "PA5");
+            FepaRun.SetFepaLogin(1);
+            try
+            {
+                FepaRun.RunPhase("sending");
+            }
+            finally
+            {
+                FepaRun.SetFepaLogin(0);
+            }
+
+            Assert.True(fe.RetrieveInvoiceState("PA-5").IsSentToWebServiceFEPA);
         }
 
         [Fact]
