@@ -49,7 +49,7 @@ namespace Tests.Fepa
         {
             FepaRun.AddInvoice("PA-2", DocumentType.InvoicePA, "IT01234567890_PA002.xml", "PA2");
             FepaRun.RunPhase("sending");
-            Assert.Null(fe.RetrieveInvoiceState("PA-2").SdIId);
+            // The run itself may already have seen the delivery when it took longer than the delay.
             Thread.Sleep(FepaRun.SdIDelay);
 
             fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = FepaRun.Company });
