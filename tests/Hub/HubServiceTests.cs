@@ -141,6 +141,23 @@ namespace Tests.Hub
         }
 
         [Fact]
+        public void AnInvoiceTheHubSendsThroughSdI_GivesItsSdIResults()
+        {
+            fe.AddInvoice(new Invoice(DocumentType.InvoiceB2BIncreased, "HUB-3")
+            {
+                CompanyCode = Company, XmlInvoicePA = FatturaPA("H3"), XmlInvoicePAFileName = "IT01234567890_HB003.xml", RecipientId = "C002"
+            });
+            Sql("UPDATE InvoicePASet SET State = 11 WHERE Id = @p0", "HUB-3");
+
+            fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = Company, Send = true });
+            Assert.False(string.IsNullOrEmpty(fe.RetrieveInvoiceState("HUB-3").HubInvoice.HubId));
+            Thread.Sleep(2000);
+
+            fe.SynchronizeInvoiceState("HUB-3");
+            Assert.Contains(fe.RetrieveSendingSdIResults("HUB-3"), r => r.FileName.Contains("_RC_"));
+        }
+
+        [Fact]
         public void AnInvoiceTheHubAlreadyHolds_GetsItsSendingRebuiltFromTheHub()
         {
             string hubId;

@@ -15,8 +15,10 @@ namespace QuanoTec.FE.Enumerations
         Customer                                            = InvoiceB2B,
         OrderB2B                                            = 4,
         B2BOrder                                            = OrderB2B,
-        Self                                                = 5,
-        Sending                                             = 6,
+        // The hub's names for the documents it sends through SdI (B2B/AlbenixSendingInvoiceService):
+        // the PA invoice and the one always sent through the hub (SendingDocumentServiceFactory).
+        Sending                                             = InvoicePA,
+        Self                                                = InvoiceB2BIncreased,
         InvoiceFIR                                          = 7,
         InvoicePR                                           = 8,
         Services                                            = 9,
