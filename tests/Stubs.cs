@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.Threading;
 
 namespace Tests
@@ -35,6 +37,17 @@ namespace Tests
             var port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
+        }
+
+        /// <summary>
+        /// The tests' binding to a service hosted on Mono: one connection a call, as Mono's listener may
+        /// close a kept-alive connection just as the next call starts on it.
+        /// </summary>
+        public static Binding ServiceBinding()
+        {
+            var binding = new CustomBinding(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue });
+            binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
+            return binding;
         }
 
         /// <summary>Runs stubs/name/bin/Debug/name.exe with the port first, then args; returns the port.</summary>

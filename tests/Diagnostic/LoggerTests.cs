@@ -8,6 +8,8 @@ namespace Tests.Diagnostic
     /// Logger is built once a process and reads the marker beside its own file, so each case runs
     /// in a new AppDomain over a copy of the library in a folder of its own.
     /// </summary>
+    // Mono may fail when application domains are made and unloaded side by side: one at a time.
+    [Collection("AppDomains")]
     public class LoggerTests
     {
         static void WriteEntries()

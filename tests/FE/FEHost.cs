@@ -52,7 +52,7 @@ namespace Tests.FE
         }
 
         public IFEInvoicePAService Client() =>
-            new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, address).CreateChannel();
+            new ChannelFactory<IFEInvoicePAService>(Stubs.ServiceBinding(), address).CreateChannel();
 
         /// <summary>Runs one statement on the FE database with the values as @p0, @p1, ...; returns the first value.</summary>
         public object Sql(string text, params object[] values)

@@ -60,7 +60,7 @@ namespace Tests.Fepa
                 try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) when (i < 100 && !host.HasExited) { Thread.Sleep(100); }
             }
-            Service = new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:" + port + "/FE").CreateChannel();
+            Service = new ChannelFactory<IFEInvoicePAService>(Stubs.ServiceBinding(), "http://127.0.0.1:" + port + "/FE").CreateChannel();
 
             var settings = Service.RetrieveSettings();
             settings.SendingServiceTypePA = 2;  // WebServiceFEPA

@@ -54,7 +54,7 @@ namespace Tests.Hub
                 try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) when (i < 100 && !process.HasExited) { Thread.Sleep(100); }
             }
-            Service = new ChannelFactory<IFEInvoicePAService>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:" + port + "/FE").CreateChannel();
+            Service = new ChannelFactory<IFEInvoicePAService>(Stubs.ServiceBinding(), "http://127.0.0.1:" + port + "/FE").CreateChannel();
 
             var settings = Service.RetrieveSettings();
             settings.SendingServiceTypeB2B = (int)SendingServiceType.Hub;

@@ -10,6 +10,8 @@ namespace Tests.LorbeZoClients
     /// The Logger is built once a process from the marker beside its file, so the lookup runs in a
     /// new AppDomain over copies of the libraries in a folder with the marker.
     /// </summary>
+    // Mono may fail when application domains are made and unloaded side by side: one at a time.
+    [Collection("AppDomains")]
     public class LoggingTests
     {
         static void LookUp()

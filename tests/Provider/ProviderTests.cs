@@ -16,6 +16,8 @@ namespace Tests.Provider
     /// itself is not called: its assembly is the WPF program, whose types Mono cannot load, and
     /// Serializer&lt;T&gt; scans the types of every loaded assembly.
     /// </summary>
+    // Mono may fail when application domains are made and unloaded side by side: one at a time.
+    [Collection("AppDomains")]
     public class ProviderTests
     {
         /// <summary>

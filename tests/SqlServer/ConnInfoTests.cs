@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Tests.SqlServer
 {
+    // Mono may fail when application domains are made and unloaded side by side: one at a time.
+    [Collection("AppDomains")]
     public class ConnInfoTests
     {
         /// <summary>Runs ConnInfoManager in an application domain whose config file names the folders.</summary>
