@@ -165,7 +165,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
         {
             this.Authenticate(incomingInvoice.CompanyCode, incomingInvoice.ApplicationName);
 
-            hubReceiver.ConfirmDocumentDownload(new DocumentIdentity(incomingInvoice.Hub.HubId));
+            this.ConfirmDocumentDownload(new DocumentIdentity(incomingInvoice.Hub.HubId));
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
             this.Authenticate(incomingInvoice.CompanyCode, incomingInvoice.ApplicationName);
 
             var documentIdentity = new DocumentIdentity(incomingInvoice.Hub.HubId);
-            this.hubReceiver.ConfirmDocumentDownload(documentIdentity);
+            this.ConfirmDocumentDownload(documentIdentity);
             hubReceiver.AcceptDocument(documentIdentity, incomingInvoice.NoticeDescription);
         }
 
@@ -288,8 +288,26 @@ namespace QuanoTec.FE.CoreLibrary.B2B
             this.Authenticate(incomingInvoice.CompanyCode, incomingInvoice.ApplicationName);
 
             var documentIdentity = new DocumentIdentity(incomingInvoice.Hub.HubId);
-            this.hubReceiver.ConfirmDocumentDownload(documentIdentity);
+            this.ConfirmDocumentDownload(documentIdentity);
             hubReceiver.RejectDocument(documentIdentity, incomingInvoice.NoticeDescription);
+        }
+
+        /// <summary>
+        /// As in ReceivedInvoicesDownloader, validation faults with code 400 or 406 (a download
+        /// already confirmed, or a document in a final state) are swallowed, so confirming can be
+        /// repeated without failing; every other fault is rethrown.
+        /// </summary>
+        private void ConfirmDocumentDownload(DocumentIdentity documentIdentity)
+        {
+            try
+            {
+                this.hubReceiver.ConfirmDocumentDownload(documentIdentity);
+            }
+            catch (System.ServiceModel.FaultException<ZALVINIA.Hub.HubB2BWriteApi.ValidationException> ex)
+            {
+                if (ex.Detail.code != "400" && ex.Detail.code != "406")
+                    throw;
+            }
         }
 
         /// <summary>
