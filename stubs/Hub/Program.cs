@@ -16,10 +16,13 @@
  * nonce); every other call must carry a token it issued. Documents move through their states on a
  * clock of stepSeconds (default 1): SdI Loaded, Signed, Sent (SdI id), Delivered with an RC
  * message, or RejectedBySdI with an NS message when the XML names no CodiceDestinatario;
- * malformed XML is Rejected; stored documents Loaded, NotCertified, CertifiedOk. B2B documents
- * are AvailableOnHub to the recipient company, then ReceivedByRecipient after confirmDownloads and
- * Accepted or Refuse after acceptFiles or rejectFiles; shareFile shows one to an accountant of the
- * company. The signed or certified file (.p7m) holds the uploaded bytes: nothing is really signed.
+ * malformed XML is Rejected; stored documents Loaded, NotCertified, CertifiedOk. An SdI document
+ * delivered to a company on the hub is AvailableOnHub to it, ReceivedByRecipient once it confirmed
+ * the download. B2B documents are AvailableOnHub to the recipient company, then
+ * ReceivedByRecipient after confirmDownloads and Accepted or Refuse after acceptFiles or
+ * rejectFiles; shareFile shows one to an accountant of the company (by registry id, VAT id or
+ * fiscal code). Downloads are confirmed per company. The signed or certified file (.p7m) holds
+ * the uploaded bytes: nothing is really signed.
  * sendAction "html" renders an invoice XML as HTML.
  */
 using System;

@@ -65,25 +65,26 @@ namespace Stubs.Hub
             });
             On<statusDetail, statusDetailResponse>(B2B, "statusDetail_request", r =>
             {
-                var doc = store.Find(Company(r.auth?.token), r.hubId);
-                return new statusDetailResponse { version = "5", document = store.ToDocument(doc), raw = doc.Content };
+                string company = Company(r.auth?.token);
+                var doc = store.Find(company, r.hubId);
+                return new statusDetailResponse { version = "5", document = store.ToDocument(company, doc), raw = doc.Content };
             });
             On<listFiles, listFilesResponse>(B2B, "listFiles_request", r => new listFilesResponse
             {
                 version = "5",
-                documents = store.List(Company(r.auth?.token), r.filter ?? new Filter()).Select(store.ToDocument).ToArray()
+                documents = store.List(Company(r.auth?.token), r.filter ?? new Filter()).Select(d => store.ToDocument(store.CompanyOf(r.auth.token), d)).ToArray()
             });
             On<listUpdatesFrom, listUpdatesFromResponse>(B2B, "listUpdatesFrom_request", r => new listUpdatesFromResponse
             {
                 version = "5",
-                documents = store.Updates(Company(r.auth?.token), new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(r.timestamp).ToLocalTime(), r.statusName).Select(store.ToDocument).ToArray()
+                documents = store.Updates(Company(r.auth?.token), new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(r.timestamp).ToLocalTime(), r.statusName).Select(d => store.ToDocument(store.CompanyOf(r.auth.token), d)).ToArray()
             });
             On<downloadFiles, downloadFilesResponse>(B2B, "downloadFiles_request", r => new downloadFilesResponse
             {
                 version = "5",
                 documentsWithContent = store.List(Company(r.auth?.token), r.filter ?? new Filter()).Select(d => new DocumentWithContent
                 {
-                    document = store.ToDocument(d),
+                    document = store.ToDocument(store.CompanyOf(r.auth.token), d),
                     content = d.Signed ?? d.Content,
                     attachments = d.Attachments.ToArray()
                 }).ToArray()

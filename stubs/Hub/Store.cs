@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
@@ -39,7 +40,8 @@ namespace Stubs.Hub
         public DateTime IssueDate, Changed;
         public DateTime? SdiReceipt, Delivery;
         public byte[] Content, Signed;
-        public bool Downloaded, NoticeRejected;
+        public bool NoticeRejected;
+        public HashSet<string> DownloadedBy = new HashSet<string>();
         public List<Attachment> Attachments = new List<Attachment>();
         public List<M.Message> Messages = new List<M.Message>();
         public List<Error> Errors = new List<Error>();
@@ -170,7 +172,7 @@ namespace Stubs.Hub
                 }
                 File.WriteAllBytes(Path.Combine(folder, "documents", doc.HubId + "_" + Path.GetFileName(doc.FileName)), doc.Content);
                 documents.Add(doc);
-                result.Add(ToDocument(doc));
+                result.Add(ToDocument(company, doc));
             }
             return result.ToArray();
         }
@@ -299,7 +301,7 @@ namespace Stubs.Hub
             if (filter.fromDate != null)
                 docs = docs.Where(d => d.Changed >= filter.fromDate.Value).ToList();
             if (filter.onlyAvailable)
-                docs = docs.Where(d => !d.Downloaded).ToList();
+                docs = docs.Where(d => !d.DownloadedBy.Contains(company)).ToList();
             if (filter.onlyExpired)
                 docs = docs.Where(d => d.Status == S.NoAnswer).ToList();
             return docs;
@@ -307,7 +309,7 @@ namespace Stubs.Hub
 
         public IEnumerable<Doc> Updates(string company, DateTime from, string statusName)
         {
-            return Visible(company).Where(d => d.Changed >= from && (string.IsNullOrEmpty(statusName) || d.Status.ToString() == statusName)).ToList();
+            return Visible(company).Where(d => d.Changed >= from && (string.IsNullOrEmpty(statusName) || Name(StatusFor(company, d)) == statusName)).ToList();
         }
 
         private Doc Incoming(string company, string hubId)
@@ -318,14 +320,13 @@ namespace Stubs.Hub
             return doc;
         }
 
-        /// <summary>A second confirmation is refused with code 406.</summary>
+        /// <summary>A company's second confirmation is refused with code 406.</summary>
         public void Confirm(string company, string hubId)
         {
             var doc = Incoming(company, hubId);
-            if (doc.Downloaded)
+            if (!doc.DownloadedBy.Add(company))
                 throw new HubFault("validation", "406", "Download già confermato");
-            doc.Downloaded = true;
-            if (doc.Status == S.AvailableOnHub)
+            if (doc.Status == S.AvailableOnHub && company == doc.Recipient)
                 Move(doc, S.ReceivedByRecipient);
         }
 
@@ -334,6 +335,10 @@ namespace Stubs.Hub
             var doc = Incoming(company, hubId);
             if (doc.Recipient != company)
                 throw new HubFault("validation", "403", "Solo il destinatario può accettare o rifiutare");
+            // The same outcome again is taken as done (the receiving phase sends it until it reads
+            // the new state); the other one is refused.
+            if (doc.Status == (accepted ? S.Accepted : S.Refuse))
+                return;
             if (doc.Status == S.Accepted || doc.Status == S.Refuse)
                 throw new HubFault("validation", "406", "Esito già inviato");
             Move(doc, accepted ? S.Accepted : S.Refuse);
@@ -345,12 +350,12 @@ namespace Stubs.Hub
         {
             var doc = Incoming(company, hubId);
             var entry = Companies.FirstOrDefault(c => c.Azienda.id == company);
-            if (entry == null || !entry.Accountants.Contains(accountantId))
+            // The accountant by registry id, VAT id or fiscal code.
+            var accountant = Companies.FirstOrDefault(c => c.Is(accountantId));
+            if (entry == null || accountant == null || !entry.Accountants.Contains(accountant.Azienda.id))
                 throw new HubFault("validation", "400", "Commercialista non associato all'azienda: " + accountantId);
-            if (!doc.SharedWith.Contains(accountantId))
-                doc.SharedWith.Add(accountantId);
-            // Shared, the document is available again until its download is confirmed.
-            doc.Downloaded = false;
+            if (!doc.SharedWith.Contains(accountant.Azienda.id))
+                doc.SharedWith.Add(accountant.Azienda.id);
         }
 
         private static void Move(Doc doc, S status)
@@ -359,12 +364,31 @@ namespace Stubs.Hub
             doc.Changed = DateTime.Now;
         }
 
-        public ZALVINIA.Hub.HubService.Document ToDocument(Doc d)
+        /// <summary>
+        /// The status a company sees: an SdI document delivered to a company on the hub is
+        /// AvailableOnHub to it, ReceivedByRecipient once it confirmed the download.
+        /// </summary>
+        private static S StatusFor(string company, Doc d)
         {
+            if (d.FlowType != (int)FlowType.SDI || d.Status != S.Delivered || d.Owner == company)
+                return d.Status;
+            return d.DownloadedBy.Contains(company) ? S.ReceivedByRecipient : S.AvailableOnHub;
+        }
+
+        /// <summary>A status by its own member: ToString may give an alias of the same value.</summary>
+        private static string Name(S status)
+        {
+            return typeof(S).GetFields(BindingFlags.Public | BindingFlags.Static).First(f => (S)f.GetValue(null) == status).Name;
+        }
+
+        /// <summary>The document as the company sees it.</summary>
+        public ZALVINIA.Hub.HubService.Document ToDocument(string company, Doc d)
+        {
+            var status = StatusFor(company, d);
             return new ZALVINIA.Hub.HubService.Document
             {
-                hubId = d.HubId, statusType = (int)d.Status, statusName = d.Status.ToString(), displayedStatusName = d.Status.ToString(),
-                description = d.Errors.Count > 0 ? d.Errors.Last().description : d.Status.ToString(),
+                hubId = d.HubId, statusType = (int)status, statusName = Name(status), displayedStatusName = Name(status),
+                description = d.Errors.Count > 0 ? d.Errors.Last().description : Name(status),
                 statusChangeDate = d.Changed, flowType = d.FlowType, flowTarget = d.Target,
                 issuedDate = d.IssueDate, number = d.Number, fileName = d.FileName, fileType = d.FileType, hubName = d.HubName,
                 externalIdentification = d.SdiId, senderId = d.SenderId, recipientId = d.RecipientId,

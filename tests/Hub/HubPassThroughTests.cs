@@ -25,7 +25,7 @@ namespace Tests.Hub
             fe = host.Client();
         }
 
-        static ServicesEndpoints Endpoints()
+        internal static ServicesEndpoints Endpoints()
         {
             string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
             return new ServicesEndpoints
@@ -104,11 +104,15 @@ namespace Tests.Hub
             var received = fe.ReceiveCompanyInvoices(Endpoints(), receiver, company).ReceivedInvoices.Where(r => r.HubId == first.HubId || r.HubId == second.HubId).ToList();
             Assert.Equal(2, received.Count);
             Assert.All(received, r => Assert.False(string.IsNullOrEmpty(r.KeySource)));
+            Assert.All(received, r => Assert.Equal((int)InvoiceStatus.Received, r.Status));
 
             var identity = new InvoiceIdentity { HubId = first.HubId };
             Assert.Contains("<Numero>20</Numero>", Encoding.UTF8.GetString(fe.DownloadReceivedFile(Endpoints(), receiver, identity).Content));
             fe.ConfirmDownloadReceivedFile(Endpoints(), receiver, identity);
             fe.ConfirmDownloadReceivedFile(Endpoints(), receiver, identity);
+            var ready = fe.ReceiveCompanyInvoices(Endpoints(), receiver, company).ReceivedInvoices.Single(r => r.HubId == first.HubId);
+            Assert.Equal((int)InvoiceStatus.Ready, ready.Status);
+            Assert.True(ready.Completed);
 
             fe.AcceptReceivedInvoice(Endpoints(), receiver, identity, "ok");
             fe.RejectReceivedInvoice(Endpoints(), receiver, new InvoiceIdentity { HubId = second.HubId }, "importo errato");

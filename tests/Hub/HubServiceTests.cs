@@ -7,6 +7,8 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using System.Xml.Linq;
+using QuanoTec.FE.CoreLibrary;
+using QuanoTec.FE.CoreLibrary.Albenix;
 using QuanoTec.FE.CoreLibrary.Model;
 using QuanoTec.FE.Enumerations;
 using QuanoTec.FE.WcfService;
@@ -192,35 +194,46 @@ namespace Tests.Hub
         }
     
         [Fact]
-        public void ReceivingPhase_StoresIncomingB2BInvoicesWithTheirFile_SendsTheAcceptance_AndSharesWithTheAccountant()
+        public void ReceivingPhase_StoresIncomingB2BInvoices_AndSendsConfirmedAcceptanceAndSharedRefusal()
         {
             fe.AddHubCredential(new HubCredential { CompanyCode = "BETA", ApplicationName = "TEST", Username = "beta", Password = "Segreto2", CompanyId = "C002" });
-            string hubId;
             string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
             var address = new ZALVINIA.Hub.Clients.ServicesAddress { AuthenticationServiceAddress = b + "auth", HubReadServiceAddress = b + "read", HubWriteServiceAddress = b + "write", MessageServiceAddress = b + "messages", SubjectServiceAddress = b + "registry" };
             using (var sender = new ZALVINIA.Hub.Clients.HubSenderClient(address))
             {
                 sender.Authenticate(new ZALVINIA.Hub.Model.Credential("alfa", "Segreto1"), "TEST");
-                var bundle = new ZALVINIA.Hub.Model.DocumentBundle { Flow = new ZALVINIA.Hub.Model.FlowFactory().Create(ZALVINIA.Hub.Model.FlowType.B2B), Transmitter = new ZALVINIA.Hub.Model.Transmitter("IT01234567890"), Sender = new ZALVINIA.Hub.Model.Sender("IT01234567890"), Recipient = new ZALVINIA.Hub.Model.Recipient("C002-000") };
-                bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), "B1") { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_B2B01.xml" }, Content = FatturaPA("B1") } });
-                hubId = sender.UploadDocumentBundle(bundle).DocumentsStates.Single().DocumentIdentity.HubId;
+                var hubIds = new[] { "B1", "B2" }.Select(number =>
+                {
+                    var bundle = new ZALVINIA.Hub.Model.DocumentBundle { Flow = new ZALVINIA.Hub.Model.FlowFactory().Create(ZALVINIA.Hub.Model.FlowType.B2B), Transmitter = new ZALVINIA.Hub.Model.Transmitter("IT01234567890"), Sender = new ZALVINIA.Hub.Model.Sender("IT01234567890"), Recipient = new ZALVINIA.Hub.Model.Recipient("C002-000") };
+                    bundle.AddDocument(new ZALVINIA.Hub.Model.Document(new DateTime(2024, 3, 5), number) { File = new ZALVINIA.Hub.Model.File { Metadata = new ZALVINIA.Hub.Model.FileMetadata { Type = ZALVINIA.Hub.Model.FileType.XML, Name = "IT01234567890_B2B0" + number + ".xml" }, Content = FatturaPA(number) } });
+                    return sender.UploadDocumentBundle(bundle).DocumentsStates.Single().DocumentIdentity.HubId;
+                }).ToArray();
 
                 RunPhase("receiving");
 
-                var id = (string)Sql("SELECT IncomingInvoice_Id FROM HubIncomingInvoiceB2BSet WHERE HubId = @p0", hubId);
-                Assert.NotNull(id);
-                Assert.Equal("BETA", (string)Sql("SELECT CompanyCode FROM IncomingInvoiceB2BSet WHERE Id = @p0", id));
-                Assert.Equal(FatturaPA("B1"), fe.RetrieveIncomingInvoiceB2BFile(id).Content);
+                var ids = hubIds.Select(hubId => (string)Sql("SELECT IncomingInvoice_Id FROM HubIncomingInvoiceB2BSet WHERE HubId = @p0", hubId)).ToArray();
+                Assert.Equal("BETA", (string)Sql("SELECT CompanyCode FROM IncomingInvoiceB2BSet WHERE Id = @p0", ids[0]));
+                Assert.Equal(FatturaPA("B1"), fe.RetrieveIncomingInvoiceB2BFile(ids[0]).Content);
 
-                fe.AcceptIncomingInvoiceB2B(id, "ok");
-                fe.ShareIncomingInvoiceB2BWithAccountant(id, "S001");
+                // Downloads confirmed on the hub first; then the first is accepted, the second
+                // shared (by the VAT id the registry gives) and then refused.
+                var beta = fe.Authenticate(HubPassThroughTests.Endpoints(), new Credential { UserName = "beta", Password = "Segreto2" }, "TEST", null);
+                foreach (var hubId in hubIds)
+                    fe.ConfirmDownloadReceivedFile(HubPassThroughTests.Endpoints(), beta, new InvoiceIdentity { HubId = hubId });
+                fe.AcceptIncomingInvoiceB2B(ids[0], "ok");
+                fe.ShareIncomingInvoiceB2BWithAccountant(ids[1], fe.RetrieveB2BSignedUpAccountants("BETA", "TEST").Single().VatTaxId);
                 RunPhase("receiving");
-                Assert.Equal(ZALVINIA.Hub.Model.DocumentFlowStatusType.Accepted, sender.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubId)).StatusType);
-                Assert.Equal(true, Sql("SELECT SharedWithAccountant FROM IncomingInvoiceB2BSet WHERE Id = @p0", id));
+                fe.RejectIncomingInvoiceB2B(ids[1], "importo errato");
+                RunPhase("receiving");
+
+                Assert.Equal(ZALVINIA.Hub.Model.DocumentFlowStatusType.Accepted, sender.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubIds[0])).StatusType);
+                Assert.Equal(ZALVINIA.Hub.Model.DocumentFlowStatusType.Refuse, sender.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubIds[1])).StatusType);
+                Assert.Equal(true, Sql("SELECT SharedWithAccountant FROM IncomingInvoiceB2BSet WHERE Id = @p0", ids[1]));
+                Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM RepetitiveErrorSet WHERE DocumentId IN (@p0, @p1)", ids[0], ids[1])));
                 using (var accountant = new ZALVINIA.Hub.Clients.HubReceiverClient(address))
                 {
                     accountant.Authenticate(new ZALVINIA.Hub.Model.Credential("gamma", "Segreto3"), "TEST");
-                    Assert.Equal(hubId, accountant.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubId)).DocumentIdentity.HubId);
+                    Assert.Equal(hubIds[1], accountant.GetDocumentState(new ZALVINIA.Hub.Model.DocumentIdentity(hubIds[1])).DocumentIdentity.HubId);
                 }
             }
         }
