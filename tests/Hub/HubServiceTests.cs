@@ -60,6 +60,7 @@ namespace Tests.Hub
 
             var settings = Service.RetrieveSettings();
             settings.SendingServiceTypeB2B = (int)SendingServiceType.Hub;
+            settings.SendingServiceTypePA = (int)SendingServiceType.Hub;
             Service.UpdateSettings(settings);
             string hub = "http://127.0.0.1:" + HubClientTests.Port + "/";
             Service.AddHubSettings(new HubSettings { HubReadServiceAddress = hub + "read", HubWriteServiceAddress = hub + "write", AuthenticationServiceAddress = hub + "auth", MessageServiceAddress = hub + "messages", SubjectServiceAddress = hub + "registry" });
@@ -95,12 +96,12 @@ namespace Tests.Hub
             }
         }
 
-        static byte[] FatturaPA(string number)
+        static byte[] FatturaPA(string number, bool withRecipientCode = true)
         {
             return System.Text.Encoding.UTF8.GetBytes(
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?><p:FatturaElettronica versione=\"FPR12\" xmlns:p=\"http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2\">" +
                 "<FatturaElettronicaHeader><DatiTrasmissione><IdTrasmittente><IdPaese>IT</IdPaese><IdCodice>01234567890</IdCodice></IdTrasmittente><ProgressivoInvio>" + number +
-                "</ProgressivoInvio><FormatoTrasmissione>FPR12</FormatoTrasmissione><CodiceDestinatario>ABC1234</CodiceDestinatario></DatiTrasmissione>" +
+                "</ProgressivoInvio><FormatoTrasmissione>FPR12</FormatoTrasmissione>" + (withRecipientCode ? "<CodiceDestinatario>ABC1234</CodiceDestinatario>" : "") + "</DatiTrasmissione>" +
                 "<CedentePrestatore><DatiAnagrafici><IdFiscaleIVA><IdPaese>IT</IdPaese><IdCodice>01234567890</IdCodice></IdFiscaleIVA></DatiAnagrafici></CedentePrestatore></FatturaElettronicaHeader>" +
                 "<FatturaElettronicaBody><DatiGenerali><DatiGeneraliDocumento><TipoDocumento>TD01</TipoDocumento><Divisa>EUR</Divisa><Data>2024-03-05</Data><Numero>" + number +
                 "</Numero></DatiGeneraliDocumento></DatiGenerali></FatturaElettronicaBody></p:FatturaElettronica>");
@@ -157,6 +158,28 @@ namespace Tests.Hub
 
             fe.SynchronizeInvoiceState("HUB-3");
             Assert.Contains(fe.RetrieveSendingSdIResults("HUB-3"), r => r.FileName.Contains("_RC_"));
+        }
+
+        [Fact]
+        public void HubPAInvoices_AreDelivered_OrRejectedBySdIWithoutRecipientCode()
+        {
+            foreach (var id in new[] { "HUB-PA1", "HUB-PA2" })
+                fe.AddInvoice(new Invoice(DocumentType.InvoicePA, id)
+                {
+                    CompanyCode = Company, XmlInvoicePA = FatturaPA(id, id == "HUB-PA1"), XmlInvoicePAFileName = "IT01234567890_" + id.Substring(4) + ".xml", RecipientId = "UFABCD"
+                });
+
+            fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = Company, Send = true });
+            Thread.Sleep(2000);
+
+            fe.SynchronizeInvoiceState("HUB-PA1");
+            fe.SynchronizeInvoiceState("HUB-PA2");
+            var delivered = fe.RetrieveInvoiceState("HUB-PA1");
+            Assert.Equal(InvoicePASendingState.Delivered, delivered.SendingState);
+            Assert.Equal("Delivered", delivered.HubInvoice.StatusName);
+            var rejected = fe.RetrieveInvoiceState("HUB-PA2");
+            Assert.Equal(InvoicePASendingState.Rejected, rejected.SendingState);
+            Assert.Equal("RejectedBySdI", rejected.HubInvoice.StatusName);
         }
 
         [Fact]

@@ -142,8 +142,8 @@ namespace QuanoTec.FE.Enumerations
         PEC                                                 = 3,
         SDI                                                 = 4,
         Store                                               = 5,
-        // HubInvoice.SendingMode of a document made available to the recipient on the hub.
-        HubWith                                             = AvailableOnHub
+        // HubInvoice.SendingMode of a document the hub sends with SdI, whose states are SdI states.
+        HubWith                                             = SDI
     }
 
     public enum SendingServiceType
