@@ -1746,9 +1746,8 @@ namespace EdmsDocumentArchive
                 {
                     // No transaction GUID, not the main attachment, overwrite of a same-named file
                     // on, and the FE, signing and conservation flags all true.
-                    UpLoadAllegato(keyUnique, xmlAllegato, attachFileName, null, false, true, ref outMessage, Utente,
+                    return UpLoadAllegato(keyUnique, xmlAllegato, attachFileName, null, false, true, ref outMessage, Utente,
                         Pwd, PIva, true, true, true);
-                    return true;
                 }
 
                 if (UpLoadDocumento(keyUnique, xmlDocument, ref outMessage, Utente, Pwd, PIva))
