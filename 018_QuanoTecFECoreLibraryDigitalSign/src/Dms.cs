@@ -38,7 +38,7 @@ namespace QuanoTec.FE.CoreLibrary.DigitalSigning
             // The service URL is set once per instance, before the first call to the service.
             this.InitializeUrl();
 
-            this.dataTransfer.FattElet_AddInvoicePA(invoice.XmlDocDms, invoice.XmlInvoicePA, invoice.XmlInvoicePAFileName, invoice.CompanyVatNumber);
+            this.dataTransfer.FattElet_AddInvoicePA(invoice.XmlDocDms, invoice.GetDecryptedFileContent(), invoice.XmlInvoicePAFileName, invoice.CompanyVatNumber);
         }
 
         /// <summary>

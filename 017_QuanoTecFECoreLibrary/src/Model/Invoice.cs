@@ -569,9 +569,8 @@ namespace QuanoTec.FE.CoreLibrary.Model
             else
                 invoiceContent = this.XmlInvoicePA;
 
-            // Content is always passed through decryption, so it must carry the encryption marker
-            // here.
-            invoiceContent = this.DecryptFileContent(invoiceContent);
+            if (invoiceContent.StartsWith(Encoding.UTF8.GetBytes(Invoice.EncryptionIdentifierCode)))
+                invoiceContent = this.DecryptFileContent(invoiceContent);
             XmlFatturaPA xmlFatturaPA = new XmlFatturaPA(invoiceContent);
             File file = xmlFatturaPA.ExtractPdfAttachment();
             invoiceFile = new InvoiceFile(file);

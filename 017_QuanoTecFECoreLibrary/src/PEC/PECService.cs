@@ -34,14 +34,16 @@ namespace QuanoTec.FE.CoreLibrary.PEC
             }
             settings.Validate();
 
-            // The sending carries the signed file when there is one, else the invoice file.
+            // The sending carries the signed file when there is one, else the invoice file, mailed
+            // decrypted when it is stored encrypted.
             var sending = invoice.CreateSending();
             using (var message = new MailMessage(settings.SenderEMail, settings.RecipientEMail))
             using (var client = new SmtpClient(settings.SMTPServer, settings.SMTPServerPort))
             {
                 message.Subject = "Invio fattura " + sending.XmlInvoicePAFileName;
                 message.Body = "Fattura elettronica " + sending.XmlInvoicePAFileName + " trasmessa al Sistema di Interscambio.";
-                message.Attachments.Add(new Attachment(new MemoryStream(sending.XmlInvoicePA), sending.XmlInvoicePAFileName));
+                var content = string.IsNullOrEmpty(invoice.SignedXmlInvoicePAFileName) ? invoice.GetDecryptedFileContent() : sending.XmlInvoicePA;
+                message.Attachments.Add(new Attachment(new MemoryStream(content), sending.XmlInvoicePAFileName));
                 // System.Net.Mail secures the connection only by STARTTLS; UseImplicitSSL cannot be
                 // honoured by it.
                 client.EnableSsl = settings.EnableSSL;

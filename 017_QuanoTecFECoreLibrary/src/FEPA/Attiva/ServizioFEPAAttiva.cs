@@ -366,7 +366,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
     {
       var result = new QuanoTec.FE.CoreLibrary.FEPA.Attiva.FileTransfer.UploadFEInputDC
       {
-        File = invoice.XmlInvoicePA,
+        File = invoice.GetDecryptedFileContent(),
         UserAnnotation = string.Empty,
         UserFileName = invoice.XmlInvoicePAFileName
       };
