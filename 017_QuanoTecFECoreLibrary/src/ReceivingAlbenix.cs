@@ -58,9 +58,8 @@ namespace QuanoTec.FE.CoreLibrary
             log = LogFactory.CreateFELog();
             using (log)
             {
-                // If an exception escapes a step, for example from a query or from creating the
-                // service outside the per-invoice try blocks, Execute stops and the remaining
-                // steps do not run.
+                // If an exception escapes a step, for example from a query, Execute stops and the
+                // remaining steps do not run.
                 UpdateKeySource();
                 UpdateReceivedIncomingInvoicesState();
                 ReceiveIncomingInvoices();
@@ -135,7 +134,6 @@ namespace QuanoTec.FE.CoreLibrary
                 // Taken once before any hub call, so the date stored at the end is the start of
                 // this run, not its end.
                 DateTime receiveDate = DateTime.Now;
-                InitializeReceivingInvoiceService();
                 // Each credential is one company, handled in its own try, so one company failing
                 // does not stop the others.
                 IEnumerable<HubCredential> hubCredentials = dbContext.RetrieveAllHubCredentials();
@@ -144,6 +142,7 @@ namespace QuanoTec.FE.CoreLibrary
                     try
                     {
                         companyCode = hubCredential.CompanyCode;
+                        InitializeReceivingInvoiceService();
                         IEnumerable<IncomingInvoiceB2B> invoices = receivingInvoiceService.ReceiveIncomingInvoices(companyCode, hubCredential.ApplicationName);
                         // Counts every invoice the hub returned, including ones already archived;
                         // archived counts only the new ones stored below.
