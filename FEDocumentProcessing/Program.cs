@@ -24,7 +24,10 @@ namespace QuanoTec.FE.CoreLibrary
             {
                 var phases = new List<IPhase>();
                 if (option.Sending())
+                {
+                    phases.Add(new Signing(option.DocumentIds));
                     phases.Add(new Sending(option.DocumentIds));
+                }
                 if (option.Receiving())
                 {
                     phases.Add(new ReceivingAlbenix());
