@@ -15,8 +15,8 @@ namespace Tests.Fepa
 {
     /// <summary>
     /// One FE installation for the FEPA and PEC tests: the FE database on the SQL Server stand-in,
-    /// the SMTP and FEPA stand-ins, and a copy of the service folder (019 host and FEDocumentProcessing)
-    /// whose settings point at them.
+    /// the SMTP, FEPA and archive stand-ins, and a copy of the service folder (019 host and
+    /// FEDocumentProcessing) whose settings point at them.
     /// </summary>
     public static class FepaRun
     {
@@ -68,10 +68,7 @@ namespace Tests.Fepa
             Service.UpdateSettings(settings);
             fepaPort = fepa;
             SetFepaLogin(0);
-            // The receiving run starts with the hub phase, which needs the hub settings (no hub
-            // credential here, so it has nothing to do).
-            var hub = "http://127.0.0.1:" + fepa + "/hub";
-            Service.AddHubSettings(new HubSettings { HubReadServiceAddress = hub, HubWriteServiceAddress = hub, AuthenticationServiceAddress = hub, MessageServiceAddress = hub, SubjectServiceAddress = hub });
+            Service.AddDmsSettings(new DmsSettings { WebServiceUrl = Tests.Archive.ArchiveStandIn.Address + "/edocistances.asmx" });
             Service.AddFEPACredential(new FEPACredential { CompanyCode = Company, Username = User, Password = Password });
             Service.AddPECSettings(new PECSettings
             {
@@ -85,6 +82,13 @@ namespace Tests.Fepa
         {
             try { host.Kill(); } catch (InvalidOperationException) { }
             try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>The hub settings SynchronizeDocuments needs (no hub credential here, so it has no hub to call).</summary>
+        public static void AddHubSettings()
+        {
+            var hub = "http://127.0.0.1:" + fepaPort + "/hub";
+            Service.AddHubSettings(new HubSettings { HubReadServiceAddress = hub, HubWriteServiceAddress = hub, AuthenticationServiceAddress = hub, MessageServiceAddress = hub, SubjectServiceAddress = hub });
         }
 
         /// <summary>FEPA settings of the stand-in, with login 0 = basic, 1 = digest.</summary>
@@ -120,11 +124,12 @@ namespace Tests.Fepa
                 "</DatiGeneraliDocumento></DatiGenerali></FatturaElettronicaBody></p:FatturaElettronica>");
         }
 
-        public static Invoice AddInvoice(string id, QuanoTec.FE.Enumerations.DocumentType documentType, string fileName, string number, string company = Company)
+        public static Invoice AddInvoice(string id, QuanoTec.FE.Enumerations.DocumentType documentType, string fileName, string number, string company = Company, string vatNumber = null, string xmlDocDms = null)
         {
             var invoice = new Invoice(documentType, id)
             {
                 CompanyCode = company, XmlInvoicePA = FatturaPA(number, "2024-03-05"), XmlInvoicePAFileName = fileName,
+                CompanyVatNumber = vatNumber, XmlDocDms = xmlDocDms,
             };
             Service.AddInvoice(invoice);
             return invoice;

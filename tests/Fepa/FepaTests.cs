@@ -2,10 +2,12 @@ using System;
 using System.IO;
 using File = System.IO.File;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using QuanoTec.FE.CoreLibrary.Model;
 using QuanoTec.FE.Enumerations;
 using QuanoTec.FE.WcfService;
+using Tests.Archive;
 using Xunit;
 
 namespace Tests.Fepa
@@ -29,7 +31,7 @@ namespace Tests.Fepa
         {
             FepaRun.AddInvoice("PA-1", DocumentType.InvoicePA, "IT01234567890_PA001.xml", "PA1");
             FepaRun.AddInvoice("PEC-1", DocumentType.InvoiceB2B, "IT01234567890_PE001.xml", "PE1");
-            // Nothing signs invoices here: the PEC invoice is put in the signed state a signer leaves.
+            // The PEC invoice is put in the state the signing step leaves (signing: next tests).
             FepaRun.Sql("UPDATE InvoicePASet SET State = 11 WHERE Id = @p0", "PEC-1");
 
             FepaRun.RunPhase("sending");
@@ -51,6 +53,7 @@ namespace Tests.Fepa
             FepaRun.RunPhase("sending");
             // The run itself may already have seen the delivery when it took longer than the delay.
             Thread.Sleep(FepaRun.SdIDelay);
+            FepaRun.AddHubSettings();
 
             fe.SynchronizeDocuments(new SynchronizeDocumentsParameters { CompanyCode = FepaRun.Company });
 
@@ -106,6 +109,8 @@ namespace Tests.Fepa
         [Fact]
         public void ReceivingPhaseStoresIncomingInvoicesAndSendsTheCustomerOutcomes()
         {
+            // An installation with FEPA and no hub.
+            FepaRun.Sql("DELETE FROM HubSettingsSet");
             var incoming = Directory.CreateDirectory(Path.Combine(FepaRun.Fepa, "incoming", FepaRun.User)).FullName;
             File.WriteAllBytes(Path.Combine(incoming, "IT09876543210_R0001.xml"), FepaRun.FatturaPA("R1", "2024-04-01"));
             File.WriteAllBytes(Path.Combine(incoming, "IT09876543210_R0002.xml"), FepaRun.FatturaPA("R2", "2024-04-02"));
@@ -131,6 +136,51 @@ namespace Tests.Fepa
             var notices = Directory.GetFiles(Path.Combine(FepaRun.Fepa, "notices", FepaRun.User)).Select(File.ReadAllText).ToList();
             Assert.Contains(notices, n => n.Contains("<Esito>EC01</Esito>") && n.Contains(r1.SdIId));
             Assert.Contains(notices, n => n.Contains("<Esito>EC02</Esito>") && n.Contains("Importo errato"));
+        }
+
+        [Fact]
+        public void SendingRunsSignPecInvoicesThroughTheArchiveAndThenMailThem()
+        {
+            var ids = new[] { "PEC-S1", "PEC-S2" };
+            foreach (var id in ids)
+                FepaRun.AddInvoice(id, DocumentType.InvoiceB2B, "IT01234567890_" + id + ".xml", id, vatNumber: ArchiveStandIn.Vat, xmlDocDms: ArchiveStandIn.Doc(id));
+
+            FepaRun.RunPhase("sending");
+            Assert.All(ids, id => Assert.Equal(InvoicePAProcessingState.SigningInProgress, fe.RetrieveInvoiceState(id).ProcessingState));
+            FepaRun.RunPhase("sending");
+
+            var mails = Directory.GetFiles(FepaRun.Mail).Select(File.ReadAllText).ToList();
+            foreach (var id in ids)
+            {
+                Assert.Equal(InvoicePAProcessingState.SentToSdI, fe.RetrieveInvoiceState(id).ProcessingState);
+                Assert.Single(mails, m => m.Contains("filename=" + fe.RetrieveInvoiceSignedFile(id).Name));
+            }
+        }
+
+        [Fact]
+        public void AnUnlicensedVatNumberLeavesThePecInvoiceUnsignedWithTheArchiveRefusal()
+        {
+            FepaRun.AddInvoice("PEC-U", DocumentType.InvoiceB2B, "IT09999999999_PU001.xml", "PU1", vatNumber: "99999999999");
+
+            FepaRun.RunPhase("sending");
+
+            var state = fe.RetrieveInvoiceState("PEC-U");
+            Assert.Equal(InvoicePAProcessingState.ToSign, state.ProcessingState);
+            Assert.Contains(state.LogInfoSet, l => l.Description.Contains("LICENCE_NOT_VALID"));
+        }
+
+        [Fact]
+        public void ThePdfOfAPlainInvoiceIsTheOneItEmbeds()
+        {
+            var pdf = Encoding.ASCII.GetBytes("%PDF-1.4 fattura PD1");
+            var xml = Encoding.UTF8.GetString(FepaRun.FatturaPA("PD1", "2024-03-05")).Replace("</FatturaElettronicaBody>", "<Allegati><NomeAttachment>PD1.pdf</NomeAttachment><FormatoAttachment>PDF</FormatoAttachment>" +
+                "<DescrizioneAttachment>#File PDF generato ed allegato in automatico#</DescrizioneAttachment><Attachment>" + Convert.ToBase64String(pdf) + "</Attachment></Allegati></FatturaElettronicaBody>");
+            fe.AddInvoice(new Invoice(DocumentType.InvoicePA, "PDF-1") { CompanyCode = FepaRun.Company, XmlInvoicePA = Encoding.UTF8.GetBytes(xml), XmlInvoicePAFileName = "IT01234567890_PD001.xml" });
+
+            var file = fe.RetrieveInvoicePdfFile("PDF-1");
+
+            Assert.Equal("PD1.pdf", file.Name);
+            Assert.Equal(pdf, file.Content);
         }
     }
 }
