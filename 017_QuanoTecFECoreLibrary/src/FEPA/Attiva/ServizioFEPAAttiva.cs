@@ -45,7 +45,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
         TranslateUploadFEOutputDCToInvoicePA(invoice, fatturaFepa);
         // The state changes only after the upload and the local translation have both succeeded. A
         // fault leaves the previous state untouched.
-        invoice.State = (int)DocumentState.LoadBySystem;
+        invoice.State = DocumentState.LoadBySystem;
       }
 
       catch (FaultException dex)
@@ -109,7 +109,7 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
           sending.FEPAFatturaPA.NumeroFattura = fatturaPAState.Numero;
           // The state is set to LoadBySystem whatever the remote status is. UpdateDocumentState
           // advances it from there.
-          invoice.State = (int)DocumentState.LoadBySystem;
+          invoice.State = DocumentState.LoadBySystem;
         }
         else
         {
@@ -427,12 +427,12 @@ namespace QuanoTec.FE.CoreLibrary.FEPA.Attiva
         // the merged results reach an end state.
         if (sending.FEPAFatturaPA.IsSentToSdI())
         {
-          invoice.State = (int)DocumentState.SendingBySystem;
+          invoice.State = DocumentState.SendingBySystem;
         }
         UpdateSdIResults(sending, infoFEDC);
         if (sending.UpdateSendingState() && sending.HasEndState())
         {
-          invoice.State = (int)DocumentState.Sent;
+          invoice.State = DocumentState.Sent;
         }
         return true;
       }
