@@ -60,7 +60,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
         public DateTime LastChangeDate { get; set; }
 
         /// <summary>
-        /// Getter only, so the list set by the constructor is the one exposed.
+        /// Set only by the class (and by deserialization), so the list set by the constructor is the one exposed.
         /// </summary>
         [DataMember]
         public IEnumerable<HubOffice> LinkedOffices
