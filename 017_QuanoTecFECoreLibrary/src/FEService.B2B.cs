@@ -35,7 +35,7 @@ namespace QuanoTec.FE.CoreLibrary {
         }
 
         public IEnumerable<IncomingInvoiceB2B> RetrieveAllIncomingInvoicesB2B(IncomingInvoiceB2BFilterCriteria filterCriteria) {
-            string source = "Recupera fatture B2B in arrivo";
+            source = "Recupera fatture B2B in arrivo";
             using (FEDbContext context = new FEDbContext()) {
                 try {
                     return context.RetrieveAllIncomingInvoicesB2B(filterCriteria);
@@ -126,7 +126,7 @@ namespace QuanoTec.FE.CoreLibrary {
         /// with hub credentials when none is given) and stores them with their file.
         /// </summary>
         public void ReceiveIncomingInvoices(IncomingInvoiceB2BFilterCriteria filterCriteria) {
-            string source = "Acquisizione fatture B2B in arrivo";
+            source = "Acquisizione fatture B2B in arrivo";
             using (FEDbContext context = new FEDbContext()) {
                 try {
                     using (var receivingService = new AlbenixReceivingInvoiceService()) {
