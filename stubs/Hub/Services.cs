@@ -49,14 +49,8 @@ namespace Stubs.Hub
         {
             this.store = store;
 
-            On<health, healthResponse>(B2B, "health_request", r => new healthResponse { health_response = "OK" });
-            On<A.health, A.healthResponse>(Auth, "health_request", r => new A.healthResponse { health_response = "OK" });
-            On<M.health, M.healthResponse>(Msg, "health_request", r => new M.healthResponse { health_response = "OK" });
-            On<R.health, R.healthResponse>(Reg, "health_request", r => new R.healthResponse { health_response = "OK" });
-
             On<A.getNonce, A.getNonceResponse>(Auth, "getNonce_request", r => new A.getNonceResponse { nonce = store.Nonce(r.id) });
             On<A.verifyDigest, A.verifyDigestResponse>(Auth, "verifyDigest_request", r => new A.verifyDigestResponse { token = store.VerifyDigest(r.id, r.digest) });
-            On<A.verifyToken, A.verifyTokenResponse>(Auth, "verifyToken_request", r => new A.verifyTokenResponse { valid = store.CompanyOf(r.token) != null });
 
             On<uploadFiles, uploadFilesResponse>(B2B, "uploadFiles_request", r => new uploadFilesResponse
             {
