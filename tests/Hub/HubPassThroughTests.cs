@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
@@ -10,6 +11,7 @@ using QuanoTec.FE.Enumerations;
 using QuanoTec.FE.WcfService;
 using Tests.FE;
 using Xunit;
+using File = System.IO.File;
 
 namespace Tests.Hub
 {
@@ -18,7 +20,24 @@ namespace Tests.Hub
     /// </summary>
     public class HubPassThroughTests : IClassFixture<FEHost>
     {
+        /// <summary>The hub stand-in of the hub tests (states move every 0.3 s).</summary>
+        internal static readonly int Port = Stubs.Start("Hub", CreateData(), "0.3");
+
         readonly IFEInvoicePAService fe;
+
+        static string CreateData()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "hub-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "users.txt"), new[] { "alfa;Segreto1;C001", "beta;Segreto2;C002", "gamma;Segreto3;S001" });
+            File.WriteAllLines(Path.Combine(dir, "companies.txt"), new[]
+            {
+                "C001;IT01234567890;01234567890;Alfa Srl;Azienda;Milano;S001",
+                "C002;IT09876543210;09876543210;Beta Spa;Azienda;Roma;S001",
+                "S001;IT05555555555;05555555555;Studio Gamma;Commercialista;Milano;"
+            });
+            return dir;
+        }
 
         public HubPassThroughTests(FEHost host)
         {
@@ -27,7 +46,7 @@ namespace Tests.Hub
 
         static ServicesEndpoints Endpoints()
         {
-            string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            string b = "http://127.0.0.1:" + Port + "/";
             return new ServicesEndpoints
             {
                 AuthenticationServiceEndpoint = b + "auth", ReadServiceEndpoint = b + "read", WriteServiceEndpoint = b + "write",
@@ -40,13 +59,13 @@ namespace Tests.Hub
             return fe.Authenticate(Endpoints(), new Credential { UserName = user, Password = password }, "TEST", null);
         }
 
-        UploadInvoiceResult Upload(Account account, string number, string recipientId)
+        UploadInvoiceResult Upload(Account account, string number, string recipientId, string fileName = null)
         {
             var invoice = new Invoice
             {
                 Id = Guid.NewGuid().ToString(), DocumentType = 2, TransmitterId = "IT01234567890", SenderId = "IT01234567890",
                 RecipientId = recipientId, InvoiceDate = DateTime.Today, InvoiceNumber = number,
-                XmlInvoicePAFileName = "IT01234567890_" + Guid.NewGuid().ToString("N").Substring(0, 5) + ".xml",
+                XmlInvoicePAFileName = fileName ?? "IT01234567890_" + Guid.NewGuid().ToString("N").Substring(0, 5) + ".xml",
                 XmlInvoicePA = Encoding.UTF8.GetBytes("<FatturaElettronica><CodiceDestinatario>ABC1234</CodiceDestinatario><Numero>" + number + "</Numero></FatturaElettronica>")
             };
             return fe.UploadInvoice(Endpoints(), account, invoice);
@@ -89,6 +108,15 @@ namespace Tests.Hub
             var result = fe.DownloadSendingSdIResults(Endpoints(), account, identity).Single();
             Assert.Contains("_RC_", result.FileName);
             Assert.Equal((int)SendingResultType.DeliveryNotification, result.ResultType);
+        }
+
+        [Fact]
+        public void AFileAlreadyUploaded_IsRefusedByTheHub()
+        {
+            var account = SignIn("alfa", "Segreto1");
+            string name = "IT01234567890_" + Guid.NewGuid().ToString("N").Substring(0, 5) + ".xml";
+            Upload(account, "11", "ABC1234", name);
+            Assert.Contains("File già caricato: " + name, Assert.ThrowsAny<FaultException>(() => Upload(account, "11", "ABC1234", name)).Message);
         }
 
         [Fact]

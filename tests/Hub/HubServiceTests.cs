@@ -59,7 +59,7 @@ namespace Tests.Hub
             var settings = Service.RetrieveSettings();
             settings.SendingServiceTypeB2B = (int)SendingServiceType.Hub;
             Service.UpdateSettings(settings);
-            string hub = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            string hub = "http://127.0.0.1:" + HubPassThroughTests.Port + "/";
             Service.AddHubSettings(new HubSettings { HubReadServiceAddress = hub + "read", HubWriteServiceAddress = hub + "write", AuthenticationServiceAddress = hub + "auth", MessageServiceAddress = hub + "messages", SubjectServiceAddress = hub + "registry" });
             Service.AddHubCredential(new HubCredential { CompanyCode = Company, ApplicationName = "TEST", Username = "alfa", Password = "Segreto1", CompanyId = "C001" });
         }
@@ -161,7 +161,7 @@ namespace Tests.Hub
         public void AnInvoiceTheHubAlreadyHolds_GetsItsSendingRebuiltFromTheHub()
         {
             string hubId;
-            string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            string b = "http://127.0.0.1:" + HubPassThroughTests.Port + "/";
             var address = new ZALVINIA.Hub.Clients.ServicesAddress { AuthenticationServiceAddress = b + "auth", HubReadServiceAddress = b + "read", HubWriteServiceAddress = b + "write", MessageServiceAddress = b + "messages", SubjectServiceAddress = b + "registry" };
             using (var sender = new ZALVINIA.Hub.Clients.HubSenderClient(address))
             {
@@ -196,7 +196,7 @@ namespace Tests.Hub
         {
             fe.AddHubCredential(new HubCredential { CompanyCode = "BETA", ApplicationName = "TEST", Username = "beta", Password = "Segreto2", CompanyId = "C002" });
             string hubId;
-            string b = "http://127.0.0.1:" + HubClientTests.Port + "/";
+            string b = "http://127.0.0.1:" + HubPassThroughTests.Port + "/";
             var address = new ZALVINIA.Hub.Clients.ServicesAddress { AuthenticationServiceAddress = b + "auth", HubReadServiceAddress = b + "read", HubWriteServiceAddress = b + "write", MessageServiceAddress = b + "messages", SubjectServiceAddress = b + "registry" };
             using (var sender = new ZALVINIA.Hub.Clients.HubSenderClient(address))
             {
