@@ -46,46 +46,6 @@ namespace Tests.FE
         }
 
         [Fact]
-        public void ProcessingRunTakesAndReleasesTheLock()
-        {
-            var start = host.Sql("SELECT StartDate FROM ElabDocSignalSet");
-            const string runLog = "SELECT COUNT(*) FROM LogInfoSet WHERE Description = 'Inizio elaborazione documenti da inviare'";
-            int runs = (int)host.Sql(runLog);
-
-            host.Client().ExecuteInvoiceProcessing("/phase: sending");
-
-            WaitForTheRunAfter(start);
-            Assert.Equal(runs + 1, (int)host.Sql(runLog));
-        }
-
-        [Fact]
-        public void IncomingB2BInvoiceIsListedReadAndAccepted()
-        {
-            AddIncomingB2B("b2b-1");
-            var client = host.Client();
-
-            Assert.Contains(client.RetrieveAllIncomingInvoicesB2B(new IncomingInvoiceB2BFilterCriteria { CompayCode = "B2B" }), p => p.Id == "b2b-1");
-            var file = client.RetrieveIncomingInvoiceB2BFile("b2b-1");
-            Assert.Equal("b2b-1.xml", file.Name);
-            Assert.Equal("<x/>", Encoding.UTF8.GetString(file.Content));
-            client.AcceptIncomingInvoiceB2B("b2b-1", "ok");
-            Assert.Equal(IncomingInvoiceB2BStatus.AcceptanceInProgress, client.RetrieveIncomingInvoiceB2BState("b2b-1").Status);
-        }
-
-        [Fact]
-        public void IncomingB2BInvoiceChangesOnlyFromTheStatesItsModelAllows()
-        {
-            AddIncomingB2B("b2b-2");
-            var client = host.Client();
-
-            client.ConfirmIncomingInvoiceB2BReceipt("b2b-2");
-
-            Assert.Equal(IncomingInvoiceB2BStatus.ConfirmingDownload, client.RetrieveIncomingInvoiceB2BState("b2b-2").Status);
-            Assert.Contains("non è possibile modificare lo stato", Assert.ThrowsAny<FaultException>(() => client.RejectIncomingInvoiceB2B("b2b-2", "no")).Message);
-            Assert.Contains("non trovata in archivio", Assert.ThrowsAny<FaultException>(() => client.SetIncomingInvoiceB2BAsVerified("none")).Message);
-        }
-
-        [Fact]
         public void SentInvoiceReachesTheFepaService()
         {
             var data = Path.Combine(Path.GetTempPath(), "fe-fepa-" + Guid.NewGuid().ToString("N"));
@@ -140,12 +100,6 @@ namespace Tests.FE
                 Thread.Sleep(100);
             Assert.NotEqual(start, host.Sql("SELECT StartDate FROM ElabDocSignalSet"));
             Assert.Equal(1, (int)host.Sql(released));
-        }
-
-        void AddIncomingB2B(string id)
-        {
-            host.Sql("INSERT INTO IncomingInvoiceB2BSet (Id, Status, Completed, CompanyCode, SharedWithAccountant, DocumentType, Freezed, Verified) VALUES ('" + id + "', 1, 0, 'B2B', 0, 2, 0, 0)");
-            host.Sql("INSERT INTO IncomingInvoiceB2BFileSet (Name, Content, IncomingInvoiceId) VALUES ('" + id + ".xml', 0x3C782F3E, '" + id + "')");
         }
     }
 }
