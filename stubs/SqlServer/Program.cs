@@ -19,7 +19,6 @@ namespace SqlServer
 {
     static class Program
     {
-        public const string Version = "16.0.4218.0";
         public static string User, Password;
 
         static int Main(string[] args)
@@ -68,7 +67,7 @@ namespace SqlServer
         /// <summary>Runs a T-SQL script batch by batch (GO lines separate them) on master.</summary>
         static bool RunScript(string path)
         {
-            using (var engine = new Engine { User = User })
+            using (var engine = new Engine())
             {
                 engine.Use("master");
                 foreach (var batch in Regex.Split(File.ReadAllText(path), @"^\s*GO\s*(?:--.*)?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))

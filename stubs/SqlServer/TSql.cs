@@ -1,10 +1,10 @@
 /*
  * SQL Server stand-in, part 2: T-SQL in front of SQLite (replaces SQL Server's language layer).
  * Tokenizes a batch, splits it into statements (T-SQL needs no semicolons), and rewrites each only
- * as far as SQLite needs: TOP / OFFSET-FETCH to LIMIT, INSERT without INTO, DELETE without FROM,
- * dbo. and three-part names, N'..', (max), IDENTITY, string + to ||, CAST/CONVERT, ISNULL,
- * DATEADD/DATEDIFF parts, @@ROWCOUNT / SCOPE_IDENTITY, sys.databases. It also tells the SQL Server
- * type of each select-list item that is a CAST, a CONVERT or a function of known type.
+ * as far as SQLite needs: TOP to LIMIT, INSERT without INTO, DELETE without FROM, UPDATE ... FROM
+ * joins, dbo. and three-part names, N'..', (max), string + to ||, CAST, ISNULL, the DATEADD part,
+ * {d '..'}, @@ROWCOUNT / SCOPE_IDENTITY. It also tells the SQL Server type of each select-list
+ * item that is a CAST, a column or a function of known type.
  */
 using System;
 using System.Collections.Generic;
@@ -70,23 +70,23 @@ namespace SqlServer
                     t.Add(new Token(sql.Substring(s, Math.Min(i, n) - s), 'w'));
                     continue;
                 }
-                if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
+                if (char.IsDigit(c))
                 {
-                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '.' || ((sql[i] == '+' || sql[i] == '-') && (sql[i - 1] == 'e' || sql[i - 1] == 'E') && !sql.Substring(s, i - s).StartsWith("0x")))) i++;
+                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '.')) i++;
                     t.Add(new Token(sql.Substring(s, i - s), 'n'));
                     continue;
                 }
-                if (c == '@' || char.IsLetter(c) || c == '_' || c == '#')
+                if (c == '@' || char.IsLetter(c) || c == '_')
                 {
                     i++;
                     if (c == '@' && i < n && sql[i] == '@') i++;
-                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '#' || sql[i] == '$')) i++;
+                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_')) i++;
                     string w = sql.Substring(s, i - s);
                     t.Add(new Token(w, w.StartsWith("@@") ? 'v' : c == '@' ? 'p' : 'w'));
                     continue;
                 }
                 string two = i + 1 < n ? sql.Substring(i, 2) : "";
-                if (two == "<>" || two == "!=" || two == ">=" || two == "<=" || two == "||" || two == "!<" || two == "!>") { t.Add(new Token(two, 'o')); i += 2; continue; }
+                if (two == "<>" || two == ">=" || two == "<=" || two == "||") { t.Add(new Token(two, 'o')); i += 2; continue; }
                 t.Add(new Token(c.ToString(), 'o'));
                 i++;
             }
@@ -98,19 +98,17 @@ namespace SqlServer
         {
             var result = new List<List<Token>>();
             var cur = new List<Token>();
-            int depth = 0, cases = 0;
-            bool insertOpen = false, updateNoSet = false;
+            int depth = 0;
+            bool insertOpen = false;
             for (int i = 0; i < all.Count; i++)
             {
                 var tk = all[i];
                 if (tk.Op("(")) depth++;
                 if (tk.Op(")")) depth--;
-                if (tk.Is("CASE")) cases++;
-                // END and ELSE of a block (not of a CASE) stand as statements of their own.
-                if (depth == 0 && cases == 0 && tk.Is("END", "ELSE") && cur.Count > 0) { result.Add(cur); cur = new List<Token>(); }
-                if (tk.Is("END") && cases > 0) cases--;
                 if (depth == 0 && tk.Op(";")) { if (cur.Count > 0) result.Add(cur); cur = new List<Token>(); continue; }
-                if (depth == 0 && cur.Count > 0 && StartsStatement(tk, cur, insertOpen, updateNoSet))
+                // INSERT ... SELECT keeps its SELECT; INSERT ... VALUES (...) SELECT starts a new one.
+                if (depth == 0 && cur.Count > 0 && !cur[cur.Count - 1].Op("(")
+                    && (tk.Is("SELECT") ? !insertOpen : tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "USE", "COMMIT", "ROLLBACK", "BEGIN")))
                 {
                     result.Add(cur);
                     cur = new List<Token>();
@@ -118,33 +116,18 @@ namespace SqlServer
                 if (cur.Count == 0)
                 {
                     insertOpen = tk.Is("INSERT");
-                    updateNoSet = tk.Is("UPDATE");
                     // A procedure body runs to the end of the batch, as in SQL Server.
-                    if (tk.Is("CREATE", "ALTER") && i + 1 < all.Count && all[i + 1].Is("PROC", "PROCEDURE"))
+                    if (tk.Is("CREATE") && i + 1 < all.Count && all[i + 1].Is("PROC", "PROCEDURE"))
                     {
                         cur.AddRange(all.Skip(i));
                         break;
                     }
                 }
-                else if (depth == 0 && tk.Is("VALUES", "SELECT", "EXEC", "EXECUTE", "DEFAULT")) insertOpen = false;
-                else if (depth == 0 && tk.Is("SET")) updateNoSet = false;
+                else if (depth == 0 && tk.Is("VALUES", "SELECT")) insertOpen = false;
                 cur.Add(tk);
             }
             if (cur.Count > 0) result.Add(cur);
             return result;
-        }
-
-        static bool StartsStatement(Token tk, List<Token> cur, bool insertOpen, bool updateNoSet)
-        {
-            var prev = cur[cur.Count - 1];
-            if (prev.Is("ON", "FOR", "INSTEAD", "OF", "AS", "UNION", "ALL", "EXCEPT", "INTERSECT", "THEN", "ELSE") || prev.Op("(")) return false;
-            // INSERT ... SELECT and WITH x AS (...) SELECT keep their SELECT.
-            if (tk.Is("IF") && prev.Is("TABLE", "VIEW", "INDEX", "PROC", "PROCEDURE", "DATABASE", "TRIGGER", "FUNCTION", "SCHEMA")) return false;
-            if (tk.Is("SELECT")) return !insertOpen && !(cur[0].Is("WITH") && !TopLevel(cur).Any(x => x.Is("SELECT", "INSERT", "UPDATE", "DELETE")));
-            // UPDATE t SET ..., and ALTER TABLE ... ON DELETE SET NULL.
-            if (tk.Is("SET")) return !updateNoSet && !prev.Is("DELETE", "UPDATE");
-            return tk.Is("INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "DECLARE", "EXEC", "EXECUTE", "USE", "PRINT", "TRUNCATE", "COMMIT", "ROLLBACK", "BEGIN", "MERGE", "GRANT", "IF")
-                || prev.Is("END") && cur.Count == 1;
         }
 
         static IEnumerable<Token> TopLevel(List<Token> t)
@@ -174,46 +157,35 @@ namespace SqlServer
             return t.Count - 1;
         }
 
-        /// <summary>Rewrites one statement for SQLite. isString tells whether a column or parameter holds text.</summary>
-        public static string Rewrite(List<Token> src, string currentDb, Func<Token, bool> isString, Func<string, bool> isDatabase)
+        /// <summary>Rewrites one statement for SQLite. isString tells whether a column holds text.</summary>
+        public static string Rewrite(List<Token> src, Func<Token, bool> isString, Func<string, bool> isDatabase)
         {
             var t = new List<Token>(src);
-            // Names: dbo.X -> X; db.dbo.X / db..X -> db.X (an ATTACHed database); sys views.
+            // Names: dbo.X -> X; db.dbo.X -> db.X (an ATTACHed database).
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].Kind != 'w') continue;
-                bool three = i + 4 < t.Count && t[i + 1].Op(".") && t[i + 2].Kind == 'w' && t[i + 3].Op(".") && t[i + 4].Kind == 'w';
-                bool dbDotDot = i + 3 < t.Count && t[i + 1].Op(".") && t[i + 2].Op(".") && t[i + 3].Kind == 'w';
-                if ((three || dbDotDot) && isDatabase(t[i].Name))
+                if (i + 4 < t.Count && t[i + 1].Op(".") && t[i + 2].Kind == 'w' && t[i + 3].Op(".") && t[i + 4].Kind == 'w' && isDatabase(t[i].Name))
                 {
-                    var db = string.Equals(t[i].Name, currentDb, StringComparison.OrdinalIgnoreCase) ? "main" : "\"" + t[i].Name + "\"";
-                    t.RemoveRange(i, three ? 3 : 2);
-                    t.Insert(i, new Token(db, 'w'));
+                    var db = new Token("\"" + t[i].Name + "\"", 'w');
+                    t.RemoveRange(i, 3);
+                    t.Insert(i, db);
                     continue;
                 }
                 if (t[i].Name.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 2 < t.Count && t[i + 1].Op(".") && t[i + 2].Kind == 'w' && (i == 0 || !t[i - 1].Op(".")))
                 {
                     t.RemoveRange(i, 2);
                     i--;
-                    continue;
-                }
-                if (t[i].Is("sys", "INFORMATION_SCHEMA") && i + 2 < t.Count && t[i + 1].Op("."))
-                {
-                    string view = t[i + 2].Name.ToLowerInvariant();
-                    string with = view == "databases" ? "(SELECT name, database_id FROM temp.sys_databases)"
-                                : view == "tables" ? "(SELECT name COLLATE NOCASE AS name, name COLLATE NOCASE AS TABLE_NAME, 'dbo' AS TABLE_SCHEMA, 'BASE TABLE' AS TABLE_TYPE, rowid AS object_id FROM main.sqlite_master WHERE type = 'table')"
-                                : null;
-                    if (with != null) { t.RemoveRange(i, 3); t.Insert(i, new Token(with, 'w')); }
                 }
             }
 
-            t = JoinedDml(t);
+            t = JoinedUpdate(t);
             for (int i = 0; i < t.Count; i++)
             {
                 var tk = t[i];
                 bool call = i + 1 < t.Count && t[i + 1].Op("(");
-                // ODBC escapes { d '2024-01-31' }, { ts '...' }, { t '...' } -> the literal
-                if (tk.Op("{") && i + 3 < t.Count && t[i + 1].Is("d", "ts", "t") && t[i + 2].Kind == 's' && t[i + 3].Op("}"))
+                // ODBC escape { d '2024-01-31' } -> the literal
+                if (tk.Op("{") && i + 3 < t.Count && t[i + 1].Is("d") && t[i + 2].Kind == 's' && t[i + 3].Op("}"))
                 {
                     var literal = t[i + 2];
                     t.RemoveRange(i, 4);
@@ -221,35 +193,12 @@ namespace SqlServer
                     tk = literal;
                 }
                 if (tk.Kind == 'p') { t[i] = new Token("@p_" + tk.Text.Substring(1).ToLowerInvariant(), 'p'); continue; }
-                if (tk.Kind == 'n' && tk.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                {
-                    string hex = tk.Text.Substring(2);
-                    t[i] = new Token("X'" + (hex.Length % 2 == 1 ? "0" : "") + hex + "'", 's');
-                    continue;
-                }
-                if (tk.Kind == 'w' && tk.Text.StartsWith("#")) { t[i] = new Token("temp.\"" + tk.Text + "\"", 'w'); continue; }
-                if (tk.Kind == 'v')
-                {
-                    string v = tk.Text.ToUpperInvariant();
-                    t[i] = new Token(v == "@@ROWCOUNT" ? "changes()" : v == "@@IDENTITY" ? "last_insert_rowid()" : "__sysvar('" + v.Substring(2) + "')", 'w');
-                    continue;
-                }
+                if (tk.Kind == 'v' && tk.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase)) { t[i] = new Token("changes()", 'w'); continue; }
                 if (tk.Is("INSERT") && i + 1 < t.Count && !t[i + 1].Is("INTO")) t.Insert(i + 1, new Token("INTO", 'w'));
                 else if (tk.Is("DELETE") && (i == 0) && i + 1 < t.Count && !t[i + 1].Is("FROM")) t.Insert(i + 1, new Token("FROM", 'w'));
                 else if (tk.Is("ISNULL") && call) t[i] = new Token("IFNULL", 'w');
-                else if (tk.Is("CURRENT_TIMESTAMP")) t[i] = new Token("GETDATE()", 'w');
-                else if (tk.Is("SCOPE_IDENTITY", "IDENT_CURRENT") && call) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Token("last_insert_rowid()", 'w')); }
-                else if (tk.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == 's')
-                {
-                    // OBJECT_ID('dbo.X') -> the rowid of X in this database's catalog, or NULL
-                    string name = t[i + 2].Text.Trim('\'').Split('.').Last().Trim('[', ']').Replace("'", "''");
-                    int c = Close(t, i + 1);
-                    t.RemoveRange(i, c - i + 1);
-                    t.Insert(i, new Token("(SELECT rowid FROM main.sqlite_master WHERE name = '" + name + "' COLLATE NOCASE)", 'w'));
-                }
-                else if (tk.Is("LEFT", "RIGHT") && call) t[i] = new Token("__" + tk.Text.ToLowerInvariant(), 'w');
-                else if (tk.Is("COUNT_BIG") && call) t[i] = new Token("count", 'w');
-                else if (tk.Is("DATEADD", "DATEDIFF", "DATEPART", "DATENAME") && call && i + 2 < t.Count && t[i + 2].Kind == 'w')
+                else if (tk.Is("SCOPE_IDENTITY") && call) { int c = Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Token("last_insert_rowid()", 'w')); }
+                else if (tk.Is("DATEADD") && call && i + 2 < t.Count && t[i + 2].Kind == 'w')
                     t[i + 2] = new Token("'" + t[i + 2].Name.ToLowerInvariant() + "'", 's');
                 else if (tk.Is("CAST") && call)
                 {
@@ -257,15 +206,6 @@ namespace SqlServer
                     string type = Render(t.Skip(a + 1).Take(c - a - 1)).Replace(" ", "");
                     t[c] = new Token(", '" + type + "')", 'o');
                     t.RemoveRange(a, c - a);
-                    t[i] = new Token("__cast", 'w');
-                }
-                else if (tk.Is("CONVERT") && call)
-                {
-                    int c = Close(t, i + 1), comma = NextTopLevel(t, i + 2, c, ",");
-                    string type = Render(t.Skip(i + 2).Take(comma - i - 2)).Replace(" ", "");
-                    int end = NextTopLevel(t, comma + 1, c, ",");
-                    t.Insert(end, new Token(", '" + type + "'", 'o'));   // __cast(value, 'type'[, style])
-                    t.RemoveRange(i + 2, comma - i - 1);
                     t[i] = new Token("__cast", 'w');
                 }
                 else if (tk.Is("TOP") && i > 0 && (t[i - 1].Is("SELECT", "DISTINCT")))
@@ -279,22 +219,10 @@ namespace SqlServer
                     {
                         if (t[j].Op("(")) d++;
                         else if (t[j].Op(")") && --d < 0) break;
-                        else if (d == 0 && t[j].Is("UNION", "EXCEPT", "INTERSECT")) break;
                     }
                     t.InsertRange(j, new[] { new Token("LIMIT", 'w') }.Concat(limit));
                     i--;
                 }
-                else if (tk.Is("OFFSET") && i + 2 < t.Count && t[i + 2].Is("ROWS", "ROW"))
-                {
-                    // OFFSET x ROWS FETCH NEXT y ROWS ONLY -> LIMIT y OFFSET x
-                    Token off = t[i + 1], lim = new Token("-1", 'n');
-                    int len = 3;
-                    if (i + 5 < t.Count && t[i + 3].Is("FETCH")) { lim = t[i + 5]; len = 8; }
-                    t.RemoveRange(i, Math.Min(len, t.Count - i));
-                    t.InsertRange(i, new[] { new Token("LIMIT", 'w'), lim, new Token("OFFSET", 'w'), off });
-                }
-                else if (tk.Is("WITH") && call && i + 2 < t.Count && t[i + 2].Is("NOLOCK", "ROWLOCK", "UPDLOCK", "READUNCOMMITTED", "HOLDLOCK", "READPAST", "TABLOCK", "TABLOCKX"))
-                    t.RemoveRange(i, Close(t, i + 1) - i + 1);
                 else if (tk.Is("MAX") && i > 0 && t[i - 1].Op("(") && i + 1 < t.Count && t[i + 1].Op(")") && i > 1 && SqlType.FromName(t[i - 2].Name) != null)
                     t[i] = new Token("-1", 'n');
                 else if (tk.Op("+")) ConcatAt(t, i, isString);
@@ -303,54 +231,24 @@ namespace SqlServer
         }
 
         /// <summary>
-        /// UPDATE t SET .. FROM t a JOIN .. WHERE .. and DELETE a FROM t a JOIN .. WHERE .. become
+        /// UPDATE t SET .. FROM t a JOIN .. WHERE .. becomes
         /// UPDATE t SET .. WHERE rowid IN (SELECT a.rowid FROM t a JOIN .. WHERE ..).
         /// </summary>
-        static List<Token> JoinedDml(List<Token> t)
+        static List<Token> JoinedUpdate(List<Token> t)
         {
-            bool update = t[0].Is("UPDATE"), delete = t[0].Is("DELETE");
-            if (!update && !delete) return t;
-            int set = update ? NextTopLevel(t, 1, t.Count, "SET") : -1;
-            int targetStart = delete && t.Count > 1 && t[1].Is("FROM") ? 2 : 1;
-            int targetEnd = update ? set : NextTopLevel(t, targetStart, t.Count, "FROM");
-            int from = update ? NextTopLevel(t, set + 1, t.Count, "FROM") : delete && targetEnd < t.Count ? targetEnd : t.Count;
-            if (from >= t.Count || targetEnd <= targetStart) return t;
+            if (!t[0].Is("UPDATE")) return t;
+            int set = NextTopLevel(t, 1, t.Count, "SET");
+            int from = NextTopLevel(t, set + 1, t.Count, "FROM");
+            if (from >= t.Count || set <= 1) return t;
             int where = NextTopLevel(t, from + 1, t.Count, "WHERE");
-            string target = t[targetEnd - 1].Name;
+            string target = t[set - 1].Name;
             var fromClause = t.Skip(from + 1).Take(where - from - 1).ToList();
-            List<Token> table = null;
-            string alias = null;
-            string[] notAlias = { "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "JOIN", "ON", "WHERE", "AS", "FROM" };
-            for (int i = 0; i < fromClause.Count && table == null; i++)
-            {
-                if (fromClause[i].Kind != 'w' || !fromClause[i].Name.Equals(target, StringComparison.OrdinalIgnoreCase)) continue;
-                int n = i + 1 < fromClause.Count && fromClause[i + 1].Is("AS") ? i + 2 : i + 1;
-                bool prevIsTable = i > 0 && fromClause[i - 1].Kind == 'w' && !fromClause[i - 1].Is(notAlias);
-                if (prevIsTable || (i > 0 && fromClause[i - 1].Is("AS")))
-                {
-                    int ts = i - (fromClause[i - 1].Is("AS") ? 2 : 1);
-                    while (ts >= 2 && fromClause[ts - 1].Op(".")) ts -= 2;
-                    table = fromClause.Skip(ts).Take(i - ts - (fromClause[i - 1].Is("AS") ? 1 : 0)).ToList();
-                    alias = fromClause[i].Text;
-                }
-                else
-                {
-                    int ts = i;
-                    while (ts >= 2 && fromClause[ts - 1].Op(".")) ts -= 2;
-                    table = fromClause.Skip(ts).Take(i - ts + 1).ToList();
-                    alias = n < fromClause.Count && fromClause[n].Kind == 'w' && !fromClause[n].Is(notAlias) ? fromClause[n].Text : fromClause[i].Text;
-                }
-            }
-            if (table == null) return t;
-            var r = new List<Token> { t[0] };
-            if (delete) r.Add(new Token("FROM", 'w'));
-            r.AddRange(table);
-            if (update)
-                for (int i = set; i < from; i++)
-                {
-                    if (t[i].Kind == 'w' && i + 1 < from && t[i + 1].Op(".") && t[i].Name.Equals(alias.Trim('[', ']', '"'), StringComparison.OrdinalIgnoreCase)) { i++; continue; }
-                    r.Add(t[i]);
-                }
+            int at = fromClause.FindIndex(x => x.Kind == 'w' && x.Name.Equals(target, StringComparison.OrdinalIgnoreCase));
+            if (at < 0) return t;
+            string[] notAlias = { "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "JOIN", "ON", "WHERE" };
+            string alias = at + 1 < fromClause.Count && fromClause[at + 1].Kind == 'w' && !fromClause[at + 1].Is(notAlias) ? fromClause[at + 1].Text : fromClause[at].Text;
+            var r = new List<Token> { t[0], fromClause[at] };
+            r.AddRange(t.Skip(set).Take(from - set));
             r.Add(new Token("WHERE rowid IN ( SELECT " + alias + " . rowid FROM", 'w'));
             r.AddRange(t.Skip(from + 1));
             r.Add(new Token(")", 'o'));
@@ -439,15 +337,11 @@ namespace SqlServer
             return t[start].Kind == 'o' ? -1 : e;
         }
 
-        static readonly string[] TextFunctions = { "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "REPLACE", "SUBSTRING", "__left", "__right", "CONCAT", "CHAR", "NCHAR", "STR", "SPACE", "REPLICATE", "DB_NAME", "REVERSE", "FORMAT", "QUOTENAME" };
-
         static bool IsText(List<Token> t, int s, int e, Func<Token, bool> isString)
         {
             if (s < 0 || e < s) return false;
             var first = t[s];
             if (s == e) return first.Kind == 's' || isString(first);
-            if (first.Is(TextFunctions)) return true;
-            if (first.Is("__cast")) return t[e - 1].Kind == 's' && t[e - 1].Text.ToUpperInvariant().Contains("CHAR");
             if (first.Kind == 'w' && t[e - 1].Op(".")) return isString(t[e]);
             if (t[e].Kind == 'w' && s + 2 <= e && t[e - 1].Op(".")) return isString(t[e]);
             // A group, CASE or ISNULL/COALESCE: text when one of its top-level operands is.
@@ -467,10 +361,10 @@ namespace SqlServer
         static readonly string[] NotAlias = { "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "OUTER", "CROSS", "APPLY", "ON", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "WITH", "AS", "OPTION" };
 
         /// <summary>
-        /// The SQL Server type of each select-list item, where the statement tells it: a CAST or
-        /// CONVERT, a CASE whose branch is one, a function of known type, an aggregate of a typed
-        /// expression, or a column of a table or derived table (column gives a table column's
-        /// declared type); null where only the value can tell. named: the item has a column name.
+        /// The SQL Server type of each select-list item, where the statement tells it: a CAST, a CASE
+        /// whose branch is one, a function of known type, MAX of a typed expression, a subquery, or a
+        /// column of a table or derived table (column gives a table column's declared type); null
+        /// where only the value can tell. named: the item has a column name.
         /// </summary>
         public static List<SqlType> SelectTypes(List<Token> t, out List<bool> named, Func<string, string, SqlType> column)
         {
@@ -479,32 +373,11 @@ namespace SqlServer
             return items?.Select(x => x.Item1).ToList();
         }
 
-        static List<Tuple<SqlType, string>> Select(List<Token> t, int from, int to, Func<string, string, SqlType> column)
+        static List<Tuple<SqlType, string>> Select(List<Token> t, int s, int to, Func<string, string, SqlType> column)
         {
-            // The branches of a UNION / EXCEPT / INTERSECT: the first branch that knows a type gives it.
-            List<Tuple<SqlType, string>> result = null;
-            int d = 0, start = -1;
-            for (int i = from; i <= to; i++)
-            {
-                bool end = i == to || (d == 0 && t[i].Is("UNION", "EXCEPT", "INTERSECT"));
-                if (!end && t[i].Op("(")) d++;
-                else if (!end && t[i].Op(")")) d--;
-                else if (!end && d == 0 && start < 0 && t[i].Is("SELECT")) start = i;
-                if (!end || start < 0) continue;
-                var branch = Branch(t, start, i, column);
-                if (branch == null) return null;
-                if (result == null) result = branch;
-                else for (int k = 0; k < Math.Min(result.Count, branch.Count); k++)
-                        if (result[k].Item1 == null) result[k] = Tuple.Create(branch[k].Item1, result[k].Item2);
-                start = -1;
-            }
-            return result;
-        }
-
-        static List<Tuple<SqlType, string>> Branch(List<Token> t, int s, int to, Func<string, string, SqlType> column)
-        {
+            if (s >= to || !t[s].Is("SELECT")) return null;
             int i = s + 1;
-            if (i < to && t[i].Is("DISTINCT", "ALL")) i++;
+            if (i < to && t[i].Is("DISTINCT")) i++;
             if (i < to && t[i].Is("TOP")) i += t[i + 1].Op("(") ? Close(t, i + 1) - i + 1 : 2;
             var items = new List<int[]>();
             int d = 0, itemStart = i;
@@ -515,7 +388,6 @@ namespace SqlServer
                 else if (!end && t[i].Op(")")) d--;
                 if (end || (d == 0 && t[i].Op(",")))
                 {
-                    if (i > itemStart && t[i - 1].Op("*")) return null;
                     items.Add(new[] { itemStart, i });
                     itemStart = i + 1;
                     if (end) break;
@@ -556,8 +428,6 @@ namespace SqlServer
             string name = null;
             int x = e;
             if (e - s >= 3 && t[e - 2].Is("AS")) { name = t[e - 1].Name; x = e - 2; }
-            else if (e - s >= 2 && t[e - 1].Kind == 'w' && !t[e - 1].Is("END", "NULL") && !t[e - 2].Op(".") && !t[e - 2].Kind.Equals('o')) { name = t[e - 1].Name; x = e - 1; }
-            else if (e - s >= 2 && t[e - 1].Kind == 'w' && t[e - 2].Op(")") ) { name = t[e - 1].Name; x = e - 1; }
             // A column reference: C, or A.C
             if (x - s == 1 && t[s].Kind == 'w' && !t[s].Is("NULL")) name = name ?? t[s].Name;
             if (x - s == 3 && t[s].Kind == 'w' && t[s + 1].Op(".") && t[s + 2].Kind == 'w') name = name ?? t[s + 2].Name;
@@ -586,10 +456,8 @@ namespace SqlServer
                 }
                 return null;
             }
-            if (f.Op("(") && Close(t, s) == e - 1) return t[s + 1].Is("SELECT") ? Select(t, s + 1, e - 1, column)?.FirstOrDefault()?.Item1 : ItemType(t, s + 1, e - 1, scope, column);
-            if (f.Is("CURRENT_TIMESTAMP")) return SqlType.TDateTime;
+            if (f.Op("(") && Close(t, s) == e - 1) return Select(t, s + 1, e - 1, column)?.FirstOrDefault()?.Item1;
             if (f.Kind == 's' && s + 1 == e) return SqlType.NVarChar(f.Text.Length - 2);
-            if (f.Kind == 'v') return f.Text.ToUpperInvariant() == "@@IDENTITY" ? SqlType.Decimal(38, 0) : SqlType.Int(4);
             var top = TopLevel(t.GetRange(s, e - s)).ToList();
             if (top.Any(x => x.Op("+")) && top.Any(x => x.Kind == 's')) return SqlType.NVarChar(4000);   // 'a' + b
             if (f.Kind == 'w' && (s + 1 == e || (s + 3 == e && t[s + 1].Op(".") && t[s + 2].Kind == 'w')))
@@ -600,21 +468,9 @@ namespace SqlServer
             switch (f.Text.ToUpperInvariant())
             {
                 case "CAST": int a = LastTopLevel(t, s + 2, c, "AS"); return SqlType.FromName(Render(t.Skip(a + 1).Take(c - a - 1)).Replace(" ", ""));
-                case "CONVERT": return SqlType.FromName(Render(t.Skip(s + 2).Take(NextTopLevel(t, s + 2, c, ",") - s - 2)).Replace(" ", ""));
-                case "GETDATE": case "GETUTCDATE": case "DATEADD": return SqlType.TDateTime;
-                case "SYSDATETIME": case "SYSUTCDATETIME": return SqlType.TDateTime2;
-                case "NEWID": case "NEWSEQUENTIALID": return SqlType.TGuid;
-                case "COUNT": case "LEN": case "DATEDIFF": case "DATEPART": case "CHARINDEX": case "DATALENGTH": case "YEAR": case "MONTH": case "DAY": case "DB_ID": case "OBJECT_ID": return SqlType.Int(4);
-                case "COUNT_BIG": return SqlType.Int(8);
-                case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Decimal(38, 0);
-                case "MAX": case "MIN": case "SUM": case "AVG":
-                    return ItemType(t, t[s + 2].Is("DISTINCT", "ALL") ? s + 3 : s + 2, c, scope, column);
-                case "ISNULL": case "COALESCE":
-                    // The first argument's type; a date fallback (isnull(x, cast('..' as date))) reads as datetime.
-                    int comma = NextTopLevel(t, s + 2, c, ",");
-                    var first = ItemType(t, s + 2, comma, scope, column);
-                    var other = first ?? ItemType(t, comma + 1, NextTopLevel(t, comma + 1, c, ","), scope, column);
-                    return first ?? (other == SqlType.TDate ? SqlType.TDateTime : other);
+                case "COUNT": case "DB_ID": return SqlType.Int(4);
+                case "MAX": return ItemType(t, s + 2, c, scope, column);
+                case "ISNULL": return ItemType(t, s + 2, NextTopLevel(t, s + 2, c, ","), scope, column);   // the first argument's type
                 default: return null;
             }
         }
