@@ -806,7 +806,8 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
                             // Keeps only salespersons whose email equals that of a green row, that
                             // is, a CRM user matched to a local agent. For example, salespersons a
                             // and b with only a green leaves just a.
-                            for (int i = 0; i < c.salesPersons.Count; i++)
+                            // Companies of the all-customers list have none (null): nothing to filter.
+                            for (int i = 0; c.salesPersons != null && i < c.salesPersons.Count; i++)
                             {
                                 string salesPerson = c.salesPersons[i];
                                 foreach (AgentView ag in (List<AgentView>)Values)
@@ -819,7 +820,7 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
                                 }
                             }
 
-                            c.salesPersons = salesPersonVerificati;
+                            if (c.salesPersons != null) c.salesPersons = salesPersonVerificati;
                             // Each company adds one to either the updated count or the new count.
                             numUpdate++; numUpdateRow++;
                             Singleton<EasyCrmLog4netAdapter>.Instance.AddInfo("Update EasyCRM code:" + c.code);
