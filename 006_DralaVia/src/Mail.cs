@@ -676,7 +676,8 @@ namespace DralaVia
                 if (objSmtpMail != null)
                 {
                     // When false, a NetworkCredential is built from UserCredential and
-                    // PasswordCredential; otherwise the process's default credentials are used.
+                    // PasswordCredential; otherwise the process's default credentials are used,
+                    // or none on Mono, which refuses them ("Default credentials are not supported").
                     if (!this.usedefaultcredentials)
                     {
                         NetworkCredential objNetworkCredential = new NetworkCredential(usercredential, passwordcredential);
@@ -685,7 +686,7 @@ namespace DralaVia
                     }
                     else
                     {
-                        objSmtpMail.UseDefaultCredentials = true;
+                        objSmtpMail.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null;
                     }
                     // Set on every send, so the route always uses the current EnableSSL value.
                     objSmtpMail.EnableSsl = this.enableSSL;

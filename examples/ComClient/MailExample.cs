@@ -17,9 +17,9 @@ namespace ComClient
             mail.SMTPServer = "127.0.0.1";
             mail.SmtpServerPort = int.Parse(args[0]);
             mail.EnableSSL = mail.UseImplicitSSL = args.Length > 1 && args[1] == "web";
-            mail.UseDefaultCredentials = false;
             if (args.Length > 3)
             {
+                mail.UseDefaultCredentials = false;
                 mail.UserCredential = args[2];
                 mail.PasswordCredential = args[3];
             }

@@ -62,6 +62,18 @@ namespace Tests.Mail
         }
 
         [Fact]
+        public void WithDefaultCredentialsTheMessageIsSentWithoutSignIn()
+        {
+            var folder = Folder + "open";
+            var subject = "Default credentials " + Guid.NewGuid();
+            var mail = NewMail(Stubs.Start("Smtp", folder), subject);
+            mail.UseDefaultCredentials = true; // as the component starts
+            mail.Send();
+            Assert.Equal("", mail.ErrorDescription);
+            Assert.NotNull(Stored(folder, subject));
+        }
+
+        [Fact]
         public void CredentialsAreSentAndWrongOnesRefused()
         {
             var folder = Folder + "auth";
