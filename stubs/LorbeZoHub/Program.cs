@@ -4,8 +4,9 @@
  * APIs (014), the company registry (016), the balance services (risk, quadrature, PDF: 004) and the
  * HTML rendering of invoices (014 Converters). It answers from what it holds: the optional seed
  * file <data folder>/hub.json ({"credentials":{id:secret}, "companies":[...], "invoices":[...]})
- * and what clients upload. The hub, registry and risk calls need a bearer token it issued (401
- * otherwise); the HTML rendering and the quadrature/PDF calls are sent without one by their
+ * and what clients upload (each financial statement received is also written to
+ * <data folder>/statement-<id>.csv). The hub, registry and risk calls need a bearer token it
+ * issued (401 otherwise); the HTML rendering and the quadrature/PDF calls are sent without one by their
  * clients. Routes are matched on the end of the path, so any base path works.
  * Start: mono LorbeZoHub.exe <port> [data folder]
  */
@@ -53,6 +54,7 @@ namespace LorbeZoHub
         static readonly List<KeyValuePair<string, string>> Nonces = new List<KeyValuePair<string, string>>();
         static readonly HashSet<string> Tokens = new HashSet<string>();
         static long lastTime;
+        static string dataFolder;
 
         static readonly List<Tuple<string, string, Func<Call, Reply>>> Routes = new List<Tuple<string, string, Func<Call, Reply>>>
         {
@@ -69,6 +71,7 @@ namespace LorbeZoHub
 
         static void Main(string[] args)
         {
+            dataFolder = args.Length > 1 ? args[1] : null;
             if (args.Length > 1 && File.Exists(Path.Combine(args[1], "hub.json")))
                 Load(Js.Deserialize<Dictionary<string, object>>(File.ReadAllText(Path.Combine(args[1], "hub.json"))));
             var listener = new HttpListener();

@@ -55,6 +55,8 @@ namespace LorbeZoHub
                 return RiskError(400, "itemId and document are required");
             var id = NewId();
             Statements[id] = new[] { S(body, "itemId"), Encoding.UTF8.GetString(Convert.FromBase64String(document)) };
+            if (dataFolder != null)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dataFolder, "statement-" + id + ".csv"), Statements[id][1]);
             return Json(new Dictionary<string, object> { { "id", id } }, 201);
         }
 
