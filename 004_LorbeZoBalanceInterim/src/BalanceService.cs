@@ -30,8 +30,8 @@ namespace LorbeZo.BalanceInterim
 
     public string UploadBalance(string documentCsV)
     {
-      // Uses ASCII before Base64, while PreviewBalance uses UTF-8 for the same kind of input.
-      documentCsV = Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(documentCsV));
+      // UTF-8 before Base64, as PreviewBalance, so accented account names arrive as written.
+      documentCsV = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(documentCsV));
       RiskResponseError riskError = new RiskResponseError();
       AlbenixREST<string, RiskResponse, RiskResponseError> RESTRisk = new AlbenixREST<string, RiskResponse, RiskResponseError>(parametriBilanci);
 

@@ -22,7 +22,9 @@ namespace Tests.LorbeZoClients
         [Fact]
         public void BalanceIsUploadedAndDeleted()
         {
-            var id = Service().UploadBalance(Balanced);
+            var accented = "1010;Attività correnti;1500.00;0\n2010;Fornitori;0;1500.00\n";
+            var id = Service().UploadBalance(accented);
+            Assert.Equal(accented, File.ReadAllText(Path.Combine(Hub.Folder, "statement-" + id + ".csv")));
             Assert.True(Service().DeleteBalance(id));
             Assert.Contains("not found", Assert.ThrowsAny<Exception>(() => Service().DeleteBalance(id)).Message);
         }

@@ -16,6 +16,8 @@ namespace Tests.LorbeZoClients
         public const string Id = "Gestionale01", Secret = "Segreto-01", Recipient = "IT09876543210", ItemId = "item-1";
         /// <summary>A signed (binary) SdI message.</summary>
         public static readonly byte[] Signed = { 0x30, 0x82, 0x01, 0xFF, 0xC3, 0x28, 0x00, 0x80 };
+        /// <summary>The stand-in's data folder: its seed and what it receives.</summary>
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "lorbezohub-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         static int port;
         static string token;
 
@@ -43,7 +45,7 @@ namespace Tests.LorbeZoClients
                 {
                     if (port != 0)
                         return port;
-                    var folder = Path.Combine(Path.GetTempPath(), "lorbezohub-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+                    var folder = Folder;
                     Directory.CreateDirectory(folder);
                     File.WriteAllText(Path.Combine(folder, "hub.json"), ("{'credentials':{'" + Id + "':'" + Secret + "'},'companies':[" +
                         "{'id':'3f2b6c1e-8a4d-4f7e-9b1a-2c5d7e9f0a13','taxId':'01234567890','vatNumber':'IT01234567890','name':'Alfa Srl'}," +
