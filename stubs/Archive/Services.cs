@@ -1,3 +1,7 @@
+/*
+ * Stand-in for the document archive server: the SOAP operations that 007 (EdmsDocumentArchive)
+ * calls, answered from the Store.
+ */
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,7 +70,7 @@ namespace Stubs.Archive
                 case "edocistances.asmx GetIstanceWithXmlExtAvailableOperations": return Bool(Operations, "userMessage", "errorCode");
                 case "edocistances.asmx ExecuteCommand": return Ws(ExecuteCommand);
                 case "edocistances.asmx ImageModuleIsAvailable": return Ws(() => Out("isAvailable", store.HasModule(Check(), "IMAGE")));
-                case "companiesservicesext.asmx ExistCompany": return Ws(() => Out("companyExists", Company(S("companyCode")) != null));
+                case "companiesservicesext.asmx ExistCompany": return Ws(() => { Check(); return Out("companyExists", Company(S("companyCode")) != null); });
                 case "companiesservicesext.asmx CreateNewCompany": return Ws(CreateCompany);
             }
             throw new NotSupportedException("Operation " + op + " is not served at " + path);

@@ -1,3 +1,7 @@
+/*
+ * Stand-in for the document archive server: what it holds (users, licences, tokens, documents,
+ * attachments, companies) in its data folder.
+ */
 using System;
 using System.Collections.Generic;
 using System.IO;
