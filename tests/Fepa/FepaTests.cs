@@ -170,7 +170,7 @@ namespace Tests.Fepa
         }
 
         [Fact]
-        public void ThePdfOfAPlainInvoiceIsTheOneItEmbeds()
+        public void ThePdfOfAPlainInvoiceIsTheOneItEmbedsAndNoneWithoutOne()
         {
             var pdf = Encoding.ASCII.GetBytes("%PDF-1.4 fattura PD1");
             var xml = Encoding.UTF8.GetString(FepaRun.FatturaPA("PD1", "2024-03-05")).Replace("</FatturaElettronicaBody>", "<Allegati><NomeAttachment>PD1.pdf</NomeAttachment><FormatoAttachment>PDF</FormatoAttachment>" +
@@ -181,6 +181,9 @@ namespace Tests.Fepa
 
             Assert.Equal("PD1.pdf", file.Name);
             Assert.Equal(pdf, file.Content);
+
+            fe.AddInvoice(new Invoice(DocumentType.InvoicePA, "PDF-0") { CompanyCode = FepaRun.Company, XmlInvoicePA = FepaRun.FatturaPA("PD0", "2024-03-05"), XmlInvoicePAFileName = "IT01234567890_PD000.xml" });
+            Assert.Null(fe.RetrieveInvoicePdfFile("PDF-0"));
         }
     }
 }

@@ -573,6 +573,8 @@ namespace QuanoTec.FE.CoreLibrary.Model
                 invoiceContent = this.DecryptFileContent(invoiceContent);
             XmlFatturaPA xmlFatturaPA = new XmlFatturaPA(invoiceContent);
             File file = xmlFatturaPA.ExtractPdfAttachment();
+            if (file == null)
+                return null;
             invoiceFile = new InvoiceFile(file);
 
             if (lastSending != null)
