@@ -7,6 +7,7 @@
  * check for it later.
  */
 using System;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using NUnit.Framework;
@@ -47,6 +48,8 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
             return () =>
             {
                 var handler = new HttpClientHandler() { UseProxy = useProxy };
+                if (useProxy && !string.IsNullOrEmpty(proxy))
+                    handler.Proxy = new WebProxy(proxy);
                 return new HttpClient(handler);
             };
         }
