@@ -1,7 +1,8 @@
 /*
  * Builds downloaded invoice and tax-exchange message file objects from raw web service replies.
- * Both translators take the file name from the Content-Disposition header and store the reply text
- * as UTF-8 bytes, tagging each file with the hub identifiers the caller passes in.
+ * Both translators take the file name from the Content-Disposition header; the invoice translator
+ * stores the raw reply bytes and the message translator stores the reply text as UTF-8 bytes,
+ * tagging each file with the hub identifiers the caller passes in.
  */
 using System;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace LorbeZo.EInvoicing.ApiDto.Translators
             return new DownloadedInvoiceFile(hubId)
                        {
                            Name = ExtractFileName(response),
-                           Content = Encoding.UTF8.GetBytes(response.Content)
+                           Content = response.RawBytes
                        };
         }
 
@@ -45,10 +46,10 @@ namespace LorbeZo.EInvoicing.ApiDto.Translators
                 int indexOfFileName = contentDispositionHeaderValue.IndexOf("filename=");
                 if (indexOfFileName>0)
                 {
-                    // The name is the text after the first '=' that follows "filename=", up to any
-                    // next '=', trimmed of spaces: "attachment; filename=IT01.xml" gives
+                    // The name is the text after "filename=", up to any next ';', trimmed of spaces
+                    // and quotes: "attachment; filename=IT01.xml" gives
                     // "IT01.xml".
-                    return contentDispositionHeaderValue.Substring(indexOfFileName).Split('=')[1].Trim();
+                    return contentDispositionHeaderValue.Substring(indexOfFileName + "filename=".Length).Split(';')[0].Trim().Trim('"');
                 }
             }
             return null;
