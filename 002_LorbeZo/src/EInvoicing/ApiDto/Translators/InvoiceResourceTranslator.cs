@@ -75,9 +75,6 @@ namespace LorbeZo.EInvoicing.ApiDto.Translators
                                                                   {
                     
                                                                       Name = invoiceResource.fileName,
-                                                                      HubName = invoiceResource.currentStatus.hubName,
-                                                                      Size = invoiceResource.currentStatus.fileSize,
-                                                                      Hash = invoiceResource.currentStatus.fileHash,
                                                                   },
                                                Active = invoiceResource.active,
                                            };
@@ -86,6 +83,9 @@ namespace LorbeZo.EInvoicing.ApiDto.Translators
             // signed, and otherwise the property keeps its default.
             if (invoiceResource.currentStatus!=null)
             {
+                uploadedInvoiceState.FileMetadata.HubName = invoiceResource.currentStatus.hubName;
+                uploadedInvoiceState.FileMetadata.Size = invoiceResource.currentStatus.fileSize;
+                uploadedInvoiceState.FileMetadata.Hash = invoiceResource.currentStatus.fileHash;
                 uploadedInvoiceState.IsSigned = !(string.IsNullOrEmpty(invoiceResource.currentStatus.signType));
 
             }
