@@ -66,7 +66,7 @@ namespace LorbeZo.EInvoicing.Sending.ApiRestPlugins.Translators
                 file.attachments.attachment.Add(new UploadFilesRequest.Upload.File.Attachment
                 {
                     name = attachment.Name,
-                    content = Encoding.UTF8.GetString(attachment.Content)
+                    content = Convert.ToBase64String(attachment.Content)
                 });
             }
         }
