@@ -40,9 +40,29 @@ namespace LorbeZo.EInvoicing.Sending.ApiRestPlugins
                 return InvoiceResourceTranslator.Translate(InvoiceResource.FromJson(response.Content));
             }
 
+            if (response.ResponseStatus != ResponseStatus.Completed)
+            {
+                throw new Exception(response.ErrorMessage, response.ErrorException);
+            }
+
             // A failed reply's body is parsed as the hub's error JSON, and its code, message and
             // sub-errors become the exception text.
-            throw new Exception(Error.FromJson(response.Content).GetCompleteErrorMessage());
+            Error error = null;
+            try
+            {
+                error = Error.FromJson(response.Content);
+            }
+            catch (Exception)
+            {
+                error = null;
+            }
+
+            if (error == null)
+            {
+                throw new Exception("Unexpected response " + (int)response.StatusCode + ": " + response.Content);
+            }
+
+            throw new Exception(error.GetCompleteErrorMessage());
         }
 
         private RestRequest CreateInvoiceStateRestRequest(string hubId)
