@@ -130,6 +130,11 @@ namespace LorbeZo.Security
                 var nonceResponse = NonceResponse.FromJson(responseNonce.Content);
                 nonce = nonceResponse.nonce;
             }
+            else
+            {
+                var error = Error.FromJson(responseNonce.Content);
+                throw new Exception(error.GetCompleteErrorMessage());
+            }
 
             return nonce;
         }
