@@ -40,9 +40,9 @@ namespace LorbeZo.BalanceInterim.Plugins.ApiREST
       this.UserAgent = parametriBilanci.UserAgent;
       this.appName = parametriBilanci.AppName;
       this.appVersion = parametriBilanci.AppVersion;
-      this.itemID = parametriBilanci.ItemID;
-      this.userID = parametriBilanci.UserID;
-      this.token = parametriBilanci.Token;
+      this.itemID = parametriBilanci.ItemID ?? string.Empty;
+      this.userID = parametriBilanci.UserID ?? string.Empty;
+      this.token = parametriBilanci.Token ?? string.Empty;
     }
 
     /// <summary>
@@ -141,13 +141,18 @@ namespace LorbeZo.BalanceInterim.Plugins.ApiREST
       catch (WebException ex)
       {
         // The WebException's Response carries the server's error body and status. The body becomes
-        // E and the numeric status is stored as text.
+        // E and the numeric status is stored as text first. Without a reply, such as when the
+        // server cannot be reached, the WebException itself goes to the caller.
+        if (ex.Response == null)
+        {
+          throw;
+        }
+        int codeResponse = (int)((HttpWebResponse)ex.Response).StatusCode;
+        this.httpError = codeResponse.ToString();
         using (var responseReader = new StreamReader(ex.Response.GetResponseStream()))
         {
           string responseString = responseReader.ReadToEnd();
           messaggioErrore = jsJSONserializer.Deserialize<E>(responseString);
-          int codeResponse = (int)((HttpWebResponse)ex.Response).StatusCode;
-          this.httpError = codeResponse.ToString();
         }
       }
 
