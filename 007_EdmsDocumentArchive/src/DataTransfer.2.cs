@@ -351,9 +351,8 @@ namespace EdmsDocumentArchive
                 ret = dIst.GetIstanceWithXmlExtAvailableOperations(securityToken, xmlstringa, out StepActionBase, out EnableSuspend, out errorMessage, out errorCode);
 
                 // When the instance is suspended, ret may still be true from the service call. In
-                // that case the method returns true, leaves outStringaReturn unchanged, and puts
-                // the error into outMessage. Callers should therefore check the output string, not
-                // only the return value.
+                // that case the method returns false, clears outStringaReturn, and puts the error
+                // into outMessage.
                 if (ret && !EnableSuspend)
                 {
                     outStringaReturn = "";
@@ -368,6 +367,8 @@ namespace EdmsDocumentArchive
                 }
                 else
                 {
+                    ret = false;
+                    outStringaReturn = "";
                     outMessage = "ERROR CODE: " + errorCode + "\r\nERROR MESSAGE: " + errorMessage;
                 }
             }
@@ -442,8 +443,8 @@ namespace EdmsDocumentArchive
                         // The statuses are compared by their enum names as strings, so the result
                         // depends only on the member name OK.
                         ret = (resultM.Status.ToString() == DocumentService.WsResultStatus.OK.ToString());
-                        // On failure, errorCode and errorMessage are filled but never copied into
-                        // outMessage. The method returns false with outMessage unchanged.
+                        // On failure, errorCode and errorMessage are filled and copied into
+                        // outMessage, and the method returns false.
                         if (!ret)
                         {
                             errore = true;
@@ -452,6 +453,7 @@ namespace EdmsDocumentArchive
                             {
                                 errorMessage = errorMessage + " " + r.Message;
                             }
+                            outMessage = "ERROR CODE: " + errorCode + "\r\nERROR MESSAGE: " + errorMessage;
 
                         }
                     }
@@ -712,9 +714,12 @@ namespace EdmsDocumentArchive
                 else
                 {
                     ret = false;
-                    // MessageCollection is concatenated directly, so the text shows the array's
-                    // type name, not the messages inside it.
-                    outMessage = "ERRORE:" + wsrd.ErrorCode + " Messaggio:" + wsrd.MessageCollection;
+                    // Each message in MessageCollection is appended after the error code.
+                    outMessage = "ERRORE:" + wsrd.ErrorCode + " Messaggio:";
+                    foreach (InstancesKeyUniqueId.EADocMessageArg m in wsrd.MessageCollection)
+                    {
+                        outMessage += " " + m.Message;
+                    }
                 }
             }
             catch (WebException ex)
@@ -952,7 +957,7 @@ namespace EdmsDocumentArchive
                                                 out errorCode))
                 {
                     ret = false;
-                    outMessage = "ERRORE:" + doesExist;
+                    outMessage = "ERRORE:" + errorCode;
                 }//loop on each cat ID
                 else
                 {
@@ -1019,7 +1024,7 @@ namespace EdmsDocumentArchive
                                 outMessage = null;
                                 foreach (InstancesFilter.EADocMessageArg r in WRD.MessageCollection)
                                 {
-                                    outMessage = outMessage + outMessage + " \n\r" + r.Message;
+                                    outMessage = outMessage + " \n\r" + r.Message;
                                 }
                                 // The first matching type ends the search whether it succeeds or
                                 // fails. If no type name matches, ret stays false and outMessage
@@ -1146,6 +1151,7 @@ namespace EdmsDocumentArchive
                             {
                                 errorMessage = errorMessage + " " + r.Message;
                             }
+                            outMessage = "ERROR CODE: " + errorCode + "\r\nERROR MESSAGE: " + errorMessage;
                             
                         }
                     }
@@ -1668,7 +1674,7 @@ namespace EdmsDocumentArchive
                 if (xmlDoc.SelectNodes("descendant::*").Count == 2 && keyUnique != String.Empty)
                 {
                     result = this.UpLoadAllegato(keyUnique, xmlAllegato, attachFileName, null, false, true, ref outMessage, Utente, Pwd, PIva, true, true, true);
-                    return true;
+                    return result;
                 }
 
                 resultDoc = this.UpLoadDocumento(keyUnique, xmlDocument, ref outMessage, Utente, Pwd, PIva);
