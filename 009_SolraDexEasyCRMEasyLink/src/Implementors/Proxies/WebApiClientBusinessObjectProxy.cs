@@ -135,7 +135,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // The boolean is written through string interpolation, so true goes out as
             // excludeDeletedItems=True.
-            return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIdsByExternalReference", querystring: $"externalReference={externalReference}&excludeDeletedItems={excludeDeletedItems}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
+            return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIdsByExternalReference", querystring: $"externalReference={Uri.EscapeDataString(externalReference ?? string.Empty)}&excludeDeletedItems={excludeDeletedItems}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // Returns a single record rather than an array of ids, through the
             // GetByExternalReference action.
-            return await HttpUtils.ExecuteRequest<JObject>(GetServiceUri(Controller, null, "GetByExternalReference", querystring: $"externalReference={externalReference}&excludeDeletedItems={excludeDeletedItems}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
+            return await HttpUtils.ExecuteRequest<JObject>(GetServiceUri(Controller, null, "GetByExternalReference", querystring: $"externalReference={Uri.EscapeDataString(externalReference ?? string.Empty)}&excludeDeletedItems={excludeDeletedItems}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // Sends the reference, the deleted-item flag and the integer mode together in the
             // query string of a DELETE request.
-            return await HttpUtils.ExecuteRequest<bool>(GetServiceUri(Controller, null, "DeleteByExternalReference", querystring: $"externalReference={externalReference}&excludeDeletedItems={excludeDeletedItems}&mode={(int)mode}"), HttpMethod.Delete, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
+            return await HttpUtils.ExecuteRequest<bool>(GetServiceUri(Controller, null, "DeleteByExternalReference", querystring: $"externalReference={Uri.EscapeDataString(externalReference ?? string.Empty)}&excludeDeletedItems={excludeDeletedItems}&mode={(int)mode}"), HttpMethod.Delete, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // A GET with no result; a null clientId interpolates as an empty string, giving
             // externalReference=&internalItemId=5 for record 5.
-            await HttpUtils.ExecuteRequest(GetServiceUri(Controller, null, "MapByExternalReference", querystring: $"externalReference={clientId}&internalItemId={crmId}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
+            await HttpUtils.ExecuteRequest(GetServiceUri(Controller, null, "MapByExternalReference", querystring: $"externalReference={Uri.EscapeDataString(clientId ?? string.Empty)}&internalItemId={crmId}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         public async Task Unmap(string clientId, long crmId)
         {
             // Same query shape as Map, sent to the unmap action.
-            await HttpUtils.ExecuteRequest(GetServiceUri(Controller, null, "UnmapByExternalReference", querystring: $"externalReference={clientId}&internalItemId={crmId}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
+            await HttpUtils.ExecuteRequest(GetServiceUri(Controller, null, "UnmapByExternalReference", querystring: $"externalReference={Uri.EscapeDataString(clientId ?? string.Empty)}&internalItemId={crmId}"), HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
         }
     }
 }
