@@ -47,7 +47,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors
         /// <summary>
         /// Automatically follow HTTP-3xx status redirects apparently not handled by the client (301 HTTP Moved Permanently and 308 HTTP Permanent Redirect)
         /// </summary>
-        public bool AllowAutoRedirect { get; } = true;
+        public bool AllowAutoRedirect { get; set; } = true;
 
         /// <summary>
         /// Gets a collection where the client user may add custom HTTP request headers, which are included each time an HTTP request is executed.
