@@ -283,13 +283,14 @@ namespace SolraDex.EasyCRM.EasyLink.Utils
                             // Uri equality with the address just called refuses only a redirect
                             // that points straight back to it; any other Location is followed by a
                             // new call.
-                            if (response.Headers.Location == url)
+                            var location = response.Headers.Location.IsAbsoluteUri ? response.Headers.Location : new Uri(url, response.Headers.Location);
+                            if (location == url)
                             {
                                 throw new InvalidOperationException($"The server responded with a '{response.StatusCode}' (HTTP {(int)response.StatusCode}) status code when invoking '{url}', but the returned location is identical to the current location. This would cause an infinite redirection loop, and so the client refused to proceed.");
                             }
 
                             // Updates the url with the one in the response headers
-                            url = response.Headers.Location;
+                            url = location;
 
                             // Recall this request handler with the new url
                             await ExecuteRequest(url, method, applicationName, options, authTokenContainer, payload);
@@ -410,13 +411,14 @@ namespace SolraDex.EasyCRM.EasyLink.Utils
                             {
                                 throw new InvalidOperationException($"The server responded with a '{response.StatusCode}' (HTTP {(int)response.StatusCode}) status code when invoking '{url}', but the returned location is empty, and the client cannot proceed with a redirection.");
                             }
-                            if (response.Headers.Location == url)
+                            var location = response.Headers.Location.IsAbsoluteUri ? response.Headers.Location : new Uri(url, response.Headers.Location);
+                            if (location == url)
                             {
                                 throw new InvalidOperationException($"The server responded with a '{response.StatusCode}' (HTTP {(int)response.StatusCode}) status code when invoking '{url}', but the returned location is identical to the current location. This would cause an infinite redirection loop, and so the client refused to proceed.");
                             }
 
                             // Updates the url with the one in the response headers
-                            url = response.Headers.Location;
+                            url = location;
 
                             // Recall this request handler with the new url
                             return await ExecuteRequest<TResult>(url, method, applicationName, options, authTokenContainer, payload);
