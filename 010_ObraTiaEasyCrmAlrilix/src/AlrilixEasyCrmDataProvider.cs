@@ -152,13 +152,12 @@ namespace ObraTia.EasyCrm.Alrilix
                     "CO_AGENTI.cod_agente  from CO_CLIFOR inner join CA_ANAGRAFICHE on cod_clifor = cod_anagra "+
                     "inner join CO_AGENTI on CO_AGENTI.cod_agente = CO_CLIFOR.cod_agente "+
                     " where (CO_AGENTI.cod_agente=@P0) " +
-                    " and (CA_ANAGRAFICHE.cod_anagra <>@P0) and isnull(CA_ANAGRAFICHE.dat_obsoleto, cast('01/01/9999' as date)) > Getdate()  " + (!force ? " AND (CO_CLIFOR.dat_utente_mod > isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=@P0 order by id desc),cast('01/01/1800' as date)) OR CA_ANAGRAFICHE.dat_utente_mod > isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=@P0 order by id desc),cast('01/01/1800' as date))) " : "");
+                    " and (CA_ANAGRAFICHE.cod_anagra <>@P0) and isnull(CA_ANAGRAFICHE.dat_obsoleto, cast('01/01/9999' as date)) > Getdate()  " + (!force ? " AND (CO_CLIFOR.dat_utente_mod > isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=@P0 and cod_azienda=@P1 order by id desc),cast('01/01/1800' as date)) OR CA_ANAGRAFICHE.dat_utente_mod > isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=@P0 and cod_azienda=@P1 order by id desc),cast('01/01/1800' as date))) " : "");
             #endregion
             
 
 
-            // The force flag only shapes the per-agent query; the all-customers branch below is
-            // always incremental.
+            // The force flag shapes both the per-agent query and the all-customers query below.
             if (selectedAgents != null)
             {
                 using (SqlConnection dbCi = SqlConnectionBuilder.BuildConnection(_dbCi))
@@ -168,12 +167,13 @@ namespace ObraTia.EasyCrm.Alrilix
                     foreach (var agent in selectedAgents)
                     {
                         // The same SQL text is reused for every agent, only @P0 changes.
-                        leads = EDAL.ReadEntityRows<AlrilixLead>(sql, new[] { agent.Code }, dbCi);
+                        var exportTime = DateTime.Now;
+                        leads = EDAL.ReadEntityRows<AlrilixLead>(sql, new[] { agent.Code, _companyName }, dbCi);
                         // Logged after the read so this query still compared against the previous
                         // watermark; logging first would make the next reads miss nothing but this
                         // one would return nothing. The log is written even when zero rows come
                         // back.
-                        AddLog(leads.Count, DateTime.Now, DateTime.Now, "Last Export", agent.Code);
+                        AddLog(leads.Count, exportTime, exportTime, "Last Export", agent.Code);
 
                         foreach (var lead in leads)
                         {
@@ -260,8 +260,8 @@ namespace ObraTia.EasyCrm.Alrilix
                 using (SqlConnection dbCi = SqlConnectionBuilder.BuildConnection(_dbCi))
                 {
                     // This query uses a left join to CO_AGENTI, so customers without an agent are
-                    // included, with no agent filter and no parameters. The watermark is the
-                    // latest log row whose cod_agente is 'ALL', independent of the per-agent ones.
+                    // included, with no agent filter; @P0 is the company. The watermark is the
+                    // latest log row of this company whose cod_agente is 'ALL', independent of the per-agent ones.
                     sql = "select des_ragsoc,des_nome,des_cogn,'' as des_title,des_note as des_note,cod_anagra,des_indir_fis , des_localita_fis,sig_prov_fis,(SELECT TOP 1 des_regione from CA_REGIONE INNER JOIN CA_LOCALITA ON CA_REGIONE.cod_regione = CA_LOCALITA.cod_regione where cod_localita=cod_localita_fis) as des_region_fis," +
                     "(select top 1 des_naz from CA_NAZIONI where cod_naz=cod_naz_fis) as des_naz,cod_cap_fis, cod_piva,sig_fax_fis, isnull(des_email1,'')+';'+isnull(des_email2,'') as des_emails,des_url, des_contatto,'' as des_lenguage," +
                         "CASE WHEN isnull(ind_dom_diverso,'') <> '0' THEN isnull(sig_tel_fis,'') ELSE isnull(sig_tel_res,'') END AS sig_tel," +
@@ -271,16 +271,17 @@ namespace ObraTia.EasyCrm.Alrilix
                         "CO_AGENTI.cod_agente  from CO_CLIFOR inner join CA_ANAGRAFICHE on cod_clifor = cod_anagra " +
                         "left join CO_AGENTI on CO_AGENTI.cod_agente = CO_CLIFOR.cod_agente " +
                         " where  isnull(CA_ANAGRAFICHE.dat_obsoleto, cast('01/01/9999' as date)) > GETDATE() " +
-                        " and (CO_CLIFOR.dat_utente_mod > " +
-                        "isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente = 'ALL' " + " order by id desc), " +
+                        (!force ? " and (CO_CLIFOR.dat_utente_mod > " +
+                        "isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente = 'ALL' and cod_azienda = @P0 " + " order by id desc), " +
                         "cast('01/01/1800' as date)) OR CA_ANAGRAFICHE.dat_utente_mod > " +
-                        "isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente = 'ALL' " + " order by id desc), " +
-                        "cast('01/01/1800' as date)))";
-                    // Null parameters because the query has no placeholders.
-                    leads = EDAL.ReadEntityRows<AlrilixLead>(sql, null, dbCi);
+                        "isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente = 'ALL' and cod_azienda = @P0 " + " order by id desc), " +
+                        "cast('01/01/1800' as date)))" : "");
+                    // The only parameter is the company used by the watermark.
+                    var exportTime = DateTime.Now;
+                    leads = EDAL.ReadEntityRows<AlrilixLead>(sql, new[] { _companyName }, dbCi);
                     // Recorded under 'ALL', which is the agent code the query above reads its
                     // watermark from.
-                    AddLog(leads.Count, DateTime.Now, DateTime.Now, "Last Export", "ALL");
+                    AddLog(leads.Count, exportTime, exportTime, "Last Export", "ALL");
 
                     foreach (var lead in leads)
                     {
@@ -394,7 +395,7 @@ namespace ObraTia.EasyCrm.Alrilix
                 // first non-null email. Phone columns are joined with ';' and one pass of REPLACE
                 // shrinks ';;' to ';'. export is always 0, and last_export falls back to an early
                 // date when no log exists.
-                var sql = "SELECT  cod_anagra,des_ragsoc,cod_cfisc,cod_piva, isnull(des_email1,des_email2)  as account,  des_cogn, des_nome,REPLACE(CASE WHEN isnull(ind_dom_diverso,'') <> '0' THEN isnull(sig_tel_fis,'') + ';' + isnull(sig_tel1_fis,'') + ';' + isnull(sig_tel2_fis,'') + ';' + isnull(sig_tel_res,'') + ';' + isnull(sig_tel1_res,'') + ';' + isnull(sig_tel2_res,'') ELSE isnull(sig_tel_res,'') + ';' + isnull(sig_tel1_res,'') + ';' + isnull(sig_tel2_res,'') END, ';;',';') AS des_phone, 0 as export,isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=cod_agente and cod_azienda=@P0  order by id desc ),cast('01/01/1800' as date)) as last_export  FROM CO_AGENTI inner join CA_ANAGRAFICHE on cod_agente = cod_anagra";
+                var sql = "SELECT  cod_anagra,des_ragsoc,cod_cfisc,cod_piva, isnull(des_email1,des_email2)  as account,  des_cogn, des_nome,REPLACE(CASE WHEN isnull(ind_dom_diverso,'') <> '0' THEN isnull(sig_tel_fis,'') + ';' + isnull(sig_tel1_fis,'') + ';' + isnull(sig_tel2_fis,'') + ';' + isnull(sig_tel_res,'') + ';' + isnull(sig_tel1_res,'') + ';' + isnull(sig_tel2_res,'') ELSE isnull(sig_tel_res,'') + ';' + isnull(sig_tel1_res,'') + ';' + isnull(sig_tel2_res,'') END, ';;',';') AS des_phone, 0 as export,isnull((SELECT TOP 1 dat_fine from eSYS.dbo.TS_AZIENDE_CRM_INVII where cod_agente=CO_AGENTI.cod_agente and cod_azienda=@P0  order by id desc ),cast('01/01/1800' as date)) as last_export  FROM CO_AGENTI inner join CA_ANAGRAFICHE on cod_agente = cod_anagra";
                 agents = EDAL.ReadEntityRows<AlrilixAgent>(sql, new[] { _companyName }, dbCi);
             }
 
