@@ -34,8 +34,8 @@ namespace ObraTia.EasyCrm.Core
         private string _appFolder;
         private string _logFileName;
         /// <summary>
-        /// A missing key leaves a null that makes Path.Combine throw; the empty catch absorbs it
-        /// and log4net stays as it was.
+        /// A missing key leaves a null that makes Path.Combine throw; the catch reports it through
+        /// Trace and log4net stays as it was.
         /// </summary>
         public BaseLog4netAdapter()
         {
@@ -53,8 +53,9 @@ namespace ObraTia.EasyCrm.Core
                 }
                 ConfigureAppender(Path.Combine(this.FolderName, _logFileName));
             }
-            catch
+            catch (Exception ex)
             {
+                Trace.TraceError("BaseLog4netAdapter: log configuration failed: {0}", ex);
             }
 
             // Runs even after a failure. GetCurrentMethod here is this base constructor, so the
