@@ -44,7 +44,10 @@ namespace ObraTia.EasyCrm.Core.Config
             this.CfgInfoPath = Path.Combine(appPath, FileName);
             try
             {
-                this.SetFullControlForUsers(this.CfgInfoPath);
+                if (File.Exists(this.CfgInfoPath))
+                {
+                    this.SetFullControlForUsers(this.CfgInfoPath);
+                }
             }
             catch (PlatformNotSupportedException)
             {
