@@ -10,7 +10,7 @@ using System.IO;
 
 namespace ObraTia.EasyCrm.Core.Config
 {
-    public class CustomConfigurationFileReader
+    public class CustomConfigurationFileReader : IDisposable
     {
         /// <summary>
         /// Watching is off unless the two-argument constructor asks for it.
@@ -42,6 +42,15 @@ namespace ObraTia.EasyCrm.Core.Config
             _fileSystemWatcher = new FileSystemWatcher(Path.GetDirectoryName(fullPath), Path.GetFileName(fullPath));
             _fileSystemWatcher.Changed += ConfigFileChangedEvent;
             _fileSystemWatcher.EnableRaisingEvents = true;
+        }
+
+        public void Dispose()
+        {
+            if (_fileSystemWatcher == null) return;
+            _fileSystemWatcher.EnableRaisingEvents = false;
+            _fileSystemWatcher.Changed -= ConfigFileChangedEvent;
+            _fileSystemWatcher.Dispose();
+            _fileSystemWatcher = null;
         }
 
         public void ReadConfiguration()
