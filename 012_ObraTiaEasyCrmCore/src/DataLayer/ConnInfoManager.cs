@@ -78,12 +78,14 @@ namespace ObraTia.EasyCrm.Core.DataLayer
                 // one.
                 switch (item.Trim().ToLower().Split('=')[0])
                 {
+                    case "data source":
                     case "servername":
                         // Only the text between the first and second equals sign is kept. Example:
                         // "Server={db1}; Database=Sales; Uid=u1; Pwd=p1" gives DBServer db1, Db
                         // Sales, User u1 and Pwd p1.
                         result.DBServer = item.Trim().Split('=')[1].Trim();
                         break;
+                    case "initial catalog":
                     case "database":
                         result.Db = item.Trim().Split('=')[1].Trim();
                         break;
