@@ -129,11 +129,6 @@ namespace ObraTia.EasyCrm.Core.DataLayer
             {
                 _result = cmd.ExecuteScalar();
             }
-            catch (Exception )
-            {
-
-            }
-
             finally
             {
                 // Disposal sits in finally, so the command is released on every path.
