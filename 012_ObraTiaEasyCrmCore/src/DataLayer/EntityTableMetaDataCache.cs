@@ -38,8 +38,8 @@ namespace ObraTia.EasyCrm.Core.DataLayer
         {
             lock (sync)
             {
-                // The key is the short type name without its namespace.
-                string typeName = t.Name;
+                // The key is the full type name including its namespace.
+                string typeName = t.FullName;
 
                 if (IsCached(typeName))
                 {
@@ -60,7 +60,10 @@ namespace ObraTia.EasyCrm.Core.DataLayer
 
         public static void Reset()
         {
-            innerCache = null;
+            lock (sync)
+            {
+                innerCache = null;
+            }
         }
     }
 }
