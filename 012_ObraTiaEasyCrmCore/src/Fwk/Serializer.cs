@@ -19,7 +19,7 @@ namespace ObraTia.EasyCrm.Core.Fwk
         /// </summary>
         private static Type[] types = AppDomain.CurrentDomain.GetAssemblies()
             .SelectMany(s => s.GetTypes())
-            .Where(t => typeof(T).IsAssignableFrom(t) && t.IsClass && !t.IsGenericType).ToArray();
+            .Where(t => typeof(T).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract && !t.IsGenericType).ToArray();
         
 
         public static T Deserialize(string xml)
