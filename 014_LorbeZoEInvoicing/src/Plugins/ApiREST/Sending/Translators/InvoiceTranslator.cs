@@ -61,8 +61,7 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.Sending.Translators
         }
 
         /// <summary>
-        /// Attachment bytes are decoded as UTF-8 text instead of Base64, unlike the main file and
-        /// the version 2 attachments. Non-text bytes become replacement characters.
+        /// Attachment bytes are Base64-encoded, like the main file and the version 2 attachments.
         /// </summary>
         private static void SetAttachments(DTO.UploadFilesRequest.Upload.File file, T.Invoice invoice)
         {
@@ -71,7 +70,7 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.Sending.Translators
                 file.attachments.attachment.Add(new DTO.UploadFilesRequest.Upload.File.Attachment
                 {
                     name = attachment.Name,
-                    content = Encoding.UTF8.GetString(attachment.Content)
+                    content = Convert.ToBase64String(attachment.Content)
                 });
             }
         }
