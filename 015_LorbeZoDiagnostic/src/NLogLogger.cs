@@ -36,6 +36,7 @@ namespace LorbeZo.Diagnostic
 
             // Replaces the whole NLog configuration in the process; the last constructed logger
             // with settings wins.
+            LogManager.GlobalThreshold = LogLevel.Trace;
             SetConfiguration(logSettings.LogFile, logSettings.MinLogLevel);
             this.isLogOn = true;
         }
