@@ -30,9 +30,9 @@ namespace LorbeZo.Diagnostic
             sb.AppendLine($"Resource={request.Resource}");
             foreach (var parameter in request.Parameters)
             {
-                // Each parameter goes on its own line as name, value and type; values are written
-                // as they are, including any credentials.
-                sb.AppendFormat("{0}: {1} {2}\r\n", parameter.Name, parameter.Value, parameter.Type);
+                // Each parameter goes on its own line as name, value and type; the Authorization
+                // header's value is masked, since it carries the credentials.
+                sb.AppendFormat("{0}: {1} {2}\r\n", parameter.Name, parameter.Name == "Authorization" ? "***" : parameter.Value, parameter.Type);
             }
 
             sb.AppendLine($"Method={request.Method}");
