@@ -62,11 +62,22 @@ namespace LorbeZo.Registry.Plugins.ApiREST.DTO
 		internal static Exception GetExeption(IRestResponse response)
 		{
 			Exception ex = null;
+			Error error = null;
 			if (!string.IsNullOrEmpty(response.Content))
 			{
-				// A body that is not error JSON makes the parse throw or return null, instead of
-				// producing the message.
-				ex = new Exception(Error.FromJson(response.Content).GetCompleteErrorMessage());
+				// A body that is not error JSON is skipped, so the next source supplies the message.
+				try
+				{
+					error = Error.FromJson(response.Content);
+				}
+				catch (Exception)
+				{
+					error = null;
+				}
+			}
+			if (error != null)
+			{
+				ex = new Exception(error.GetCompleteErrorMessage());
 			}
 			else if (response.ErrorException != null)
 			{
