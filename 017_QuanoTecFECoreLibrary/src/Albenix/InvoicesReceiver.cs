@@ -194,10 +194,10 @@ namespace QuanoTec.FE.CoreLibrary.Albenix
         {
             // The key is date, number and supplier tax id joined by "*;*". For example, an invoice
             // dated 5 March 2021 with number 12 gives "05/03/2021*;*12*;*" followed by the tax id,
-            // and then it is encrypted. In a custom format "/" is the current culture's date
-            // separator, so the key text depends on the thread culture. Any change to the format
+            // and then it is encrypted. The date is formatted with the invariant culture, so "/"
+            // stays a slash whatever the thread culture. Any change to the format
             // or separator gives different keys for the same invoice.
-            string keySource = receivedInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy") + "*;*" + receivedInvoice.InvoiceNumber.ToString() + "*;*" + receivedInvoice.SupplierTaxId;
+            string keySource = receivedInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "*;*" + receivedInvoice.InvoiceNumber.ToString() + "*;*" + receivedInvoice.SupplierTaxId;
             receivedInvoice.KeySource = Crypto.Encrypt(keySource, "<KEY_SOURCE_SECRET>");
         }
 
