@@ -84,7 +84,15 @@ namespace QuanoTec.FE.CoreLibrary.Diagnostic
                     using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Suppress))
                     {
                         mc.LogInfoSet.Add(logInfo);
-                        mc.SaveChanges();
+                        try
+                        {
+                            mc.SaveChanges();
+                        }
+                        catch
+                        {
+                            mc.LogInfoSet.Remove(logInfo);
+                            throw;
+                        }
                     }
                 }
                 Console.WriteLine(logInfo.Description);
