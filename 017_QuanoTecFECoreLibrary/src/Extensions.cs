@@ -30,8 +30,12 @@ namespace QuanoTec.FE.CoreLibrary
         /// <param name="otherArray">Array da confrontare con thisArray</param>
         public static bool StartsWith(this byte[] thisArray, byte[] otherArray)
         {
-            // Only the first otherArray.Length bytes are compared, so thisArray must be at least
-            // that long; an empty otherArray gives true.
+            // Only the first otherArray.Length bytes are compared; a shorter thisArray gives
+            // false, and an empty otherArray gives true.
+            if (thisArray.Length < otherArray.Length)
+            {
+                return false;
+            }
             for (int i = 0; i < otherArray.Length; i++)
             {
                 if (thisArray[i] != otherArray[i]) 
