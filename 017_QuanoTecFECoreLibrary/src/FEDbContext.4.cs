@@ -75,7 +75,7 @@ namespace QuanoTec.FE.CoreLibrary
                 , incomingInvoice => incomingInvoice.Id
                 , c => c.DocumentId
                 , (incomingInvoice, c) => new { incomingInvoice, c })
-                .Where(h => h.c.Count > settings.MaxOccurenceError && h.incomingInvoice.Completed == false)
+                .Where(h => h.c.Count > settings.MaxOccurenceError && h.incomingInvoice.Freezed == false && h.incomingInvoice.Completed == false)
                 .Select(h => h.incomingInvoice);
 
                 listInvoices = queryFatturePA.ToList();
@@ -106,7 +106,7 @@ namespace QuanoTec.FE.CoreLibrary
                 , incomingInvoiceB2B => incomingInvoiceB2B.Id
                 , c => c.DocumentId
                 , (incomingInvoiceB2B, c) => new { incomingInvoiceB2B, c })
-                .Where(h => h.c.Count > settings.MaxOccurenceError && h.incomingInvoiceB2B.Completed == false)
+                .Where(h => h.c.Count > settings.MaxOccurenceError && h.incomingInvoiceB2B.Freezed == false && h.incomingInvoiceB2B.Completed == false)
                 .Select(h => h.incomingInvoiceB2B);
 
                 listB2B = queryB2B.ToList();
