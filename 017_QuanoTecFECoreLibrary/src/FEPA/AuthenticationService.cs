@@ -225,15 +225,23 @@ namespace QuanoTec.FE.CoreLibrary.FEPA
                     Password = password
                 };
 
-            //Call the Method
-            Attiva.UserAuthentication.AuthenticationOutputDC result = client.BasicAuthentication(inputDC);
+            try
+            {
+                //Call the Method
+                Attiva.UserAuthentication.AuthenticationOutputDC result = client.BasicAuthentication(inputDC);
 
-            //save SecurityToken
-            credential.SecurityToken = result.UserIdentity.SecurityToken;
+                //save SecurityToken
+                credential.SecurityToken = result.UserIdentity.SecurityToken;
 
-            // Close runs only after the token has been copied. An exception from
-            // BasicAuthentication skips it.
-            client.Close();
+                // Close runs only after the token has been copied. An exception from
+                // BasicAuthentication aborts the client instead.
+                client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
 
         private void DoAuthenticationFEPAPassiva(FEPACredential credential)
@@ -258,13 +266,21 @@ namespace QuanoTec.FE.CoreLibrary.FEPA
                     Password = password
                 };
 
-            //Call the Method
-            Passiva.UserAuthentication.AuthenticationOutputDC result = client.BasicAuthentication(inputDC);
+            try
+            {
+                //Call the Method
+                Passiva.UserAuthentication.AuthenticationOutputDC result = client.BasicAuthentication(inputDC);
 
-            //save SecurityToken
-            credential.SecurityToken = result.UserIdentity.SecurityToken;
-            
-            client.Close();
+                //save SecurityToken
+                credential.SecurityToken = result.UserIdentity.SecurityToken;
+
+                client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
 
         #region Private methods
@@ -359,22 +375,32 @@ namespace QuanoTec.FE.CoreLibrary.FEPA
                 new Attiva.UserAuthentication.BaseUserIdentityInputDC();
             inputDC.Username = username;
 
-            //Call the Method
-            Attiva.UserAuthentication.TicketOutputDC ticketOutput = client.GetTicket(inputDC);
+            try
+            {
+                //Call the Method
+                Attiva.UserAuthentication.TicketOutputDC ticketOutput = client.GetTicket(inputDC);
 
-            //Create Digest
-            Attiva.UserAuthentication.DigestAuthenticationInputDC inputDC2 =
-                new Attiva.UserAuthentication.DigestAuthenticationInputDC();
-            // The digest ties the password to this ticket and IP, so the password itself is not
-            // sent in this mode.
-            inputDC2.Digest = CreateDigest(credential, ticketOutput.ClientIPAddress, ticketOutput.Ticket);
-            inputDC2.Ticket = ticketOutput.Ticket;
-            inputDC2.UserName = username;
+                //Create Digest
+                Attiva.UserAuthentication.DigestAuthenticationInputDC inputDC2 =
+                    new Attiva.UserAuthentication.DigestAuthenticationInputDC();
+                // The digest ties the password to this ticket and IP, so the password itself is not
+                // sent in this mode.
+                inputDC2.Digest = CreateDigest(credential, ticketOutput.ClientIPAddress, ticketOutput.Ticket);
+                inputDC2.Ticket = ticketOutput.Ticket;
+                inputDC2.UserName = username;
 
-            //call the Method
-            Attiva.UserAuthentication.AuthenticationOutputDC result = client.DigestAuthentication(inputDC2);
+                //call the Method
+                Attiva.UserAuthentication.AuthenticationOutputDC result = client.DigestAuthentication(inputDC2);
 
-            credential.SecurityToken = result.UserIdentity.SecurityToken;
+                credential.SecurityToken = result.UserIdentity.SecurityToken;
+
+                client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
 
         /// <summary>
@@ -399,20 +425,30 @@ namespace QuanoTec.FE.CoreLibrary.FEPA
                 new Passiva.UserAuthentication.BaseUserIdentityInputDC();
             inputDC.Username = username;
 
-            //Call the Method
-            Passiva.UserAuthentication.TicketOutputDC ticketOutput = client.GetTicket(inputDC);
+            try
+            {
+                //Call the Method
+                Passiva.UserAuthentication.TicketOutputDC ticketOutput = client.GetTicket(inputDC);
 
-            //Create Digest
-            Passiva.UserAuthentication.DigestAuthenticationInputDC inputDC2 =
-                new Passiva.UserAuthentication.DigestAuthenticationInputDC();
-            inputDC2.Digest = CreateDigest(credential, ticketOutput.ClientIPAddress, ticketOutput.Ticket);
-            inputDC2.Ticket = ticketOutput.Ticket;
-            inputDC2.UserName = username;
+                //Create Digest
+                Passiva.UserAuthentication.DigestAuthenticationInputDC inputDC2 =
+                    new Passiva.UserAuthentication.DigestAuthenticationInputDC();
+                inputDC2.Digest = CreateDigest(credential, ticketOutput.ClientIPAddress, ticketOutput.Ticket);
+                inputDC2.Ticket = ticketOutput.Ticket;
+                inputDC2.UserName = username;
 
-            //call the Method
-            Passiva.UserAuthentication.AuthenticationOutputDC result = client.DigestAuthentication(inputDC2);
+                //call the Method
+                Passiva.UserAuthentication.AuthenticationOutputDC result = client.DigestAuthentication(inputDC2);
 
-            credential.SecurityToken = result.UserIdentity.SecurityToken;
+                credential.SecurityToken = result.UserIdentity.SecurityToken;
+
+                client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
         }
 
         #region Private methods
