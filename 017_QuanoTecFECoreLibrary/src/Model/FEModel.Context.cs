@@ -19,6 +19,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
             : base("name=FEModelContainer")
         {
             Configuration.ProxyCreationEnabled = proxyCreationEnabled;
+            CustomerNoticeResultSet = Set<CustomerNoticeResult>();
         }
 
         public FEModelContainer(string connectionString)
@@ -34,6 +35,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
             : base(connectionString)
         {
             Configuration.ProxyCreationEnabled = proxyCreationEnabled;
+            CustomerNoticeResultSet = Set<CustomerNoticeResult>();
         }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
