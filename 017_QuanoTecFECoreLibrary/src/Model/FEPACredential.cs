@@ -73,8 +73,8 @@ namespace QuanoTec.FE.CoreLibrary.Model
 
         public override string ToString()
         {
-            // The output includes the password in clear text.
-            return string.Format("User: {0}, Password: {1}", Username, Password);
+            // The password is masked in the output.
+            return string.Format("User: {0}, Password: {1}", Username, "****");
         }
         #endregion
 
