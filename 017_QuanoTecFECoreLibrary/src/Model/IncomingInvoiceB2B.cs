@@ -97,10 +97,11 @@ namespace QuanoTec.FE.CoreLibrary.Model
             fatturaPA = new XmlFatturaPA(fileContent);
 
             // Aggiorno solo se è vuoto perché viene calcolato appena ricevuta la fattura
-            SupplierTaxId = fatturaPA.SupplierTaxId;
+            if (string.IsNullOrEmpty(SupplierTaxId))
+                SupplierTaxId = fatturaPA.SupplierTaxId;
 
             // The number and date are filled only when InvoiceNumber is empty, so values already
-            // stored are kept. SupplierTaxId, above, is always overwritten.
+            // stored are kept. SupplierTaxId, above, is likewise filled only when empty.
             if (string.IsNullOrEmpty(InvoiceNumber))
             {
                 InvoiceNumber = fatturaPA.InvoiceNumber;
