@@ -33,8 +33,7 @@ namespace QuanoTec.FE.CoreLibrary
         private FEDbContext dbContext;
         private ILog log;
         /// <summary>
-        /// Every step except UpdateKeySource overwrites this at its start, and every log call in
-        /// that step passes it.
+        /// Every step overwrites this at its start, and every log call in that step passes it.
         /// </summary>
         private string source;
         private bool disposed;
@@ -75,6 +74,8 @@ namespace QuanoTec.FE.CoreLibrary
         private void UpdateKeySource()
         {
             IEnumerable<IncomingInvoiceB2B> invoices;
+
+            source = "Elaborazione fatture in arrivo per aggiornamento KeySource";
 
             dbContext = new FEDbContext();
             using (dbContext)
