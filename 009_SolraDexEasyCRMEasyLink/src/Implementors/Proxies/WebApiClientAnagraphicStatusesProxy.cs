@@ -26,7 +26,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // Single quotes are doubled so the value stays one literal: Joe's becomes 'Joe''s';
             // null gives an empty literal.
-            var querystring = $"$filter=description eq '{description?.Replace("'", "''")}'&$orderby=id desc&$top={top}&$skip={skip}";
+            var querystring = $"$filter=description eq '{Uri.EscapeDataString(description?.Replace("'", "''") ?? string.Empty)}'&$orderby=id desc&$top={top}&$skip={skip}";
 
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIds", querystring: querystring),
                 HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());

@@ -26,7 +26,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         {
             // The filter uses roleName, not description as the other lookup tables do; single
             // quotes are doubled, so Sales' Lead becomes 'Sales'' Lead'.
-            var querystring = $"$filter=roleName eq '{name?.Replace("'", "''")}'&$orderby=id desc&$top={top}&$skip={skip}";
+            var querystring = $"$filter=roleName eq '{Uri.EscapeDataString(name?.Replace("'", "''") ?? string.Empty)}'&$orderby=id desc&$top={top}&$skip={skip}";
 
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIds", querystring: querystring),
                 HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());

@@ -3,6 +3,7 @@
  * code equals the given text, newest id first, through the shared SearchIds action; every other
  * record operation comes from the base class.
  */
+using System;
 using SolraDex.EasyCRM.EasyLink.Contracts;
 using SolraDex.EasyCRM.EasyLink.Contracts.Proxies;
 using System.Threading.Tasks;
@@ -21,7 +22,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         /// <param name="top">number of items to be returned (default=100).</param>
         public async Task<long[]> FindIdsByCode(string code, int skip = 0, int top = 100)
         {
-            var querystring = $"$filter=code eq '{code?.Replace("'", "''")}'&$orderby=id desc&$top={top}&$skip={skip}";
+            var querystring = $"$filter=code eq '{Uri.EscapeDataString(code?.Replace("'", "''") ?? string.Empty)}'&$orderby=id desc&$top={top}&$skip={skip}";
 
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIds", querystring: querystring),
                 HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());

@@ -38,7 +38,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
             // Single quotes are doubled so the value stays one string literal: code O'Neil becomes
             // code eq 'O''Neil'. A null code gives code eq '' because the null result interpolates
             // as empty.
-            var querystring = $"$filter=code eq '{code?.Replace("'", "''")}'&$orderby=id desc&$top={top}&$skip={skip}";
+            var querystring = $"$filter=code eq '{Uri.EscapeDataString(code?.Replace("'", "''") ?? string.Empty)}'&$orderby=id desc&$top={top}&$skip={skip}";
 
             // Sorting by id descending keeps page order stable, so skip 100 with top 100 returns
             // ids 101 to 200 of that order.
@@ -56,7 +56,7 @@ namespace SolraDex.EasyCRM.EasyLink.Implementors.Proxies
         public async Task<long[]> FindIdsByDescription(string description, int skip = 0, int top = 100)
         {
             // Same quoting rule as the code search, applied to the description field.
-            var querystring = $"$filter=description eq '{description?.Replace("'", "''")}'&$orderby=id desc&$top={top}&$skip={skip}";
+            var querystring = $"$filter=description eq '{Uri.EscapeDataString(description?.Replace("'", "''") ?? string.Empty)}'&$orderby=id desc&$top={top}&$skip={skip}";
 
             return await HttpUtils.ExecuteRequest<long[]>(GetServiceUri(Controller, null, "SearchIds", querystring: querystring),
                 HttpMethod.Get, ApplicationName, Options, authTokenContainer: GetAuthTokenContainer());
