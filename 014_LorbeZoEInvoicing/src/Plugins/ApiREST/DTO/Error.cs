@@ -53,17 +53,28 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO
 
         /// <summary>
         /// Priority order: the response body first, then the transport exception, then the error
-        /// message. Returns null when all three are empty.
+        /// message, then the status code and description.
         /// </summary>
         internal static System.Exception GetExeption(IRestResponse response)
         {
             System.Exception error = null;
+            Error errorBody = null;
 
-            // Any non-empty body is parsed as an error JSON. A body of another shape yields a
-            // message built from null fields, or whatever the deserializer does with it.
+            // A body that is not error JSON is skipped, so the next source supplies the message.
             if (!string.IsNullOrEmpty(response.Content))
             {
-                error = new System.Exception(Error.FromJson(response.Content).GetCompleteErrorMessage());
+                try
+                {
+                    errorBody = Error.FromJson(response.Content);
+                }
+                catch (System.Exception)
+                {
+                    errorBody = null;
+                }
+            }
+            if (errorBody != null)
+            {
+                error = new System.Exception(errorBody.GetCompleteErrorMessage());
             }
             else if (response.ErrorException != null)
             {
@@ -72,6 +83,10 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO
             else if (response.ErrorMessage != null)
             {
                 error = new System.Exception(response.ErrorMessage);
+            }
+            else
+            {
+                error = new System.Exception(response.StatusCode + " - " + response.StatusDescription);
             }
 
             return error;
