@@ -40,12 +40,11 @@ namespace LorbeZo.EInvoicing.Plugins.ApiREST.DTO.Translators
             {
                 var param = (string)contentDispositionHeader.Value;
                 var index = param.IndexOf("filename=");
-                // A match at index 0 is ignored. The value is cut at the first '=' after
-                // "filename". For example, "attachment; filename=a.xml" gives "a.xml", but
-                // surrounding quotes are kept.
+                // A match at index 0 is ignored. The name is the text after "filename=", up to any
+                // next ';', trimmed of spaces and quotes: "attachment; filename=a.xml" gives "a.xml".
                 if (index > 0)
                 {
-                    return param.Substring(index).Split('=')[1].Trim();
+                    return param.Substring(index + "filename=".Length).Split(';')[0].Trim().Trim('"');
                 }
             }
 
