@@ -27,8 +27,9 @@ namespace LorbeZo.Diagnostic
             foreach (var parameter in request.Parameters)
             {
                 // Writes one line per parameter as name, value and type, for example "id: 42
-                // UrlSegment".
-                sb.AppendFormat("{0}: {1} {2}\r\n", parameter.Name, parameter.Value, parameter.Type);
+                // UrlSegment"; the Authorization header's value is masked, since it carries the
+                // credentials.
+                sb.AppendFormat("{0}: {1} {2}\r\n", parameter.Name, parameter.Name == "Authorization" ? "***" : parameter.Value, parameter.Type);
             }
             sb.AppendLine("Method=" + request.Method);
             // BuildUri gives the full address formed from the client's base URL, the resource and
