@@ -32,6 +32,7 @@ namespace LorbeZo.Diagnostic
                 isLogOn = false;
                 return;
             }
+            LogManager.GlobalThreshold = LogLevel.Trace;
             SetConfiguration(logSettings.LogFile, logSettings.MinLogLevel);
             isLogOn = true;
         }
