@@ -165,12 +165,12 @@ namespace QuanoTec.FE.CoreLibrary
         /// Joins the date as day/month/year, the invoice number and the supplier tax id with the
         /// separator *;*, then encrypts the text with Crypto.Encrypt and a fixed passphrase. For
         /// example, invoice number 42 from supplier S1 gives date*;*42*;*S1 before encryption. The
-        /// '/' in the format is replaced by the current culture's date separator. InvoiceDate must
+        /// date is formatted with the invariant culture, so '/' stays a slash. InvoiceDate must
         /// have a value.
         /// </summary>
         private static void SetKeySource(IncomingInvoiceB2B incomingInvoice)
         {
-            string clearText = incomingInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy") + "*;*" + incomingInvoice.InvoiceNumber.ToString() + "*;*" + incomingInvoice.SupplierTaxId;
+            string clearText = incomingInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "*;*" + incomingInvoice.InvoiceNumber.ToString() + "*;*" + incomingInvoice.SupplierTaxId;
             incomingInvoice.KeySource = Crypto.Encrypt(clearText, "YOUR_KEY_SOURCE_PASSPHRASE");
         }
 

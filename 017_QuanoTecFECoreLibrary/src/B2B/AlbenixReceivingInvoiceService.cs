@@ -242,7 +242,7 @@ namespace QuanoTec.FE.CoreLibrary.B2B
                 return;
             }
 
-            string keySource = incomingInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy") + "*;*" + incomingInvoice.InvoiceNumber.ToString() + "*;*" + incomingInvoice.SupplierTaxId;
+            string keySource = incomingInvoice.InvoiceDate.Value.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "*;*" + incomingInvoice.InvoiceNumber.ToString() + "*;*" + incomingInvoice.SupplierTaxId;
 
             incomingInvoice.KeySource = Crypto.Encrypt(keySource, "<KEY_SOURCE_PASSWORD>");
         }
