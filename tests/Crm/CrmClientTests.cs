@@ -72,7 +72,7 @@ namespace Tests.Crm
         public async Task ExportsACompanyAndItsContactByCode()
         {
             var client = await Connect();
-            var code = "C'" + Guid.NewGuid().ToString("N");
+            var code = "C'&" + Guid.NewGuid().ToString("N");
             Assert.Empty(await client.Companies.FindIdsByCode(code));
             await client.Companies.Create(new JObject { ["id"] = 0, ["code"] = code, ["companyName"] = "Rossi" });
             var companyId = (await client.Companies.FindIdsByCode(code)).Single();

@@ -128,6 +128,7 @@ namespace Tests.Provider
 
             Assert.Equal("C1", provider.GetCompaniesList(null, false).Single().code);
             Assert.Empty(provider.GetCompaniesList(null, false));
+            Assert.Single(provider.GetCompaniesList(null, true));
             Assert.True(provider.LastUpdate() > DateTime.Now.AddMinutes(-5));
         }
 
