@@ -396,9 +396,10 @@ namespace EdmsDocumentArchive
         /// <summary>
         /// Asks the document service which workflow actions the instance described by xmlstringa
         /// currently allows, and returns their rule names joined by "|". For example, rules A and B
-        /// give "A|B", and an empty operation array gives "". The return value is the service
-        /// call's own boolean result. A suspended document or a false result produces no list, and
-        /// outMessage then carries the service's error code and message.
+        /// give "A|B", and an empty operation array gives "". It returns true only when the service
+        /// call succeeds and the document is not suspended. A suspended document or a false result
+        /// produces no list and returns false, and outMessage then carries the service's error code
+        /// and message.
         /// </summary>
         public bool AvailableOperation(string xmlstringa, ref string outStringaReturn, ref string outMessage,
             string Utente, string Pwd, string PIva)
@@ -446,6 +447,7 @@ namespace EdmsDocumentArchive
                     }
                     else
                     {
+                        returnValue = false;
                         outMessage = "ERROR CODE: " + errorCode + "\r\nERROR MESSAGE: " + message;
                     }
                 }
@@ -802,7 +804,11 @@ namespace EdmsDocumentArchive
                     else
                     {
                         ret = false;
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -1021,7 +1027,7 @@ namespace EdmsDocumentArchive
                                 out esito, out message))
                         {
                             ret = false;
-                            outMessage = "ERRORE:" + esito;
+                            outMessage = "ERRORE:" + message;
                         }
                         else
                         {
