@@ -130,6 +130,17 @@ namespace Tests.Archive
         }
 
         [Fact]
+        public void SuspendedDocumentHasNoAvailableOperations()
+        {
+            var a = Facade();
+            a.UpLoadDocumento("d8", Doc("d8"), ref msg, User, Pwd, Vat);
+            Assert.True(a.UpLoadAllegatoXml("d8", "<a/>", "a.xml", "T8", false, false, ref msg, User, Pwd, Vat), msg);
+            string ops = null;
+            Assert.False(a.AvailableOperation(Doc("d8"), ref ops, ref msg, User, Pwd, Vat));
+            Assert.StartsWith("ERROR CODE:", msg);
+        }
+
+        [Fact]
         public void AttachmentForAMissingDocumentIsLogged()
         {
             var a = Facade();
