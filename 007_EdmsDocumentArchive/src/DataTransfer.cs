@@ -958,7 +958,11 @@ namespace EdmsDocumentArchive
                     else
                     {
                         ret = false;
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -1347,7 +1351,11 @@ namespace EdmsDocumentArchive
                     else
                     {
                         ret = false;
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -1565,7 +1573,11 @@ namespace EdmsDocumentArchive
                     else
                     {
                         ret = true;
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -1633,7 +1645,11 @@ namespace EdmsDocumentArchive
                         else
                         {
                             ret = false;
-                            outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                            outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                            foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                            {
+                                outMessage = outMessage + " " + argError.Message;
+                            }
                         }
                     }
                     else
@@ -1901,7 +1917,11 @@ namespace EdmsDocumentArchive
                         }
                         else
                         {
-                            outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                            outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                            foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                            {
+                                outMessage = outMessage + " " + argError.Message;
+                            }
                             return false;
                         }
                     }
@@ -2017,7 +2037,11 @@ namespace EdmsDocumentArchive
                     }
                     else
                     {
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -2078,7 +2102,11 @@ namespace EdmsDocumentArchive
                     }
                     else
                     {
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
@@ -2165,7 +2193,11 @@ namespace EdmsDocumentArchive
                     }
                     else
                     {
-                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:" + res1.MessageCollection;
+                        outMessage = "ERRORE:" + res1.ErrorCode + " Messaggio:";
+                        foreach (InstancesKeyUniqueId.EADocMessageArg argError in res1.MessageCollection)
+                        {
+                            outMessage = outMessage + " " + argError.Message;
+                        }
                     }
                 }
                 finally
