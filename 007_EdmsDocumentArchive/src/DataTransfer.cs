@@ -849,9 +849,9 @@ namespace EdmsDocumentArchive
             FileStream fs = null;
             BinaryWriter w = null;
             string errorCode, returnValueToken, fileToElaborate;
-            long ngb;
-            bool documentSuspended = false, documentWithError = false;
-            bool sgnfrmdshdmsg = false, sgnfrmdcrtmsg = false, sgrmsrcvts = false, documentSigned = false;
+            long contentSize;
+            bool isDigitalSigned = false, useDigitalSignAttachMode = false;
+            bool isModifiable = false, isActive = false, isCompleted = false, isObsolete = false;
             FileInfo Fi = null;
 
             try
@@ -871,8 +871,8 @@ namespace EdmsDocumentArchive
                     // and a number. These out variables exist only to satisfy the call's
                     // signature.
                     if (ws1.GetDetailsIstanceContent(returnValueToken, newObjectId, out fileRetrieved, out fileToElaborate,
-                            out documentSuspended, out documentWithError, out ngb, out sgnfrmdshdmsg, out sgnfrmdcrtmsg,
-                            out sgrmsrcvts, out documentSigned).Status == instancesGuid.WsResultStatus.OK)
+                            out isDigitalSigned, out useDigitalSignAttachMode, out contentSize, out isModifiable, out isActive,
+                            out isCompleted, out isObsolete).Status == instancesGuid.WsResultStatus.OK)
                     {
                         // Only the extension of the archived name is taken. A name without an
                         // extension makes Extension an empty string, so the file is written to
@@ -1819,9 +1819,9 @@ namespace EdmsDocumentArchive
 
             byte[] fileRetrieved;
             string errorCode, returnValueToken, fileToElaborate;
-            long ngb;
-            bool documentSuspended = false, documentWithError = false;
-            bool sgnfrmdshdmsg = false, sgnfrmdcrtmsg = false, sgrmsrcvts = false, documentSigned = false;
+            long contentSize;
+            bool isDigitalSigned = false, useDigitalSignAttachMode = false;
+            bool isModifiable = false, isActive = false, isCompleted = false, isObsolete = false;
             xmlAllegato = null;
 
             try
@@ -1847,9 +1847,9 @@ namespace EdmsDocumentArchive
                     {
                         if (ws1.GetDetailsIstanceContent(returnValueToken, (Guid)objectId, out fileRetrieved,
                                 out fileToElaborate,
-                                out documentSuspended, out documentWithError, out ngb, out sgnfrmdshdmsg,
-                                out sgnfrmdcrtmsg,
-                                out sgrmsrcvts, out documentSigned).Status == instancesGuid.WsResultStatus.OK)
+                                out isDigitalSigned, out useDigitalSignAttachMode, out contentSize, out isModifiable,
+                                out isActive,
+                                out isCompleted, out isObsolete).Status == instancesGuid.WsResultStatus.OK)
                         {
                             xmlAllegato = fileRetrieved;
                             returnValue = true;
