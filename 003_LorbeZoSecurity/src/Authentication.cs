@@ -100,7 +100,8 @@ namespace LorbeZo.Security
             else
             {
                 var error = Error.FromJson(responseToken.Content);
-                throw new Exception(error.GetCompleteErrorMessage());
+                // An empty body, as when the host cannot be reached, gives no error to parse.
+                throw error != null ? new Exception(error.GetCompleteErrorMessage()) : new Exception(responseToken.StatusCode + " - " + responseToken.ErrorMessage, responseToken.ErrorException);
             }
 
             return token;
@@ -133,7 +134,8 @@ namespace LorbeZo.Security
             else
             {
                 var error = Error.FromJson(responseNonce.Content);
-                throw new Exception(error.GetCompleteErrorMessage());
+                // An empty body, as when the host cannot be reached, gives no error to parse.
+                throw error != null ? new Exception(error.GetCompleteErrorMessage()) : new Exception(responseNonce.StatusCode + " - " + responseNonce.ErrorMessage, responseNonce.ErrorException);
             }
 
             return nonce;
@@ -193,7 +195,8 @@ namespace LorbeZo.Security
             if (responseTokenValidation.StatusCode != HttpStatusCode.OK)
             {
                 var error = Error.FromJson(responseTokenValidation.Content);
-                throw new Exception(error.GetCompleteErrorMessage());
+                // An empty body, as when the host cannot be reached, gives no error to parse.
+                throw error != null ? new Exception(error.GetCompleteErrorMessage()) : new Exception(responseTokenValidation.StatusCode + " - " + responseTokenValidation.ErrorMessage, responseTokenValidation.ErrorException);
             }
         }
     }
