@@ -273,7 +273,7 @@ namespace QuanoTec.FE.CoreLibrary
                             {
                                 // A zero StatusType is treated as undefined, so nothing is updated
                                 // and only an information entry is written.
-                                if (documentState.StatusType != 0x00)
+                                if (documentState.StatusType != DocumentFlowStatusType.Undefined)
                                 {
                                     // Updates only when the hub status differs from the stored one
                                     // or none is stored. For example, stored 3 and hub 3 is
