@@ -141,8 +141,8 @@ namespace ObraTia.EasyCrm.Alrilix
             // exclude the agent's own registry record and to find the agent's last export. When
             // ind_dom_diverso is anything other than '0', the fiscal phones are used, otherwise
             // the residence ones. Without force, only rows whose CO_CLIFOR or CA_ANAGRAFICHE
-            // modification date is after the agent's latest logged dat_fine are returned. With no
-            // log yet, an early fallback date lets everything through.
+            // modification date is after the agent's latest dat_fine logged for this company (@P1)
+            // are returned. With no log yet, an early fallback date lets everything through.
             var sql = "select des_ragsoc,des_nome,des_cogn,'' as des_title,des_note as des_note,cod_anagra,des_indir_fis , des_localita_fis,sig_prov_fis,(SELECT TOP 1 des_regione from CA_REGIONE INNER JOIN CA_LOCALITA ON CA_REGIONE.cod_regione = CA_LOCALITA.cod_regione where cod_localita=cod_localita_fis) as des_region_fis," +
                     "(select top 1 des_naz from CA_NAZIONI where cod_naz=cod_naz_fis) as des_naz,cod_cap_fis, cod_piva,sig_fax_fis, isnull(des_email1,'')+';'+isnull(des_email2,'') as des_emails,des_url, des_contatto,'' as des_lenguage,"+
                     "CASE WHEN isnull(ind_dom_diverso,'') <> '0' THEN isnull(sig_tel_fis,'') ELSE isnull(sig_tel_res,'') END AS sig_tel," +
