@@ -812,7 +812,7 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
                                 string salesPerson = c.salesPersons[i];
                                 foreach (AgentView ag in (List<AgentView>)Values)
                                 {
-                                    if (ag.Email.Equals(salesPerson) && ag.Exportable.Equals(Img.Verde))
+                                    if (string.Equals(ag.Email, salesPerson) && ag.Exportable.Equals(Img.Verde))
                                     {
                                         salesPersonVerificati.Add(salesPerson);
                                         break;
@@ -855,11 +855,11 @@ namespace SolraDex.EasyCRM.EasyLink.WPF
                             if (contactIdTask.Result.Length != 0)
                             {
                                 cn.id = contactIdTask.Result[0];
-                                Globals.Client.Contacts.Update(Implementors.Mapper.Convert(cn));
+                                Globals.Client.Contacts.Update(Implementors.Mapper.Convert(cn)).Wait();
                             }
                             else
                             {
-                                Globals.Client.Contacts.Create(Implementors.Mapper.Convert(cn));
+                                Globals.Client.Contacts.Create(Implementors.Mapper.Convert(cn)).Wait();
                             }
                         }
                     }
