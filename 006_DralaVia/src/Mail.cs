@@ -765,7 +765,7 @@ namespace DralaVia
                 {
                     if (this.displayname != "")
                     {
-                        msg.From = "\"" + this.displayname + "\" " + this.from;
+                        msg.From = "\"" + this.displayname + "\" <" + this.from + ">";
 
                     }
                     else
