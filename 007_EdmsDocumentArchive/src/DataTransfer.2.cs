@@ -1442,8 +1442,8 @@ namespace EdmsDocumentArchive
         }
         /// <summary>
         /// Returns true when the key has any errors or suspended entries. A non-OK status or a
-        /// general exception also returns true, so a failed check reads as "has problems". A
-        /// WebException returns false.
+        /// general exception also returns true, so a failed check reads as "has problems", and
+        /// so does a WebException.
         /// </summary>
         public bool DocumentoConErroriSospesi(string keyUnique, string Utente, string Pwd, string PIva, ref string outMessage)
         {
@@ -1497,6 +1497,7 @@ namespace EdmsDocumentArchive
             catch (WebException ex)
             {
                 ErroreUrlErrato(ref outMessage, ref returnValue, ex);
+                returnValue = true;
             }
             catch (Exception ex)
             {

@@ -1588,6 +1588,7 @@ namespace EdmsDocumentArchive
             catch (System.Net.WebException sysExc)
             {
                 ErroreUrlErrato(ref outMessage, ref ret, sysExc);
+                ret = true;
             }
             catch (Exception exc)
             {

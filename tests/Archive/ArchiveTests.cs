@@ -207,6 +207,7 @@ namespace Tests.Archive
             Assert.False(closed.EsisteDocumento("k", ref msg, User, Pwd, Vat));
             Assert.Contains("ConnectFailure", msg);
             Assert.False(closed.FattElet_IsInvoicePASigned("k", ref msg, Vat));
+            Assert.True(closed.DocumentoConErroriSospesi("k", User, Pwd, Vat, ref msg));
             var unknown = Facade("http://archive.invalid/DocumentArchive");
             Assert.False(unknown.UpLoadDocumento("k", Doc("k"), ref msg, User, Pwd, Vat));
             Assert.Contains("errato o irraggiungibile", msg);
