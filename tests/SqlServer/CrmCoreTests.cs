@@ -24,12 +24,12 @@ namespace Tests.SqlServer
         }
 
         [Fact]
-        public void BuildConnection_GivesNullForABadLoginOrDatabase()
+        public void BuildConnection_ThrowsTheCauseOfABadLoginOrDatabase()
         {
             using (var c = SqlConnectionBuilder.BuildConnection(Info()))
                 Assert.NotNull(c);
-            Assert.Null(SqlConnectionBuilder.BuildConnection(Info(pwd: "wrong")));
-            Assert.Null(SqlConnectionBuilder.BuildConnection(Info(db: "NO_SUCH_DB")));
+            Assert.Contains("Login failed", Assert.Throws<System.Data.SqlClient.SqlException>(() => SqlConnectionBuilder.BuildConnection(Info(pwd: "wrong"))).Message);
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => SqlConnectionBuilder.BuildConnection(Info(db: "NO_SUCH_DB")));
         }
     }
 }

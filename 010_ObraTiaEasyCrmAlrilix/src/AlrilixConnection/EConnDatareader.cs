@@ -36,10 +36,6 @@ namespace ObraTia.EasyCrm.Alrilix.AlrilixConnection
             ConnectionInfo baseCi = new ConnInfoManager().GetInfo();
             using (SqlConnection dbCi = SqlConnectionBuilder.BuildConnection(baseCi))
             {
-                if (dbCi == null)
-                {
-                    throw new InvalidOperationException("Connection.info: database " + baseCi.Db + " on " + baseCi.DBServer + " not reachable");
-                }
                 TS_ACCESSI session = EDAL.ReadEntities<TS_ACCESSI>("id_sessione=@P0", new[] { ci }, dbCi, null).FirstOrDefault();
                 if (session == null)
                 {

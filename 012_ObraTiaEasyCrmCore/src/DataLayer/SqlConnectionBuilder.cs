@@ -16,15 +16,14 @@ namespace ObraTia.EasyCrm.Core.DataLayer
             try
             {
                 SqlConnection result = new SqlConnection(GetSPConnectionString(connectionInfo));
-                // Any failure, whether building the string or opening, returns null instead of
-                // throwing. Callers must check for null and must dispose the open connection they
-                // receive.
+                // Any failure, whether building the string or opening, is thrown on with its
+                // cause. Callers must dispose the open connection they receive.
                 result.Open();
                 return result;
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
