@@ -141,6 +141,14 @@ namespace Tests.Hub
             var signed = fe.RetrieveInvoiceLastSentFile("HUB-1");
             Assert.Equal("IT01234567890_HB001.xml.p7m", signed.Name);
             Assert.Equal(FatturaPA("H1"), signed.Content);
+
+            // A later sending keeps its signed file; the first, whose file was emptied, downloads its own.
+            Sql("UPDATE HubInvoiceFEPASet SET SignedFileContent = NULL WHERE Sending_Id = (SELECT Id FROM InvoicePASendingSet WHERE InvoicePAId = @p0)", "HUB-1");
+            Sql("INSERT INTO InvoicePASendingSet (XmlInvoicePA, XmlInvoicePAFileName, SendingDate, SendingState, InvoicePAId, Accepted, AutoResult, SendingServiceType, DocumentType) " +
+                "VALUES (@p0, 'again.xml', @p1, 1, 'HUB-1', 0, 0, @p2, 1)", FatturaPA("H1"), DateTime.Now, (int)SendingServiceType.Hub);
+            Sql("INSERT INTO HubInvoiceFEPASet (HubId, SignedFileName, SignedFileContent, SendingMode, Sending_Id) VALUES ('H-AGAIN', 'again.xml.p7m', @p0, 0, @p1)",
+                FatturaPA("H1"), Sql("SELECT MAX(Id) FROM InvoicePASendingSet"));
+            Assert.Equal(new[] { "IT01234567890_HB001.xml.p7m", "again.xml.p7m" }, fe.RetrieveInvoiceSentFiles("HUB-1").Select(f => f.Name).OrderByDescending(n => n));
         }
 
         [Fact]

@@ -630,7 +630,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
                     if (!String.IsNullOrEmpty(sending.Hub.SignedFileName) && sending.Hub.SignedFileContent != null)
                         invoiceFile = new InvoiceFile() { Name = sending.Hub.SignedFileName, Content = sending.Hub.SignedFileContent };
                     else
-                        invoiceFile = this.DownloadSignedFile();
+                        invoiceFile = this.DownloadSignedFile(sending.Hub.HubId);
                 }
             }
             else if (sending.SendingServiceType == (Int32)SendingServiceType.WebServiceFEPA)
@@ -651,7 +651,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
             return invoiceFile;
         }
 
-        private InvoiceFile DownloadSignedFile()
+        private InvoiceFile DownloadSignedFile(String hubId)
         {
             ServicesEndpoints servicesEndpoints = null;
             Account account = null;
@@ -667,7 +667,7 @@ namespace QuanoTec.FE.CoreLibrary.Model
                 // the company afterwards.
                 using (InvoicesDownloader invoicesDownloader = new InvoicesDownloader(servicesEndpoints, account))
                 {
-                    InvoiceFile signedFile = invoicesDownloader.DownloadSignedFile(new InvoiceIdentity() { HubId = this.GetHubId() });
+                    InvoiceFile signedFile = invoicesDownloader.DownloadSignedFile(new InvoiceIdentity() { HubId = hubId });
                     credentialsService.UpdateSecurityToken(this.CompanyCode, account.Token);
 
                     return signedFile;
