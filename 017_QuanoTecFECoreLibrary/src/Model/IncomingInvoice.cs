@@ -312,9 +312,8 @@ namespace QuanoTec.FE.CoreLibrary.Model
 
         private CustomerNoticeResult FindLastCustomerNoticeResult(CustomerNoticeResultState state)
         {
-            // Looks only at the last element. The collection is a HashSet, so "last" is
-            // enumeration order, which HashSet does not define as insertion order.
-            CustomerNoticeResult lastCustomerNoticeResult = CustomerNoticeResults.LastOrDefault();
+            // Looks only at the last element by Id; a notice not yet saved (Id 0) is the newest.
+            CustomerNoticeResult lastCustomerNoticeResult = CustomerNoticeResults.OrderBy(n => n.Id == 0).ThenBy(n => n.Id).LastOrDefault();
 
             if (lastCustomerNoticeResult != null && lastCustomerNoticeResult.State == (int)state)
                 return lastCustomerNoticeResult;
